@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using System.Text.Json;
+using System.Text.Json.Serialization;
+using System.Text.Json.Serialization.Metadata;
+using Common;
+using Common.Enums;
+
+namespace Common.DTO
+{
+    [JsonSerializable(typeof(List<BaseTicketDto>))]
+    [JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
+    internal sealed partial class BaseTicketContext : JsonSerializerContext
+    {
+    }
+}

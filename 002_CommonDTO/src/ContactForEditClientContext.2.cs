@@ -1,0 +1,10 @@
+using Common.DTO.DTO.Contact;
+using System.Text.Json.Serialization;
+
+namespace Common.DTO;
+
+[JsonSerializable(typeof(List<ContactForEditClient>))]
+[JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
+internal sealed partial class ContactForEditClientContext : JsonSerializerContext
+{
+}

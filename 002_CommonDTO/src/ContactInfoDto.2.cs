@@ -1,0 +1,22 @@
+namespace Common.DTO
+{
+    using System.Diagnostics.CodeAnalysis;
+    using System.Text.Json.Serialization;
+using System.Collections.Generic;
+    using System.IO.Compression;
+    using Common.DTO.Generators;
+    
+    
+    
+    public partial class ContactInfoDto : BaseContactInfoDto
+    {
+    }
+    
+    //------------ Types ---------------
+    
+    [JsonSerializableAttribute(typeof(List<ContactInfoDto>))]
+    [JsonSourceGenerationOptions(DefaultIgnoreCondition=JsonIgnoreCondition.WhenWritingDefault)]
+    internal sealed partial class ContactInfoContext : JsonSerializerContext
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Common.DTO
+{
+    using System.IO.Compression;
+    using Common.DTO.Generators;
+    
+    
+    
+    public partial class ContactInfoTypeDto
+    {
+    }
+}

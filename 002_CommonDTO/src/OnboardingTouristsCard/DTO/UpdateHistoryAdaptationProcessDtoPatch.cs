@@ -1,0 +1,41 @@
+using System.ComponentModel.DataAnnotations;
+
+using AutoMapper;
+
+using Common.DTO;
+using Common.Enums;
+using Common.Extensions;
+
+namespace OnboardingTouristsCard.DTO;
+
+/// <summary>
+/// Модель запроса на обновление истории адаптации.
+/// </summary>
+[AutoMap(typeof(HistoryAdaptationProcess), ReverseMap = true)]
+public class UpdateHistoryAdaptationProcessDtoPatch
+{
+    /// <summary>Идентификатор специалиста.</summary>
+    [Required(AllowEmptyStrings = false)]
+    public int SpecialistId { get; set; }
+    
+    /// <summary>Обратный отсчет запуска бота.</summary>
+    public int? AdaptationInformation { get; set; }
+
+    /// <summary>Время создания истории адаптации.</summary>
+    public DateTime? CreationTime { get; set; }
+    
+    /// <summary>Идентификатор карточки прислан развернутый ответ.</summary>
+    public bool? IsReceivedFilledCard { get; set; }
+
+    /// <summary>Идентификатор отклика на выполнение задачи.</summary>
+    public bool? IsReceivedWebAlert { get; set; }
+
+    /// <summary>Идентификатор ответа на рассылку.</summary>
+    public bool? IsReceivedMassMailing { get; set; }
+
+    /// <summary>Идентификатор оценки.</summary>
+    public int? Score { get; set; }
+
+    /// <summary>Описание результата.</summary>
+    public string? Result { get; set; }
+}

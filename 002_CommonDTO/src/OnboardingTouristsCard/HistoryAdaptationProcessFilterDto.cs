@@ -1,0 +1,34 @@
+using AutoMapper;
+
+namespace Common.DTO.OnboardingTouristsCard;
+
+/// <summary>
+/// Модель-фильтр для истории адаптации специалиста.
+/// </summary>
+[AutoMap(typeof(HistoryAdaptationProcess), ReverseMap = true)]
+public class HistoryAdaptationProcessFilterDto
+{
+    /// <summary>Идентификатор специалиста.</summary>
+    public int? SpecialistId { get; set; }
+    
+    /// <summary>Обратный отсчет запуска бота.</summary>
+    public int? AdaptationInformation { get; set; }
+
+    /// <summary>Время создания истории адаптации.</summary>
+    public DateTime? CreationTime { get; set; }
+    
+    /// <summary>Идентификатор карточки прислан развернутый ответ.</summary>
+    public bool? IsReceivedFilledCard { get; set; }
+
+    /// <summary>Идентификатор отклика на выполнение задачи.</summary>
+    public bool? IsReceivedWebAlert { get; set; }
+
+    /// <summary>Идентификатор ответа на рассылку.</summary>
+    public bool? IsReceivedMassMailing { get; set; }
+
+    /// <summary>Идентификатор оценки.</summary>
+    public int? Score { get; set; }
+
+    /// <summary>Описание результата.</summary>
+    public string Result { get; set; }
+}

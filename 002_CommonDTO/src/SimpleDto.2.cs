@@ -1,0 +1,28 @@
+using System.Text.Json;
+using System.Text.Json.Serialization;
+
+namespace Common.DTO
+{
+    public class SimpleDto : BaseDto
+    {
+        /// <summary>
+        /// null! does not guarantee a value. Name stays null until it is set, including in types
+        /// that override it.
+        /// </summary>
+        public virtual string Name { get; set; } = null!;
+    }
+
+    [JsonSerializable(typeof(DateTime))]
+    [JsonSerializable(typeof(DateTime?))]
+    [JsonSerializable(typeof(int))]
+    [JsonSerializable(typeof(int?))]
+    [JsonSerializable(typeof(bool))]
+    internal sealed partial class STSJsonContext : JsonSerializerContext
+    { }
+
+    [JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
+    [JsonSerializable(typeof(SimpleDto))]
+    internal sealed partial class SimpleDtoContext : JsonSerializerContext
+    {
+    }
+}

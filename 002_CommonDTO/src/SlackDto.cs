@@ -1,0 +1,17 @@
+using System.Text.Json.Serialization;
+
+namespace Common.DTO;
+
+public partial record SlackChannelDto
+{
+    /// <summary>
+    /// Required but nullable: the key must be present, while its value may be null.
+    /// </summary>
+    public required string? ChannelId { get; init; }
+    public string? ChannelName { get; init; }
+    public string? LinkToChatWithName { get; init; }
+}
+
+[JsonSourceGenerationOptions(DefaultIgnoreCondition =  JsonIgnoreCondition.WhenWritingNull)]
+[JsonSerializable(typeof(SlackChannelDto))]
+internal sealed partial class SlackChannelContext : JsonSerializerContext;

@@ -1,0 +1,12 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+
+namespace Common.DTO
+{
+    [JsonSerializable(typeof(List<TicketAllForGridDto>))]
+    [JsonSourceGenerationOptions(
+    DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
+    internal sealed partial class TicketAllForGridContext : JsonSerializerContext
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+
+namespace Common.DTO
+{
+	[JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
+	[JsonSerializable(typeof(List<TicketAllForGridDto>))]
+	internal sealed partial class TicketAllForGridContext : JsonSerializerContext
+	{
+	}
+}

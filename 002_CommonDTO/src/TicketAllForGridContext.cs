@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+
+namespace Common.DTO;
+
+[JsonSerializable(typeof(List<TicketAllForGridDto>))]
+[JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
+internal sealed partial class TicketAllForGridContext : JsonSerializerContext
+{
+}

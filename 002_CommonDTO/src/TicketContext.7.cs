@@ -1,0 +1,10 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+
+namespace Common.DTO;
+
+[JsonSerializable(typeof(List<TicketDto>))]
+[JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
+internal sealed partial class TicketContext : JsonSerializerContext
+{
+}

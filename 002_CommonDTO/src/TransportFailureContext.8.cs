@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using System.Text.Json.Serialization;
+
+namespace Common.DTO
+{
+    [JsonSerializable(typeof(List<TransportFailureDto>))]
+    [JsonSourceGenerationOptions(
+        DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull
+    )]
+    internal sealed partial class TransportFailureContext : JsonSerializerContext
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace Common.DTO
+{
+    using global::System.Text.Json.Serialization;
+
+    [JsonSerializable(typeof(global::Common.DTO.Code.Examinations.TransportInspectionResultFilterDto))]
+    [JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
+    internal sealed partial class TransportInspectionResultFilterContext : JsonSerializerContext
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using System.ComponentModel.DataAnnotations;
+using Common.Json;
+using System.Text.Json.Serialization;
+
+namespace Common.DTO
+{
+    [JsonSerializable(typeof(List<TransportVehicleShortDto>))]
+    [JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
+    internal sealed partial class TransportVehicleShortContext : JsonSerializerContext
+    { }
+}

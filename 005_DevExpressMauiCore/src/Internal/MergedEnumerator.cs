@@ -1,0 +1,84 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace DevExpress.Maui.Core.Internal {
+    sealed class UndefinedItemType {
+    }
+
+    /// <summary>
+    /// Yields every item of each non-null source enumerator in argument order. It moves to the next
+    /// source once the current source is exhausted.
+    /// </summary>
+    class MergedEnumerator<T> : IEnumerator<T> {
+        readonly IEnumerator<IEnumerator<T>> sourceEnumerator;
+        public MergedEnumerator(params IEnumerator<T>[] args) {
+            sourceEnumerator = args.Where(x => x != null).ToList().GetEnumerator();
+        }
+        public T Current => sourceEnumerator.Current.Current;
+        public void Dispose() {
+            sourceEnumerator.Dispose();
+        }
+        object IEnumerator.Current { get { return Current; } }
+        public bool MoveNext() {
+            // A null outer Current means iteration has not started or every source is used up. One
+            // advance either starts on the first source or ends iteration.
+            if (sourceEnumerator.Current == null)
+                ((IEnumerator)sourceEnumerator).MoveNext();
+            if (sourceEnumerator.Current == null)
+                return false;
+            // Skips empty sources until one yields an item or no sources remain.
+            while (!((IEnumerator)sourceEnumerator.Current).MoveNext()) {
+                ((IEnumerator)sourceEnumerator).MoveNext();
+                if (sourceEnumerator.Current == null)
+                    return false;
+            }
+            return true;
+        }
+        /// <summary>
+        /// Resets each source first, then rewinds the outer enumerator so the next MoveNext starts
+        /// again from the first source.
+        /// </summary>
+        public void Reset() {
+            ((IEnumerator)sourceEnumerator).Reset();
+            while (((IEnumerator)sourceEnumerator).MoveNext()) {
+                ((IEnumerator)sourceEnumerator.Current).Reset();
+            }
+            ((IEnumerator)sourceEnumerator).Reset();
+        }
+    }
+    class MergedEnumerator : IEnumerator {
+        readonly IEnumerator<IEnumerator> sourceEnumerator;
+        public MergedEnumerator(params IEnumerator[] args) {
+            sourceEnumerator = args.Where(x => x != null).ToList().GetEnumerator();
+        }
+        /// <summary>
+        /// The null-conditional lets Current read null before the first MoveNext instead of
+        /// throwing.
+        /// </summary>
+        public object Current => sourceEnumerator.Current?.Current;
+        public void Dispose() {
+            sourceEnumerator.Dispose();
+        }
+        object IEnumerator.Current { get { return Current; } }
+        public bool MoveNext() {
+            if (sourceEnumerator.Current == null)
+                ((IEnumerator)sourceEnumerator).MoveNext();
+            if (sourceEnumerator.Current == null)
+                return false;
+            while (!sourceEnumerator.Current.MoveNext()) {
+                ((IEnumerator)sourceEnumerator).MoveNext();
+                if (sourceEnumerator.Current == null)
+                    return false;
+            }
+            return true;
+        }
+        public void Reset() {
+            ((IEnumerator)sourceEnumerator).Reset();
+            while (((IEnumerator)sourceEnumerator).MoveNext()) {
+                ((IEnumerator)sourceEnumerator.Current).Reset();
+            }
+            ((IEnumerator)sourceEnumerator).Reset();
+        }
+    }
+}

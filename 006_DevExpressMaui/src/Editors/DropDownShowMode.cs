@@ -1,0 +1,11 @@
+namespace DevExpress.Maui.Editors {
+	/// <summary>
+	/// How a drop-down or picker is presented.
+	/// </summary>
+	public enum DropDownShowMode {
+		Page,
+		Popup,
+		BottomSheet,
+		DropDown
+	}
+}

@@ -1,0 +1,6 @@
+namespace DevExpress.Maui.Editors {
+    /// <summary>
+    /// Raised when editing completes.
+    /// </summary>
+    public delegate void CompletedEventHandler(object sender, CompletedEventArgs e);
+}

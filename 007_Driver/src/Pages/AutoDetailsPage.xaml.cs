@@ -1,0 +1,16 @@
+using Driver.ViewModels;
+
+namespace Driver.Pages;
+
+public partial class AutoDetailsPage : ContentPage
+{
+    /// <summary>
+    /// View model comes from the caller, so the page never constructs its own.
+    /// </summary>
+    public AutoDetailsPage(AutoDetailsPageViewModel viewModel)
+    {
+        InitializeComponent();
+        // Set after InitializeComponent so XAML bindings resolve against this view model.
+        BindingContext = viewModel;
+    }
+}

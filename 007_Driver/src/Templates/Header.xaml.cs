@@ -1,0 +1,9 @@
+namespace Driver.Templates;
+
+public partial class Header
+{
+    public Header()
+    {
+        InitializeComponent();
+    }
+}
