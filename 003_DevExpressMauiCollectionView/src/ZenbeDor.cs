@@ -17,7 +17,7 @@ using Microsoft.Maui.Graphics;
 using ICommand = System.Windows.Input.ICommand;
 
 namespace DevExpress.Maui.CollectionView {
-    public class ZenbeDor : ZenbeDorBase, IAppearanceOwner, IDataGrid, IFilteringUIFormOwner, DevExpress.Maui.CollectionView.Internal.IZenbeDor {
+    public partial class ZenbeDor : ZenbeDorBase, IAppearanceOwner, IDataGrid, IFilteringUIFormOwner, DevExpress.Maui.CollectionView.Internal.IZenbeDor {
         /// <summary>
         /// Marks "no item". It is used for lookups that fail and, in group events, to mean "all
         /// groups".

@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+
+namespace DevExpress.Maui.CollectionView.Internal {
+    static class EnumerableExtensions {
+        public static void ForEach<T>(this IEnumerable<T> items, Action<T> action) {
+            foreach(var item in items)
+                action(item);
+        }
+    }
+}
