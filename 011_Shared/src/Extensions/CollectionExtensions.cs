@@ -5,7 +5,7 @@ namespace Shared.Extensions;
 
 public static class CollectionExtensions
 {
-    public static void ReplaceRange<T>(ObservableCollection<T> collection, IEnumerable<T> list)
+    public static void ReplaceRange<T>(this ObservableCollection<T> collection, IEnumerable<T> list)
     {
         // Observers get a Reset, then one Add per item.
         collection.Clear();
@@ -13,7 +13,7 @@ public static class CollectionExtensions
             collection.Add(item);
     }
 
-    public static void SetFirstLast<T>(ICollection<T> collection) where T : BaseButtonGridViewModel
+    public static void SetFirstLast<T>(this ICollection<T> collection) where T : BaseButtonGridViewModel
     {
         if (collection.Count == 0)
             return;

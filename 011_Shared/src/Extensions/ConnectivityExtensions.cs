@@ -8,6 +8,6 @@ public static class ConnectivityExtensions
     /// Offline without Internet access or when every profile is Unknown; an empty profile list also
     /// counts as offline.
     /// </summary>
-    public static bool NoInternet(IConnectivity me) => me.NetworkAccess != NetworkAccess.Internet
+    public static bool NoInternet(this IConnectivity me) => me.NetworkAccess != NetworkAccess.Internet
                                                       || me.ConnectionProfiles.All(it => it == ConnectionProfile.Unknown);
 }

@@ -16,7 +16,7 @@ public class SharedLocationService : ISharedLocationService
     /// This returns either a location with an empty message, or null with a message to show the
     /// user. Exceptions are never thrown to the caller.
     /// </summary>
-    public async Task<(Location?, string)> GetMyLocation()
+    public async Task<(Location? Location, string Error)> GetMyLocation()
     {
         try
         {
