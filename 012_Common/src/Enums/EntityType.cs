@@ -7,6 +7,9 @@ namespace Common.Enums
 		[Description("")]
 		Unknown = 0,
 
+		[Description("")]
+		Undefined = Unknown,
+
 
 
 		[Description("Сотрудники")]
@@ -63,5 +66,11 @@ namespace Common.Enums
 
 		[Description("Процессы")]
 		Pipelines = 802,
+
+		[Description("Неисправности")]
+		FaultInstance = 803,
+
+		[Description("Штрафы")]
+		Fines = 804,
 	}
 }
