@@ -166,7 +166,7 @@ namespace Shared.Services
     }
     
     
-    class LogLayout : MetroLog.Layouts.FileSnapshotLayout
+    public class LogLayout : MetroLog.Layouts.FileSnapshotLayout
     {
         /// <summary>
         /// Each line is the timestamp, then ": ", then the message only, so the level and logger
