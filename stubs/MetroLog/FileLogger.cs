@@ -15,17 +15,6 @@ public class FileLoggerOptions
     public FileSnapshotLayout Layout { get; set; } = new();
 }
 
-public static class FileLoggerExtensions
-{
-    public static ILoggingBuilder AddStreamingFileLogger(this ILoggingBuilder builder, Action<FileLoggerOptions>? configure = null)
-    {
-        var options = new FileLoggerOptions();
-        configure?.Invoke(options);
-        builder.Services.AddSingleton<ILoggerProvider>(_ => new FileLoggerProvider(options));
-        return builder;
-    }
-}
-
 public class FileLoggerProvider : ILoggerProvider, ILogCompressor
 {
     readonly FileLoggerOptions options;
