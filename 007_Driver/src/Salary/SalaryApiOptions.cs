@@ -3,11 +3,11 @@ using SalaryBack.Client.Abstractions;
 
 namespace Driver.Salary;
 
-public class SalaryApiOptions : ISalaryApiOptions
+public class SalaryApiOptions(IPreferences preferences) : ISalaryApiOptions
 {
     public Uri GetApiURL()
     {
-        return new Uri("https://salary-api.example");
+        return new Uri(preferences.Get("SalaryApiUrl", "https://salary-api.example"));
     }
 
     public string? GetToken()
