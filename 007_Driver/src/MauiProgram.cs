@@ -3,13 +3,13 @@ using BackOffice.API.Client.Abstractions;
 using CommunityToolkit.Maui;
 using Driver.Extensions;
 using Driver.Services;
-using MetroLog.MicrosoftExtensions;
+using MetroLog;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Shared.Extensions;
 using Shared.Services;
 using Shared.Services.Interfaces;
-using Shiny;
+using Shiny.Locations;
 
 namespace Driver;
 
@@ -27,7 +27,6 @@ public static class MauiProgram
             .UseMauiApp<App>()
             .UseMauiCommunityToolkit()
             .UseConfiguredSentry<App>(SentryDsn)
-            .UseShiny()
             .ConfigureFonts(fonts =>
             {
                 fonts.AddFont("SF-Pro-Display-Regular.otf", "SFProDisplayRegular");

@@ -1,0 +1,241 @@
+using System.Collections;
+using System.Reflection;
+using System.Windows.Input;
+
+namespace DriverHost;
+
+/// <summary>
+/// What the app's window shows, read and acted on through the page's own controls: texts through
+/// their bound properties, taps through the control's command or its tap gesture, list items
+/// through the list's item template.
+/// </summary>
+public class Screen(Window window)
+{
+    public Page Page => window.Page is Shell shell ? shell.CurrentPage : window.Page!;
+
+    public Shell? Shell => window.Page as Shell;
+
+    /// <summary>
+    /// The page's title, then one line per visible text, field, button or list item.
+    /// </summary>
+    public List<string> Show()
+    {
+        var lines = new List<string> { $"== {Page.Title}" };
+        if (Shell is { } shell && shell.Navigation.NavigationStack.Count <= 1)
+        {
+            lines.Add("menu: " + string.Join(" | ", MenuItems(shell)));
+        }
+
+        Walk(Page, 1, lines);
+        return lines;
+    }
+
+    public static IEnumerable<string> MenuItems(Shell shell)
+        => shell.Items.Where(i => i.IsVisible).SelectMany(i => i.Items).Where(s => s.IsVisible)
+            .SelectMany(s => s.Items).Where(c => c.IsVisible).Select(c => c.Title);
+
+    /// <summary>Opens a menu section by its title.</summary>
+    public void Menu(string title)
+    {
+        var shell = Shell ?? throw new InvalidOperationException("the menu is not open");
+        foreach (var item in shell.Items.Where(i => i.IsVisible))
+        foreach (var section in item.Items.Where(s => s.IsVisible))
+        foreach (var content in section.Items.Where(c => c.IsVisible))
+        {
+            if (content.Title != title) continue;
+            section.CurrentItem = content;
+            item.CurrentItem = section;
+            shell.CurrentItem = item;
+            return;
+        }
+
+        throw new InvalidOperationException($"no menu item '{title}'");
+    }
+
+    /// <summary>Types into the visible field whose placeholder or label is given.</summary>
+    public void Type(string field, string text)
+    {
+        var control = Visible(Page).FirstOrDefault(e => Get(e, "PlaceholderText") as string == field
+                                                       || Get(e, "Placeholder") as string == field
+                                                       || Get(e, "LabelText") as string == field)
+                      ?? throw new InvalidOperationException($"no field '{field}'");
+        control.GetType().GetProperty("Text")!.SetValue(control, text);
+    }
+
+    /// <summary>
+    /// Taps the visible control showing this text: its own command, a button's click, or the tap
+    /// gesture of the nearest element that has one.
+    /// </summary>
+    public Task Tap(string text)
+    {
+        var element = Visible(Page).FirstOrDefault(e => Text(e) == text)
+                      ?? throw new InvalidOperationException($"nothing shows '{text}'");
+        return Tap(element);
+    }
+
+    /// <summary>Picks the list item whose template shows this text.</summary>
+    public Task Pick(string text)
+    {
+        foreach (var list in Visible(Page).Where(e => Get(e, "ItemsSource") is IEnumerable))
+        {
+            foreach (var item in (IEnumerable)Get(list, "ItemsSource")!)
+            {
+                var view = ItemView(list, item);
+                if (view is null || !Visible(view).Any(e => Text(e) == text)) continue;
+                if (list is SelectableItemsView selectable)
+                {
+                    selectable.SelectedItem = item;
+                    return Task.CompletedTask;
+                }
+
+                return Tap(Visible(view).First(e => Text(e) == text));
+            }
+        }
+
+        throw new InvalidOperationException($"no list item shows '{text}'");
+    }
+
+    public Task Back() => Shell is { } shell ? shell.GoToAsync("..") : Page.Navigation.PopAsync();
+
+    static Task Tap(Element element)
+    {
+        for (var e = element; e is not null; e = e.Parent)
+        {
+            if (e is VisualElement { IsEnabled: false })
+            {
+                throw new InvalidOperationException("the control is disabled");
+            }
+
+            if (Get(e, "Command") is ICommand command)
+            {
+                return Run(command, Get(e, "CommandParameter"));
+            }
+
+            if (e is Button button)
+            {
+                button.SendClicked();
+                return Task.CompletedTask;
+            }
+
+            if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is { } tap)
+            {
+                if (tap.Command is { } tapCommand)
+                {
+                    return Run(tapCommand, tap.CommandParameter);
+                }
+
+                // Raising Tapped is internal to MAUI; a tap on the device raises it the same way.
+                typeof(TapGestureRecognizer).GetMethod("SendTapped", BindingFlags.Instance | BindingFlags.NonPublic)!
+                    .Invoke(tap, [view, null]);
+                return Task.CompletedTask;
+            }
+        }
+
+        throw new InvalidOperationException("nothing to tap there");
+    }
+
+    /// <summary>An asynchronous command is awaited, so the screen after the step shows its result.</summary>
+    static Task Run(ICommand command, object? parameter)
+    {
+        if (!command.CanExecute(parameter)) return Task.CompletedTask;
+        if (command is CommunityToolkit.Mvvm.Input.IAsyncRelayCommand asyncCommand) return asyncCommand.ExecuteAsync(parameter);
+        command.Execute(parameter);
+        return Task.CompletedTask;
+    }
+
+    void Walk(Element element, int depth, List<string> lines)
+    {
+        if (element is VisualElement { IsVisible: false }) return;
+
+        var indent = new string(' ', depth * 2);
+        var text = Text(element);
+        if (element is Switch toggle)
+        {
+            lines.Add($"{indent}switch: {(toggle.IsToggled ? "on" : "off")}");
+        }
+        else if (Get(element, "PlaceholderText") is string || element is InputView)
+        {
+            var name = Get(element, "PlaceholderText") ?? Get(element, "LabelText") ?? Get(element, "Placeholder");
+            lines.Add($"{indent}field [{name}]: {text}");
+        }
+        else if (text is not null && (Get(element, "Command") is not null || element is Button))
+        {
+            lines.Add($"{indent}button: {text}");
+        }
+        else if (!string.IsNullOrEmpty(text))
+        {
+            lines.Add($"{indent}{text}");
+        }
+
+        if (Get(element, "ItemsSource") is IEnumerable items && element is not Picker)
+        {
+            foreach (var item in items)
+            {
+                if (ItemView(element, item) is { } view)
+                {
+                    lines.Add($"{indent}- item");
+                    Walk(view, depth + 2, lines);
+                }
+                else
+                {
+                    lines.Add($"{indent}- {item}");
+                }
+            }
+
+            return;
+        }
+
+        foreach (var child in Children(element))
+        {
+            Walk(child, depth + 1, lines);
+        }
+    }
+
+    /// <summary>The item as the list's template shows it.</summary>
+    static Element? ItemView(Element list, object item)
+    {
+        if (Get(list, "ItemTemplate") is not DataTemplate template) return null;
+        if (template is DataTemplateSelector selector) template = selector.SelectTemplate(item, list);
+        if (template.CreateContent() is not Element view) return null;
+        if (view is BindableObject bindable) bindable.BindingContext = item;
+        view.Parent = list;
+        return view;
+    }
+
+    static IEnumerable<Element> Visible(Element root)
+    {
+        if (root is VisualElement { IsVisible: false }) yield break;
+        yield return root;
+        foreach (var child in Children(root))
+        foreach (var e in Visible(child))
+            yield return e;
+    }
+
+    static IEnumerable<Element> Children(Element element)
+        => element is IVisualTreeElement tree
+            ? tree.GetVisualChildren().OfType<Element>()
+            : [];
+
+    static string? Text(Element element)
+    {
+        var value = Get(element, "Text") ?? Get(element, "Content") as string;
+        return value switch
+        {
+            string s => s,
+            null => null,
+            _ => value.ToString(),
+        };
+    }
+
+    static object? Get(object target, string property)
+    {
+        try
+        {
+            return target.GetType().GetProperty(property, BindingFlags.Instance | BindingFlags.Public)?.GetValue(target);
+        }
+        catch (AmbiguousMatchException)
+        {
+            return target.GetType().GetProperties().First(p => p.Name == property).GetValue(target);
+        }
+    }
+}
