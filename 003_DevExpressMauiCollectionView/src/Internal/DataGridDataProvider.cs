@@ -347,10 +347,10 @@ namespace DevExpress.Maui.CollectionView.Internal {
         public object GetGroupSummaryValue(int groupRowHandle, int index) => null;
         public IReadOnlyList<DataSummary> GetGroupSummaries(int groupRowHandle) => Array.Empty<DataSummary>();
         /// <summary>
-        /// Sum, Min, Max, Count and Average of a field over the rows that pass the filter.
+        /// Sum, Min, Max, Count and Average of a field over the items that fit the arguments.
         /// </summary>
         public object GetSummaryValue(string propertyName, SummaryItemType summaryType, ColumnValuesArguments args, bool ignoreNulls = true) {
-            var values = rows.Select(x => GetFieldValue(source[x], propertyName)).Where(x => !ignoreNulls || x != null).ToList();
+            var values = Items(args).Select(x => GetFieldValue(x, propertyName)).Where(x => !ignoreNulls || x != null).ToList();
             switch(summaryType) {
                 case SummaryItemType.Count: return values.Count;
                 case SummaryItemType.Min: return values.Count == 0 ? null : values.Min(ValueComparer.Instance);
@@ -361,10 +361,18 @@ namespace DevExpress.Maui.CollectionView.Internal {
             return null;
         }
         public Task<UniqueValues> GetUniqueColumnValuesWithCounts(string propertyName, ColumnValuesArguments args, bool includeCounts, bool allowThrottle) {
-            var values = rows.Select(x => GetFieldValue(source[x], propertyName))
+            var values = Items(args).Select(x => GetFieldValue(x, propertyName))
                 .GroupBy(Key, new GroupValueComparer())
                 .OrderBy(x => x.First(), ValueComparer.Instance).ToList();
             return Task.FromResult(new UniqueValues(values.Select(x => x.First()).ToArray(), includeCounts ? values.Select(x => x.Count()).ToArray() : null));
+        }
+        /// <summary>
+        /// The items that fit the arguments' filter; without arguments, the rows shown now.
+        /// </summary>
+        IEnumerable<object> Items(ColumnValuesArguments args) {
+            if(args == null)
+                return rows.Select(x => source[x]);
+            return source.Cast<object>().Where(item => args.Filter is null || args.Filter.Fit(fieldName => GetFieldValue(item, fieldName)));
         }
         #endregion
 
