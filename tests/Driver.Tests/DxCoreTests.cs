@@ -1,0 +1,41 @@
+using DevExpress.Data.Filtering;
+using DevExpress.Maui.Core;
+using Microsoft.Maui.Controls;
+
+namespace Driver.Tests;
+
+public class DxCoreTests {
+	[Fact]
+	public void ButtonTapRunsItsCommandWithItsParameterUnlessDisabled() {
+		object received = null;
+		int runs = 0;
+		bool canRun = true;
+		var command = new Command(p => { received = p; runs++; }, _ => canRun);
+		var button = new DXButton { Command = command, CommandParameter = 42 };
+
+		Assert.True(button.PerformTap());
+		Assert.Equal(42, received);
+
+		button.IsEnabled = false;
+		Assert.False(button.PerformTap());
+		button.IsEnabled = true;
+		canRun = false;
+		command.ChangeCanExecute();
+		Assert.False(button.IsEnabled);
+		Assert.False(button.PerformTap());
+		Assert.Equal(1, runs);
+	}
+
+	[Fact]
+	public void FilterTextParsesToCriteriaThatMatchRowsAndPrintBack() {
+		var filter = CriteriaParser.Parse("[Status] = 'Новый' And ([Sum] > 100 Or Contains([Comment], 'шин')) And Not [Closed] Is Null", out _);
+		object Row(string name) => name switch { "Status" => "Новый", "Sum" => 50, "Comment" => "Замена шины", "Closed" => System.DateTime.Today, _ => null };
+		Assert.True(filter.Fit(Row));
+		Assert.False(filter.Fit(name => name == "Comment" ? "масло" : Row(name)));
+		Assert.Equal(filter.ToString(), CriteriaParser.Parse(filter.ToString(), out _).ToString());
+
+		var split = filter.SplitByColumnNames();
+		Assert.Equal(new[] { "Status", "Closed" }, split.Item2.Keys);
+		Assert.Equal("[Sum] > 100 Or Contains([Comment], 'шин')", split.Item1.ToString());
+	}
+}
