@@ -36,7 +36,9 @@ string? P(HttpContext c, string key) =>
 string R(HttpContext c, string key) => c.Request.RouteValues[key]?.ToString() ?? "";
 int RInt(HttpContext c, string key) => int.TryParse(R(c, key).TrimEnd(';'), out var i) ? i : 0;
 int Int(JsonNode? node) => int.TryParse(Store.Str(node), out var i) ? i : 0;
-JsonObject? User(HttpContext c) => db.Find("Employee", int.TryParse(P(c, "u-id"), out var id) ? id : 0);
+// The user the client names in "u-id" (the logged-in contact), as the employee behind that contact.
+JsonObject? User(HttpContext c) => int.TryParse(P(c, "u-id"), out var id)
+    ? db.Find("Employee", Int(db.Find("Contact", id)?["EmployeeId"])) ?? db.Find("Employee", id) : null;
 JsonArray Arr(IEnumerable<JsonObject> items) => new(items.Select(i => (JsonNode)i.DeepClone()).ToArray());
 decimal Sum(IEnumerable<JsonObject> items, Func<JsonObject, decimal> of) => items.Sum(of);
 decimal Dec(JsonNode? node) => decimal.TryParse(Store.Str(node), System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : 0;
@@ -81,6 +83,26 @@ bool SetStatus(JsonObject entity, JsonObject status, HttpContext c, JsonNode? re
     entity["StatusChangedBy"] = User(c)?["Initials"]?.DeepClone();
     if (responsible is not null) entity["Responsible"] = responsible.DeepClone();
     return true;
+}
+
+// PUT: creates or updates; a new item starts in its pipeline's first status, made by the user, and a
+// new work report is the user's own.
+JsonObject Save(string set, JsonObject? dto, HttpContext c)
+{
+    var created = db.Find(set, Store.Id(dto ?? [])) is null;
+    var item = Named(db.Upsert(set, dto ?? []));
+    if (!created) return item;
+    if (item["PipelineStatus"] is null && db["PipelineStatus"].FirstOrDefault(s =>
+            Is(s, "IsStart", true) && Set(Store.Str(s["EntityTypeName"])).Equals(set, StringComparison.OrdinalIgnoreCase)) is { } start)
+        SetStatus(item, start, c);
+    if (User(c) is { } user)
+    {
+        var who = new JsonObject { ["Id"] = Store.Id(user), ["Name"] = user["Name"]?.DeepClone(), ["Initials"] = user["Initials"]?.DeepClone() };
+        item["CreatedBy"] ??= who.DeepClone();
+        item["CreatedByInitials"] ??= user["Initials"]?.DeepClone();
+        if (set == "DriverSalary") item["Employee"] ??= who;
+    }
+    return item;
 }
 
 // ---- Login by SMS; the code goes to the console as an SMS gateway would send it.
@@ -268,7 +290,7 @@ On("PUT", "api/BaseTicket/Comment", (c, dto) =>
     comment["CreatedOn"] = Store.Now();
     return true;
 });
-On("PUT", "api/TransportTicket", (c, dto) => new JsonArray(Named(db.Upsert("TransportTicket", dto ?? [])).DeepClone()));
+On("PUT", "api/TransportTicket", (c, dto) => new JsonArray(Save("TransportTicket", dto, c).DeepClone()));
 
 // ---- Filtered lists answered with a summary object around the items.
 var summaries = new Dictionary<string, Func<List<JsonObject>, JsonObject>>(StringComparer.OrdinalIgnoreCase)
@@ -316,7 +338,7 @@ On("POST", "api/{ctrl}/Filtered", (c, f) =>
 });
 On("POST", "api/Duty/FilteredForMobile", (c, f) => Arr(db.Filter("Duty", f)));
 On("GET", "api/{ctrl}/{id:int}", (c, _) => db.Find(Set(R(c, "ctrl")), RInt(c, "id")) is { } item ? item : new Reply(404, null));
-On("PUT", "api/{ctrl}", (c, dto) => Named(db.Upsert(Set(R(c, "ctrl")), dto ?? [])));
+On("PUT", "api/{ctrl}", (c, dto) => Save(Set(R(c, "ctrl")), dto, c));
 On("DELETE", "api/{ctrl}/delete/{id:int}", (c, _) => db[Set(R(c, "ctrl"))].RemoveAll(i => Store.Id(i) == RInt(c, "id")) > 0);
 
 // ---- The salary service: the driver's reconciliation rows, in its ApiResponse envelope.

@@ -98,7 +98,7 @@ public class Store
 
     /// <summary>
     /// The stored values a filter key points at: the property itself, or its "...Id" form, or its
-    /// singular ("Vehicles" → Vehicle, "Categories" → Category), or a property ending in that
+    /// singular ("Vehicles" → Vehicle, "Categories" → Category, "TypesNotification" → TypeNotification), or a property ending in that
     /// singular ("CategoryId" → FaultCategory); an object stands for its Id, an array for its items.
     /// Null when the object has no such property, so a filter key it doesn't know leaves it in.
     /// </summary>
@@ -107,7 +107,8 @@ public class Store
         var bare = Regex.Replace(key, "Ids?$", "");
         var single = Regex.Replace(bare, "ies$", "y");
         single = single.EndsWith("ses") ? single[..^2] : single.EndsWith("s") && !single.EndsWith("ss") ? single[..^1] : single;
-        string[] names = [key, key + "Id", bare, bare + "Id", single, single + "Id"];
+        var firstWordSingle = Regex.Replace(bare, "^([A-Z][a-z]+?)s(?=[A-Z])", "$1"); // "TypesNotification" → TypeNotification
+        string[] names = [key, key + "Id", bare, bare + "Id", single, single + "Id", firstWordSingle, firstWordSingle + "Id"];
         var name = names.FirstOrDefault(n => n.Length > 0 && item.ContainsKey(n))
             ?? (bare.Equals(set, StringComparison.OrdinalIgnoreCase) || bare.Length == 0 ? "Id" : null)
             ?? item.Select(p => p.Key).FirstOrDefault(k => single.Length > 2 && k.EndsWith(single, StringComparison.OrdinalIgnoreCase));
