@@ -1,4 +1,3 @@
-using Common.Conventions;
 using Common.Enums;
 using Common.Interfaces;
 using CALVIREL.Common.Extensions;
@@ -57,10 +56,5 @@ public class BaseContactInfoDto : BaseDto, IContextSerializable
     #endregion Serialization
 }
 
-// IgnoreReadOnlyProperties drops ContactType and ContactInfoTypeToString from the generated JSON,
-// so both are rebuilt from ContactInfoType on the other side rather than carried over the wire.
-[JsonSourceGenerationOptions(WriteIndented = true, IgnoreReadOnlyProperties = true)]
-[JsonSerializable(typeof(BaseContactInfoDto))]
-#pragma warning disable S101 // Types should be named in PascalCase
-partial class BaseContactInfoContext : JsonSerializerContext;
+
 #pragma warning restore S101 // Types should be named in PascalCase

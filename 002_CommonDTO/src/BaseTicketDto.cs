@@ -1,5 +1,4 @@
 using Common.DTO.Attributes;
-using Common.DTO.Fact;
 using Common.Enums;
 using Common.Interfaces;
 using System.ComponentModel;
@@ -93,8 +92,4 @@ public class BaseTicketDto : PipelineEntityDto, IContextSerializable, IHasName
     }
 }
 
-[JsonSourceGenerationOptions]
-[JsonSerializable(typeof(BaseTicketDto))]
-internal partial class BaseTicketContext : JsonSerializerContext
-{
-}
+

@@ -4,7 +4,6 @@ namespace Common.DTO
     using System.Text.Json.Serialization;
 using System.Collections.Generic;
     using System.IO.Compression;
-    using Common.DTO.Generators;
     
     
     

@@ -3,7 +3,7 @@ using System.Text.Json.Serialization;
 
 namespace Common.DTO;
 
-public class ContactInfoDto : BaseContactInfoDto, IContextSerializable
+public partial class ContactInfoDto : BaseContactInfoDto, IContextSerializable
 {
     /// <summary>
     /// Serialization, including inherited BaseContactInfoDto fields, uses ContactInfoContext

@@ -1,4 +1,3 @@
-using Common.DTO.Filtres;
 using Common.Enums;
 using Common.Interfaces;
 using System;

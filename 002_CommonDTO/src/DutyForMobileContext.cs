@@ -1,3 +1,5 @@
+using Common.Interfaces;
+using System.Text.Json.Serialization;
 namespace Common.DTO
 {
     using global::System.Collections.Generic;
@@ -6,6 +8,7 @@ namespace Common.DTO
     [JsonSerializable(typeof(List<DutyForMobileDto>))]
     [JsonSourceGenerationOptions(
         DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
+    [JsonSerializable(typeof(DutyForMobileDto))]
     internal sealed partial class DutyForMobileContext : JsonSerializerContext
     {
     }

@@ -4,9 +4,7 @@ using System.Text.Json.Serialization;
 
 namespace Common.DTO;
 
-[JsonSourceGenerationOptions(GenerationMode = JsonSourceGenerationMode.Metadata)]
-[JsonSerializable(typeof(DutyForMobileDto))]
-public partial class DutyForMobileContext : JsonSerializerContext { }
+
 
 public class DutyForMobileDto : BaseDto, IContextSerializable
 {

@@ -1,4 +1,3 @@
-using Common.DTO.BaseDictionary;
 using Common.Enums;
 using Common.Interfaces;
 using System.Text.Json.Serialization;

@@ -1,7 +1,5 @@
 using System.Text.Json.Serialization;
-using Common.Filters;
 using Common.Interfaces;
-using CALVIREL.Data.Filters;
 
 
 namespace Common.DTO

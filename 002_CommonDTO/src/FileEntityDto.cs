@@ -1,6 +1,5 @@
 using Common.DTO.Attributes;
 using Common.Interfaces;
-using CALVIREL.Modules.Files.Types;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Serialization;

@@ -2,12 +2,9 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using Common.DTO.Legal;
 using Common.Enums;
 using Common.Extensions;
 using Common.Interfaces;
-using Common.Pipelines.ListReportPipeline;
-using Common.Pipelines.PipelineData;
 using CALVIREL.Common.Extensions;
 
 namespace Common.DTO;

@@ -1,5 +1,4 @@
 using Common.Interfaces;
-using Common.ContextSerialization;
 
 using System.Text.Json.Serialization;
 

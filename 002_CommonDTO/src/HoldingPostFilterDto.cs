@@ -6,7 +6,7 @@ namespace Common.DTO;
 /// A record, so two filters compare equal member by member. The List members compare by reference,
 /// so two filters holding equal but separate lists are not equal.
 /// </summary>
-public record HoldingPostFilterDto : CountTicketTemplateFilterDto
+public class HoldingPostFilterDto : CountTicketTemplateFilterDto
 {
     //Идентификаторы настроенных приоритетов оценки
     public List<int>? AdaptationPriority { get; set; }

@@ -1,4 +1,3 @@
-using Common.Entities;
 using System.ComponentModel.DataAnnotations;
 
 namespace Common.DTO;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using Common.DTO.Attributes;
 using Common.Interfaces;
-using Common.Json;
 
 namespace Common.DTO
 {

@@ -1,3 +1,4 @@
+using Common.Interfaces;
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using Common.Enums;
@@ -6,6 +7,7 @@ namespace Common.DTO
 {
     [JsonSerializable(typeof(List<PipelineStatusSimpleDto>))]
     [JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
+    [JsonSerializable(typeof(PipelineStatusSimpleDto))]
     internal sealed partial class PipelineStatusSimpleContext : JsonSerializerContext
     {
     }

@@ -5,11 +5,7 @@ using System.Text.Json.Serialization;
 
 namespace Common.DTO
 {
-    [JsonSerializable(typeof(PipelineStatusSimpleDto))]
-    [JsonSerializable(typeof(System.Collections.Generic.List<PipelineStatusSimpleDto>))]
-    public partial class PipelineStatusSimpleContext : JsonSerializerContext
-    {
-    }
+
 
     public class PipelineStatusSimpleDto : ComboboxDto, IContextSerializable
     {

@@ -1,4 +1,3 @@
-using Common.DTO.People_s;
 using Common.Enums;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -1,3 +1,7 @@
+using Common.Interfaces;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Serialization;
 
 namespace Common.DTO;
@@ -6,4 +10,8 @@ namespace Common.DTO;
     DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault
 )]
 [JsonSerializable(typeof(PossibleVehicleClientTransportDto))]
+[JsonSerializable(typeof(ICollection<PossibleVehicleClientDto>))]
+[JsonSerializable(typeof(PossibleVehicleClientTransportFooterDto))]
+[JsonSerializable(typeof(PossibleVehicleClientDto))]
+[JsonSerializable(typeof(Guid))]
 internal sealed partial class PossibleVehicleClientTransportContext : JsonSerializerContext;

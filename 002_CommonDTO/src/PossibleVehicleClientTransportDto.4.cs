@@ -2,14 +2,7 @@ using System.Text.Json.Serialization;
 
 namespace Common.DTO;
 
-/// <summary>
-/// Клиентский транспорт.
-/// </summary>
-[JsonSourceGenerationOptions(
-    DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault
-    )]
-[JsonSerializable(typeof(PossibleVehicleClientTransportDto))]
-internal sealed partial class PossibleVehicleClientTransportContext : JsonSerializerContext { }
+
 
 /// <summary>
 /// Footer totals for a client's vehicles. Every member is nullable, so a total that was never set

@@ -1,7 +1,5 @@
 using System.ComponentModel;
 using Common.Interfaces;
-using Common.Primitives.Extensions;
-using CALVIREL.Common.Primitives.i18N;
 using System.Collections.Generic;
 using System.Text.Json.Serialization;
 

@@ -28,8 +28,4 @@ public class TicketCommentDto
     public string? Text { get; set; }
 }
 
-[JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
-[JsonSerializable(typeof(List<TicketDto>))]
-internal sealed partial class TicketContext : JsonSerializerContext 
-{
-}
+

@@ -1,4 +1,5 @@
 using System.Text.Json.Serialization;
+using Common.Enums;
 
 namespace Common.DTO;
 
@@ -6,11 +7,8 @@ namespace Common.DTO;
 [JsonSerializable(typeof(EntityType))]
 [JsonSerializable(typeof(TicketDto))]
 [JsonSerializable(typeof(ComboboxDto))]
-[JsonSerializable(typeof(TicketExtraDto))]
 [JsonSerializable(typeof(BaseDto))]
 [JsonSerializable(typeof(SimpleDto))]
 [JsonSerializable(typeof(List<TicketDto>))]
-[JsonSerializable(typeof(PipelineStatusesDto))]
 [JsonSerializable(typeof(PipelineStatusSimpleDto))]
-[JsonSerializable(typeof(TicketOverviewDto))]
 internal sealed partial class TicketContext : JsonSerializerContext { }

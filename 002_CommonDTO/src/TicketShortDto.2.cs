@@ -1,4 +1,3 @@
-using CALVIREL.Module.BET.CommonConst;
 
 namespace Common.DTO;
 

@@ -9,7 +9,7 @@ using Code;
 /// Every property here is nullable, so that default is null: unset filters are left out, while
 /// false, 0 and an empty list are still written.
 /// </summary>
-public class TransportFailureFilterDto : FilterDto
+public class TransportFailureFilterDto : BaseFilterDto
 {
     public int? VehicleId { get; set; }
     public int? WorkOrderId { get; set; }

@@ -2,7 +2,7 @@ namespace Common.DTO
 {
     using global::System.Text.Json.Serialization;
 
-    [JsonSerializable(typeof(global::Common.DTO.Code.Examinations.TransportInspectionResultFilterDto))]
+    [JsonSerializable(typeof(global::Common.DTO.TransportInspectionResultFilterDto))]
     [JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
     internal sealed partial class TransportInspectionResultFilterContext : JsonSerializerContext
     {

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using Common.DatabaseModels.Models.TransportTickets;
 using Common.Interfaces;
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Serialization;

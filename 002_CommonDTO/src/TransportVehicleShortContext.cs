@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using Common.Json;
 using System.Text.Json.Serialization;
 
 namespace Common.DTO

@@ -112,10 +112,6 @@ namespace Common.DTO
         }
     }
 
-    [JsonSourceGenerationOptions(
-        DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault
-    )]
-    [JsonSerializable(typeof(VehicleEquipmentFilterDto))]
-    public sealed partial class VehicleEquipmentFilterContext : JsonSerializerContext;
+
 
 }

@@ -5,6 +5,8 @@ namespace Common.Enums
     {
         /// <summary>Контакт/пользователь</summary>
         Contact = 0,
+        /// <summary>По умолчанию</summary>
+        Default = Contact,
 
         /// <summary>Производитель</summary>
         Producer = 1,
@@ -14,5 +16,7 @@ namespace Common.Enums
 
         /// <summary>Поездка</summary>
         Ride = 3,
+        /// <summary>Служебная проверка связи</summary>
+        Service = 4,
     }
 }

@@ -20,5 +20,9 @@ public enum OrderType
 
     /// <summary>Разовый</summary>
     [ColorCode("#F4C7C1")]
-    Single = 4
+    Single = 4,
+
+    /// <summary>Прочее</summary>
+    [Description("Прочее")]
+    Прочее = 5
 }

@@ -107,5 +107,6 @@ namespace Common.Enums
         DataRoomAccess = 59,
 
         Permission = 60,
+        MobileClientGroup = 61,
     }
 }

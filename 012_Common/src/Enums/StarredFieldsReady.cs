@@ -23,6 +23,10 @@ namespace Common.Enums
         /// Нет
         /// </summary>
         [ColorCode("#ffc0cb"), EnumOrder(3)]
-        No = 0
+        No = 0,
+        Red = 3,
+        Green = 4,
+        LightBlue = 5,
+        Orange = 6
     }
 }

@@ -16,6 +16,18 @@ namespace Common.Enums
         /// <summary>
         /// Подано
         /// </summary>
-        Submitted = 3
+        Submitted = 3,
+        /// <summary>
+        /// Отправлено
+        /// </summary>
+        Sended = 4,
+        /// <summary>
+        /// Подано без даты внесения
+        /// </summary>
+        WithoutDateContribution = 5,
+        /// <summary>
+        /// Не отправлено
+        /// </summary>
+        NotSended = 6
     }
 }

@@ -8,5 +8,6 @@ namespace Common.Enums
         Undefined,
         Comment,
         Change,
+        External,
     }
 }

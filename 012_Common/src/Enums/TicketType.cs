@@ -72,6 +72,8 @@ namespace Common.Enums
         RealEstateApplication = 20,
 
         [EnumOrder(10)]
-        TaxiCompanyPaymentRequest = 21
+        TaxiCompanyPaymentRequest = 21,
+
+        MobileApplication = 22
     }
 }

@@ -8,6 +8,7 @@ namespace Common.Enums
     /// </summary>
     public enum TransportFailureSource
     {
+        None = 0,
         [EnumOrder(2)]
         MobileApp = 1,
         [EnumOrder(1)]
@@ -15,6 +16,9 @@ namespace Common.Enums
         [EnumOrder(3)]
         Other = 3,
         [EnumOrder(4)]
-        RoadAccident = 4
+        RoadAccident = 4,
+        MainEngineer = 5,
+        Umko = 6,
+        LocalStorageKeeper = 7
     }
 }

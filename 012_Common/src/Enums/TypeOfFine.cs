@@ -13,6 +13,14 @@ namespace Common.Enums
         /// <summary>
         /// Административный
         /// </summary>
-        Administration
+        Administration,
+        /// <summary>
+        /// ГИБДД
+        /// </summary>
+        Gibdd,
+        /// <summary>
+        /// Камера
+        /// </summary>
+        Camera
     }
 }

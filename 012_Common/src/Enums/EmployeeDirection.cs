@@ -1,0 +1,7 @@
+namespace Common.Enums;
+
+/// <summary>Направление сотрудника</summary>
+public enum EmployeeDirection
+{
+    None = 0,
+}
