@@ -1232,7 +1232,7 @@ namespace DevExpress.Maui.CollectionView {
                 () => null,
                 async (filter, forceIsColumnFiltered, countsIncludeMode, throttleMode) => {
                     var roundDateTimeFilter = getRoundDateTimeFilter();
-                    var results = await DataController.GetUniqueColumnValuesWithCounts(dateInfo.Name, ColumnValuesArgumentsHelper.CreateColumnValuesArgs(dateInfo.Name, FilteringContext, filter, forceIsColumnFiltered, roundDateTimeFilter), countsIncludeMode == CountsIncludeMode.All, throttleMode == FilterValuesThrottleMode.Never);
+                    var results = await DataController.GetUniqueColumnValuesWithCounts(dateInfo.Name, ColumnValuesArgumentsHelper.CreateColumnValuesArgs(dateInfo.Name, FilteringContext, filter, forceIsColumnFiltered, roundDateTimeFilter), countsIncludeMode == CountsIncludeMode.Include, throttleMode == FilterValuesThrottleMode.Forbid);
                     return results;
                 },
                 () => null,

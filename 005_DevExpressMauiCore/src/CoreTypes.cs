@@ -10,9 +10,14 @@ namespace DevExpress.Maui.Core {
 	/// Raised before an edited item is saved: a handler may cancel or report an error.
 	/// </summary>
 	public class ValidateItemEventArgs : EventArgs {
-		public ValidateItemEventArgs(object item, int sourceIndex, object context, DataChangeType dataChangeType) {
-			Item = item; SourceIndex = sourceIndex; Context = context; DataChangeType = dataChangeType;
+		readonly Action onForceUpdate;
+		public ValidateItemEventArgs(object item, int sourceIndex, object context, DataChangeType dataChangeType, Action onForceUpdate = null) {
+			Item = item; SourceIndex = sourceIndex; Context = context; DataChangeType = dataChangeType; this.onForceUpdate = onForceUpdate;
 		}
+		/// <summary>
+		/// Has the data control show its items again at once.
+		/// </summary>
+		public void ForceUpdate() => onForceUpdate?.Invoke();
 		public object Item { get; }
 		public int SourceIndex { get; }
 		public object Context { get; }

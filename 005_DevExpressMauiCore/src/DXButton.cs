@@ -16,6 +16,9 @@ namespace DevExpress.Maui.Core {
 		public static readonly BindableProperty FontAttributesProperty = BindableProperty.Create(nameof(FontAttributes), typeof(FontAttributes), typeof(DXContentPresenter), FontAttributes.None, propertyChanged: OnTextChanged);
 		public static new readonly BindableProperty ContentProperty = BindableProperty.Create(nameof(Content), typeof(object), typeof(DXContentPresenter), null, propertyChanged: OnContentChanged);
 		public static readonly BindableProperty ContentTemplateProperty = BindableProperty.Create(nameof(ContentTemplate), typeof(DataTemplate), typeof(DXContentPresenter), null, propertyChanged: OnContentChanged);
+		public static readonly BindableProperty ContentTemplateSelectorProperty = BindableProperty.Create(nameof(ContentTemplateSelector), typeof(DataTemplateSelector), typeof(DXContentPresenter), null, propertyChanged: OnContentChanged);
+		public static readonly BindableProperty IconPlacementProperty = BindableProperty.Create(nameof(IconPlacement), typeof(Dock), typeof(DXContentPresenter), Dock.Left);
+		public static readonly BindableProperty TextVerticalAlignmentProperty = BindableProperty.Create(nameof(TextVerticalAlignment), typeof(TextAlignment), typeof(DXContentPresenter), TextAlignment.Center, propertyChanged: OnTextChanged);
 
 		public ImageSource Icon { get => (ImageSource)GetValue(IconProperty); set => SetValue(IconProperty, value); }
 		public Color IconColor { get => (Color)GetValue(IconColorProperty); set => SetValue(IconColorProperty, value); }
@@ -25,6 +28,9 @@ namespace DevExpress.Maui.Core {
 		public FontAttributes FontAttributes { get => (FontAttributes)GetValue(FontAttributesProperty); set => SetValue(FontAttributesProperty, value); }
 		public new object Content { get => GetValue(ContentProperty); set => SetValue(ContentProperty, value); }
 		public DataTemplate ContentTemplate { get => (DataTemplate)GetValue(ContentTemplateProperty); set => SetValue(ContentTemplateProperty, value); }
+		public DataTemplateSelector ContentTemplateSelector { get => (DataTemplateSelector)GetValue(ContentTemplateSelectorProperty); set => SetValue(ContentTemplateSelectorProperty, value); }
+		public Dock IconPlacement { get => (Dock)GetValue(IconPlacementProperty); set => SetValue(IconPlacementProperty, value); }
+		public TextAlignment TextVerticalAlignment { get => (TextAlignment)GetValue(TextVerticalAlignmentProperty); set => SetValue(TextVerticalAlignmentProperty, value); }
 
 		static void OnContentChanged(BindableObject b, object ov, object nv) => ((DXContentPresenter)b).UpdateContentView();
 		static void OnTextChanged(BindableObject b, object ov, object nv) {
@@ -39,8 +45,8 @@ namespace DevExpress.Maui.Core {
 		void UpdateContentView() {
 			object content = Content;
 			View view;
-			if(ContentTemplate != null) {
-				var template = ContentTemplate is DataTemplateSelector selector ? selector.SelectTemplate(content, this) : ContentTemplate;
+			if((ContentTemplate ?? ContentTemplateSelector) != null) {
+				var template = (ContentTemplate ?? ContentTemplateSelector) is DataTemplateSelector selector ? selector.SelectTemplate(content, this) : ContentTemplate;
 				view = template.CreateContent() as View;
 				if(view != null && content != null && !(content is View))
 					view.BindingContext = content;
@@ -57,6 +63,7 @@ namespace DevExpress.Maui.Core {
 			label.FontSize = FontSize;
 			label.FontFamily = FontFamily;
 			label.FontAttributes = FontAttributes;
+			label.VerticalTextAlignment = TextVerticalAlignment;
 		}
 	}
 	/// <summary>

@@ -10,6 +10,7 @@ namespace DevExpress.Maui.Core {
     }
     public enum DataFilterMode {
         Value = 0,
-        DisplayText = 1
+        DisplayText = 1,
+        ExcelStyle = 2
     }
 }

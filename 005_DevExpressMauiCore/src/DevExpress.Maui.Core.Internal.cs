@@ -108,6 +108,7 @@ namespace DevExpress.Maui.Core {
 	/// </summary>
 	public enum PickerShowMode {
 		Page = 0,
+		Default = Page,
 		Popup = 1,
 		BottomSheet = 2
 	}
@@ -124,7 +125,8 @@ namespace DevExpress.Maui.Core {
 	}
 	public enum RippleEffectPosition {
 		Background,
-		Foreground
+		Foreground,
+		TouchPoint
 	}
 	/// <summary>
 	/// Values follow declaration order, so inserting a color renumbers every member after it.

@@ -64,10 +64,36 @@ namespace DevExpress.Maui.Core.Internal {
 	/// </summary>
 	public class FilteringColumn {
 		public FilteringColumn(string name, Type type) { Name = name; Type = type; RootFilterValuesPropertyName = name; }
+		/// <summary>
+		/// A column of a data control: how its values show and how the form gets their distinct
+		/// values (with counts) and summaries.
+		/// </summary>
+		internal FilteringColumn(string name, Type type, int index, DataFilterMode filterMode, bool allowFilter, Func<bool> getRoundDateTimeFilter,
+			Func<object, string> getDisplayText, Func<FilterRestrictions> getRestrictions, Func<object> getFilterFieldSettings,
+			Func<CriteriaOperator, bool, CountsIncludeMode, FilterValuesThrottleMode, System.Threading.Tasks.Task<UniqueValues>> getUniqueValues,
+			Func<object> getValuesFilter, Func<IEnumerable<FilterSummaryInfo>, object[]> getSummaries, Func<object> predefinedFilterCollectionsProvider) : this(name, type) {
+			FilterMode = filterMode;
+			GetDisplayText = getDisplayText;
+			GetUniqueValues = getUniqueValues;
+			GetSummaries = getSummaries;
+		}
+		public DataFilterMode FilterMode { get; }
+		internal Func<object, string> GetDisplayText { get; }
+		internal Func<CriteriaOperator, bool, CountsIncludeMode, FilterValuesThrottleMode, System.Threading.Tasks.Task<UniqueValues>> GetUniqueValues { get; }
+		internal Func<IEnumerable<FilterSummaryInfo>, object[]> GetSummaries { get; }
 		public string Name { get; }
 		public Type Type { get; }
 		public string RootFilterValuesPropertyName { get; protected set; }
 		public string[] GroupFields { get; protected set; }
+	}
+	/// <summary>
+	/// A summary a filtering form asks a column for, over the rows that fit Filter.
+	/// </summary>
+	public class FilterSummaryInfo {
+		public FilterSummaryInfo(DevExpress.Data.SummaryItemType summaryType, CriteriaOperator filter, bool ignoreNulls) { SummaryType = summaryType; Filter = filter; IgnoreNulls = ignoreNulls; }
+		public DevExpress.Data.SummaryItemType SummaryType { get; }
+		public CriteriaOperator Filter { get; }
+		public bool IgnoreNulls { get; }
 	}
 	public class FilteringUIFormViewModel {
 		public FilteringUIFormViewModel(object form) { Form = form; }

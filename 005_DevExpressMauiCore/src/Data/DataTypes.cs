@@ -26,7 +26,7 @@ namespace DevExpress.Data {
 	public class DataColumnInfoCollection : Collection<DataColumnInfo> {
 		public DataColumnInfo this[string name] => this.FirstOrDefault(x => x.Name == name);
 	}
-	public class GroupRowInfoCollection : List<object> { }
+	public class GroupRowInfoCollection : List<GroupRowInfo> { }
 }
 namespace DevExpress.Data.Filtering {
 	/// <summary>

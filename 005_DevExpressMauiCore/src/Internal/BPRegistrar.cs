@@ -18,8 +18,9 @@ namespace DevExpress.Maui.Core.Internal {
 		static BindableProperty.CoerceValueDelegate Coerce<TValue>(Func<T, TValue, TValue> coerce) =>
 			coerce == null ? null : (b, v) => coerce((T)(object)b, (TValue)v);
 
+		[System.Runtime.CompilerServices.OverloadResolutionPriority(1)]
 		public BindableProperty Create<TValue>(string name, TValue defaultValue = default, Action<T, TValue, TValue> propertyChanged = null,
-			Func<T, TValue, bool> validateValue = null, Func<T, TValue, TValue> coerceValue = null, BindingMode mode = BindingMode.OneWay) =>
+			Func<T, TValue, TValue> coerceValue = null, Func<T, TValue, bool> validateValue = null, BindingMode mode = BindingMode.OneWay) =>
 			BindableProperty.Create(name, TypeOf(name, typeof(TValue)), typeof(T), defaultValue, mode, Validate(validateValue), Changed(propertyChanged), null, Coerce(coerceValue));
 		public BindableProperty Create<TValue>(string name, TValue defaultValue, BindingMode bindingMode, Action<T, TValue, TValue> propertyChanged = null) =>
 			Create(name, defaultValue, propertyChanged, null, null, bindingMode);
@@ -28,7 +29,7 @@ namespace DevExpress.Maui.Core.Internal {
 		/// on to a method taking the property's own type.
 		/// </summary>
 		public BindableProperty Create(string name, object defaultValue, Action<T, dynamic, dynamic> propertyChanged = null,
-			Func<T, object, bool> validateValue = null, Func<T, object, object> coerceValue = null, BindingMode mode = BindingMode.OneWay) =>
+			Func<T, object, object> coerceValue = null, Func<T, object, bool> validateValue = null, BindingMode mode = BindingMode.OneWay) =>
 			BindableProperty.Create(name, TypeOf(name, typeof(object)), typeof(T), defaultValue, mode, Validate(validateValue),
 				propertyChanged == null ? null : (b, ov, nv) => propertyChanged((T)(object)b, ov, nv), null, Coerce(coerceValue));
 		public BindablePropertyKey CreateReadOnly<TValue>(string name, TValue defaultValue = default, Action<T, TValue, TValue> propertyChanged = null, BindingMode mode = BindingMode.OneWayToSource) =>
