@@ -65,6 +65,9 @@ namespace DevExpress.Maui.Core.Internal {
 		public static Thickness Inverse(this Thickness x) => new Thickness(x.Top, x.Left, x.Bottom, x.Right);
 		public static Rect Inverse(this Rect x) => new Rect(x.Y, x.X, x.Height, x.Width);
 		public static Size Inverse(this Size x) => new Size(x.Height, x.Width);
+		public static double FloorByDpiOnAndroid(this double x) => DpiHelper.FloorByDpiOnAndroid(x);
+		public static double RoundByDpiOnAndroid(this double x) => DpiHelper.RoundByDpiOnAndroid(x);
+		public static double CeilByDpiOnAndroid(this double x) => DpiHelper.CeilByDpiOnAndroid(x);
 		/// <summary>
 		/// Runs the action now on the dispatcher's thread, or posts it there from another thread.
 		/// </summary>
