@@ -225,7 +225,7 @@ On("POST", "api/Client/GetVehicles", (c, f) =>
         return item;
     });
     var items = db.Filter("Client", f, null, vehicles);
-    return new JsonObject { ["Items"] = Arr(items), ["Footer"] = new JsonObject { ["VehicleVehiclePrice"] = Sum(items, i => Dec(i["VehicleVehiclePrice"])) } };
+    return new JsonObject { ["Items"] = Arr(items), ["Footer"] = new JsonObject { ["TotalVehicleVehiclePrice"] = (int)Sum(items, i => Dec(i["VehicleVehiclePrice"])) } };
 });
 On("GET", "api/FaultType/forCategory/{id}", (c, _) => Arr(db["FaultType"].Where(t => Store.Values(t, "FaultCategory", "FaultType")?.Contains(R(c, "id")) == true)));
 On("GET", "api/RepairArea/GetFullForCombo", (c, _) => Arr(db["RepairArea"]));
