@@ -24,6 +24,7 @@ namespace DevExpress.Maui.Core.Internal {
 			BindableProperty.Create(name, TypeOf(name, typeof(TValue)), typeof(T), defaultValue, mode, Validate(validateValue), Changed(propertyChanged), null, Coerce(coerceValue));
 		public BindableProperty Create<TValue>(string name, TValue defaultValue, BindingMode bindingMode, Action<T, TValue, TValue> propertyChanged = null) =>
 			Create(name, defaultValue, propertyChanged, null, null, bindingMode);
+		public BindableProperty Create<TValue>(string name, BindingMode bindingMode) => Create<TValue>(name, default, null, null, null, bindingMode);
 		/// <summary>
 		/// For a default of null: old and new values reach the callback as dynamic, so it may pass them
 		/// on to a method taking the property's own type.

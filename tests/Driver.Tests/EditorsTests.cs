@@ -1,0 +1,111 @@
+using System.Collections.Generic;
+using DevExpress.Maui.Editors;
+using Microsoft.Maui.Controls;
+using Microsoft.Maui.Dispatching;
+
+namespace Driver.Tests;
+
+public class EditorsTests {
+	static EditorsTests() {
+		// Views take the dispatcher of the thread they are made on: the device stand-in's.
+		if(Dispatcher.GetForCurrentThread() == null)
+			DispatcherProvider.SetCurrent(new global::Device.MainDispatcher());
+	}
+
+	[Fact]
+	public void TextEditRunsTextChangedOnEachChangeReturnOnConfirmAndClearIconClears() {
+		var changed = new List<object>();
+		int returns = 0, clears = 0;
+		var edit = new TextEdit {
+			TextChangedCommand = new Command(p => changed.Add(p)), TextChangedCommandParameter = "code",
+			ReturnCommand = new Command(() => returns++), ClearIconCommand = new Command(() => clears++)
+		};
+		edit.Text = "12";
+		edit.Text = "123";
+		Assert.Equal(new object[] { "code", "code" }, changed);
+		Assert.Equal(0, returns);
+
+		edit.Complete();
+		Assert.Equal(1, returns);
+
+		Assert.False(edit.ClickClearIcon());
+		Assert.Null(edit.Text);
+		Assert.Equal(1, clears);
+
+		edit.Text = "abc";
+		edit.ClearIconClicked += (s, e) => e.Handled = true;
+		Assert.True(edit.ClickClearIcon());
+		Assert.Equal("abc", edit.Text);
+		Assert.Equal(1, clears);
+	}
+
+	[Fact]
+	public void DateEditKeepsTheDateInRangeAndRunsDateChangedWithItsParameter() {
+		var received = new List<object>();
+		var edit = new DateEdit { MinDate = new DateTime(2024, 1, 10), MaxDate = new DateTime(2024, 1, 20), DateChangedCommand = new Command(p => received.Add(p)), DateChangedCommandParameter = "from" };
+		edit.Date = new DateTime(2024, 1, 15);
+		Assert.Equal(new DateTime(2024, 1, 15), edit.Date);
+		edit.Date = new DateTime(2024, 1, 1);
+		Assert.Equal(new DateTime(2024, 1, 10), edit.Date);
+		edit.Date = new DateTime(2024, 2, 1);
+		Assert.Equal(new DateTime(2024, 1, 20), edit.Date);
+		Assert.Equal(new object[] { "from", "from", "from" }, received);
+
+		edit.MaxDate = new DateTime(2024, 1, 12);
+		Assert.Equal(new DateTime(2024, 1, 12), edit.Date);
+		Assert.Equal(4, received.Count);
+	}
+
+	[Fact]
+	public void ComboBoxSelectionSetsItemAndIndexTogetherAndRunsSelectionChanged() {
+		var received = new List<object>();
+		var items = new List<string> { "Новый", "В работе", "Закрыт" };
+		var combo = new ComboBoxEdit { SelectionChangedCommand = new Command(p => received.Add(p)) };
+		combo.SelectedItem = "В работе";
+		Assert.Equal(-1, combo.SelectedIndex);
+		Assert.Empty(received);
+
+		combo.ItemsSource = items;
+		Assert.Equal(1, combo.SelectedIndex);
+		Assert.Equal(new object[] { "В работе" }, received);
+
+		combo.SelectedIndex = 2;
+		Assert.Equal("Закрыт", combo.SelectedItem);
+		combo.SelectedItem = "Новый";
+		Assert.Equal(0, combo.SelectedIndex);
+		Assert.Equal(new object[] { "В работе", "Закрыт", "Новый" }, received);
+
+		combo.ItemsSource = new List<string> { "Один" };
+		Assert.Equal(0, combo.SelectedIndex);
+		Assert.Equal("Один", combo.SelectedItem);
+	}
+
+	[Fact]
+	public void ChipTapSelectsItDeselectsOnlyWhereAllowedAndRunsChipTap() {
+		var tapped = new List<object>();
+		var group = new ChoiceChipGroup { ItemsSource = new List<int> { 1, 2, 3, 4, 5 }, ChipTapCommand = new Command(p => tapped.Add(p)) };
+		Assert.Equal(5, group.Chips.Count);
+		Assert.Equal("3", group.Chips[2].Text);
+
+		group.Chips[2].OnTap();
+		Assert.Equal(2, group.SelectedIndex);
+		Assert.Equal(3, group.SelectedItem);
+		Assert.Equal(new object[] { 3 }, tapped);
+
+		group.Chips[4].OnTap();
+		Assert.Equal(4, group.SelectedIndex);
+		Assert.False(group.Chips[2].IsSelected);
+
+		group.Chips[4].OnTap();
+		Assert.Equal(-1, group.SelectedIndex);
+		Assert.Null(group.SelectedItem);
+
+		group.AllowDeselect = false;
+		group.SelectedIndex = 1;
+		Assert.True(group.Chips[1].IsSelected);
+		group.Chips[1].OnTap();
+		Assert.Equal(1, group.SelectedIndex);
+		Assert.True(group.Chips[1].IsSelected);
+		Assert.Equal(new object[] { 3, 5, 5, 2 }, tapped);
+	}
+}
