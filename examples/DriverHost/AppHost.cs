@@ -1,0 +1,129 @@
+using Microsoft.Maui.Dispatching;
+
+namespace DriverHost;
+
+/// <summary>
+/// The iOS host's part: installs the device stand-ins, starts the app from
+/// MauiProgram.CreateMauiApp(), opens its window on the main thread and runs user steps there.
+/// </summary>
+public sealed class AppHost
+{
+    private AppHost(IDispatcher dispatcher, MauiApp app, Window window)
+    {
+        Dispatcher = dispatcher;
+        App = app;
+        Window = window;
+        Screen = new Screen(window);
+    }
+
+    public IDispatcher Dispatcher { get; }
+
+    public MauiApp App { get; }
+
+    public Window Window { get; }
+
+    public Screen Screen { get; }
+
+    /// <summary>
+    /// Points the app at the back office (and the salary service) given, then starts it.
+    /// </summary>
+    public static async Task<AppHost> Start(string apiUrl, string? salaryApiUrl = null)
+    {
+        var dispatcher = DeviceStandIns.Install();
+        Preferences.Default.Set("ApiUrl", apiUrl);
+        Preferences.Default.Set("SalaryApiUrl", salaryApiUrl ?? apiUrl);
+
+        return await OnMain(dispatcher, () =>
+        {
+            var app = Driver.MauiProgram.CreateMauiApp();
+            var application = (IApplication)app.Services.GetRequiredService<IApplication>();
+            var window = (Window)application.CreateWindow(new ActivationState(new MauiContext(app.Services)));
+            DeviceStandIns.AttachWindow(window);
+            AppDelegate.FinishedLaunching();
+            ((IWindow)window).Created();
+            ((IWindow)window).Activated();
+            return Task.FromResult(new AppHost(dispatcher, app, window));
+        });
+    }
+
+    /// <summary>Runs on the app's main thread, as a tap or a key press would.</summary>
+    public Task<T> OnMain<T>(Func<Task<T>> action) => OnMain(Dispatcher, action);
+
+    public Task OnMain(Func<Task> action) => OnMain(Dispatcher, async () =>
+    {
+        await action();
+        return true;
+    });
+
+    private static Task<T> OnMain<T>(IDispatcher dispatcher, Func<Task<T>> action)
+    {
+        var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
+        dispatcher.Dispatch(async () =>
+        {
+            try
+            {
+                done.SetResult(await action());
+            }
+            catch (Exception e)
+            {
+                done.SetException(e);
+            }
+        });
+        return done.Task;
+    }
+
+    /// <summary>
+    /// One user step: "menu TITLE", "go ROUTE", "type FIELD = TEXT", "tap TEXT", "pick TEXT",
+    /// "back", "answer TEXT" (to the alert on screen), "show". Returns what the screen holds after it.
+    /// </summary>
+    public async Task<List<string>> Step(string step)
+    {
+        var (verb, rest) = step.Trim().Split(' ', 2) switch
+        {
+            [var v] => (v, ""),
+            [var v, var r] => (v, r.Trim()),
+            _ => ("", ""),
+        };
+
+        await OnMain(async () =>
+        {
+            switch (verb)
+            {
+                case "menu": Screen.Menu(rest); break;
+                case "go": await Shell.Current.GoToAsync(rest); break;
+                case "type":
+                    var parts = rest.Split(" = ", 2);
+                    Screen.Type(parts[0].Trim(), parts.Length > 1 ? parts[1] : "");
+                    break;
+                case "tap": await Screen.Tap(rest); break;
+                case "pick": await Screen.Pick(rest); break;
+                case "back": await Screen.Back(); break;
+                case "answer": DeviceStandIns.Answer(rest); break;
+                case "show": case "": break;
+                default: throw new InvalidOperationException($"unknown step '{verb}'");
+            }
+        });
+
+        await Settle();
+        var screen = await OnMain(() => Task.FromResult(Screen.Show()));
+        while (DeviceStandIns.Toasts.TryDequeue(out var toast))
+        {
+            screen.Add($"toast: {toast}");
+        }
+
+        return screen;
+    }
+
+    /// <summary>
+    /// Waits for the work a step started (a command still busy, a request on its way) to end.
+    /// </summary>
+    public async Task Settle()
+    {
+        for (var i = 0; i < 100; i++)
+        {
+            await Task.Delay(50);
+            var busy = await OnMain(() => Task.FromResult(Screen.Page.BindingContext is Shared.ViewModels.Base.SharedBasePageViewModel { IsBusy: true }));
+            if (!busy && i >= 2) return;
+        }
+    }
+}
