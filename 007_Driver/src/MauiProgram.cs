@@ -3,7 +3,6 @@ using BackOffice.API.Client.Abstractions;
 using CommunityToolkit.Maui;
 using Driver.Extensions;
 using Driver.Services;
-using MetroLog;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Shared.Extensions;
@@ -37,6 +36,7 @@ public static class MauiProgram
         builder.Logging.AddStreamingFileLogger(options =>
         {
             options.FolderPath = Path.Combine(FileSystem.CacheDirectory, "Logs");
+            options.Layout = new LogLayout();
         });
 
         var services = builder.Services;
