@@ -11,8 +11,10 @@ namespace Common.DTO;
 /// Фильтры для передачи со стороны клиента
 /// На основе класса From_Filters
 /// </summary>
-public class PossibleVehicleClientFilterDto : FiltersRequest
+public class PossibleVehicleClientFilterDto : FiltersRequest, Common.Interfaces.IContextSerializable
 {
+    public static JsonSerializerContext GetContext() => PossibleVehicleClientFilterContext.Default;
+
     #region [ Свойства ]
 
     /// <summary>

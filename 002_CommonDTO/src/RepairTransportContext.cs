@@ -3,7 +3,7 @@
 
 namespace Common.DTO
 {
-    [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::Common.DTO.RepairTransportDto))]
+    [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::RepairTransportDto))]
     [global::System.Text.Json.Serialization.JsonSourceGenerationOptions(DefaultIgnoreCondition = global::System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingDefault)]
     internal sealed partial class RepairTransportContext : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
     {

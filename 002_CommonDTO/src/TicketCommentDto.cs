@@ -28,4 +28,8 @@ public class TicketCommentDto
     public string? Text { get; set; }
 }
 
-
+[JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingDefault)]
+[JsonSerializable(typeof(List<TicketDto>))]
+internal sealed partial class TicketContext : JsonSerializerContext 
+{
+}

@@ -8,8 +8,10 @@ namespace Common.DTO
     /// Описание проблемы из TransportFailuresController.GetFailures
     /// Использован класс, так как требуется наследование.
     /// </summary>
-    public class TransportFailureDto: PipelineEntityDto
+    public class TransportFailureDto: PipelineEntityDto, Common.Interfaces.IContextSerializable
     {
+        public static JsonSerializerContext GetContext() => TransportFailureContext.Default;
+
         /// <summary>
         ///     Транспорт агрегата/узла/детали карточки проблемы
         /// </summary>

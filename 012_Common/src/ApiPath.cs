@@ -143,5 +143,37 @@ public static class ApiPath
         public static string StandardIndicatorById(int id) =>
             $"api/{nameof(TypesOfDifferentBusinessIndicators)}/" + "GetStandardIndicatorById/{id}".FormatNamed(id);
     }
+
+    public struct DriverSalary
+    {
+    }
+
+    public struct Employee
+    {
+    }
+
+    public struct KnowledgeBaseDocument
+    {
+    }
+
+    public struct PartStatus
+    {
+    }
+
+    public struct RepairPriority
+    {
+    }
+
+    public struct TransportManufacturer
+    {
+    }
+
+    public struct TransportTicket
+    {
+    }
+
+    public struct VehicleEquipment
+    {
+    }
     #endregion
 }

@@ -1,6 +1,7 @@
 using System.Net;
 using System.Net.Http.Headers;
 using System.Net.Sockets;
+using System.Text;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Common.Code;
@@ -34,10 +35,6 @@ public class SalaryApiQuery : ISalaryApiQuery
             cancellationToken);
     }
 
-    /// <summary>
-    /// The content argument is accepted but never attached to the request, so the request carries
-    /// only the resource, method and headers.
-    /// </summary>
     public async Task<ApiResponse<TReturn>> ExecuteAsync<TReturn, TReturnContext, TContent, TContentContext>(
         string resource,
         HttpMethod method,
@@ -48,6 +45,12 @@ public class SalaryApiQuery : ISalaryApiQuery
         where TContentContext : IContextSerializable
     {
         HttpRequestMessage apiRequest = GenerateRequest(resource, method, headers);
+        if (content is not null)
+        {
+            var serializedObject = JsonSerializer.Serialize(content, typeof(TContent), TContentContext.GetContext());
+            apiRequest.Content = new StringContent(serializedObject, Encoding.UTF8, "application/json");
+        }
+
         return await ExecuteInternal<TReturn, TReturnContext>(apiRequest, cancellationToken);
     }
 

@@ -16,15 +16,15 @@ namespace BackOffice.API.Client.Builders
         /// Filter goes in a POST body, so large filters are not limited by URL length.
         /// </summary>
         public Task<ApiResponse<DriverSalaryTransportDto>> GetFiltered(DriverSalaryFilterDto dto, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<DriverSalaryTransportDto, DriverSalaryFilterDto>(ApiPath.GetFiltered<ApiPath.DriverSalary>(), HttpMethod.Post, dto, ct: ct);
+            => ApiQuery.ExecuteAsync<DriverSalaryTransportDto, DriverSalaryFilterDto>(ApiPath.GetFiltered<ApiPath.DriverSalary>(), HttpMethod.Post, dto, cancellationToken: ct);
 
         public Task<ApiResponse<DriverSalaryDto>> Update(DriverSalaryDto dto, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<DriverSalaryDto, DriverSalaryDto>(ApiPath.Put<ApiPath.DriverSalary>(), HttpMethod.Put, dto, ct: ct);
+            => ApiQuery.ExecuteAsync<DriverSalaryDto, DriverSalaryDto>(ApiPath.Put<ApiPath.DriverSalary>(), HttpMethod.Put, dto, cancellationToken: ct);
 
         /// <summary>
         /// No request body is sent; the id travels in the path only.
         /// </summary>
         public Task<ApiResponse<bool>> Delete(int id, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<bool, PrimitiveContextContainer>(ApiPath.Delete<ApiPath.DriverSalary>(id), HttpMethod.Delete, ct: ct);
+            => ApiQuery.ExecuteAsync<bool, PrimitiveContextContainer>(ApiPath.Delete<ApiPath.DriverSalary>(id), HttpMethod.Delete, cancellationToken: ct);
     }
 }

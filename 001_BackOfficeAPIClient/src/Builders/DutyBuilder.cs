@@ -14,6 +14,6 @@ namespace BackOffice.API.Client.Builders
         /// Uses a fixed route string, so renaming the server action breaks this call.
         /// </summary>
         public Task<ApiResponse<List<DutyForMobileDto>>> GetFilteredForMobile(DutyFilterDto dto, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<List<DutyForMobileDto>, DutyForMobileDto, DutyFilterDto>("api/Duty/FilteredForMobile", HttpMethod.Post, dto, ct: ct);
+            => ApiQuery.ExecuteAsync<List<DutyForMobileDto>, DutyForMobileDto, DutyFilterDto>("api/Duty/FilteredForMobile", HttpMethod.Post, dto, cancellationToken: ct);
     }
 }

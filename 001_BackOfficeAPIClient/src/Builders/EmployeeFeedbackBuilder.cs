@@ -16,6 +16,6 @@ namespace BackOffice.API.Client.Builders
         /// follows that type's route name.
         /// </summary>
         public Task<ApiResponse<EmployeeFeedbackDriverDto>> GetFiltered(EmployeeFeedbackFilterDto dto, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<EmployeeFeedbackDriverDto, EmployeeFeedbackDriverDto, EmployeeFeedbackFilterDto>(ApiPath.GetFiltered<EmployeeFeedbackDto>(), HttpMethod.Post, dto, ct: ct);
+            => ApiQuery.ExecuteAsync<EmployeeFeedbackDriverDto, EmployeeFeedbackDriverDto, EmployeeFeedbackFilterDto>(ApiPath.GetFiltered<EmployeeFeedbackDto>(), HttpMethod.Post, dto, cancellationToken: ct);
     }
 }

@@ -15,6 +15,6 @@ namespace BackOffice.API.Client.Builders
         /// The category id is a string and is placed in the path as given.
         /// </summary>
         public Task<ApiResponse<List<SimpleDto>>> GetForCategory(string id, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<List<SimpleDto>, SimpleDto>(ApiPath.FaultType.ForCategory(id), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<List<SimpleDto>, SimpleDto>(ApiPath.FaultType.ForCategory(id), HttpMethod.Get, cancellationToken: ct);
     }
 }

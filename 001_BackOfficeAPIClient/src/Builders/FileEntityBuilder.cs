@@ -17,7 +17,7 @@ namespace BackOffice.API.Client.Builders
         /// different records.
         /// </summary>
         public Task<ApiResponse<List<FileDataDto>>> GetEntityPhotos(int id, EntityType type, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<List<FileDataDto>, FileDataDto>(ApiPath.FileEntity.EntityPhotos(id, type), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<List<FileDataDto>, FileDataDto>(ApiPath.FileEntity.EntityPhotos(id, type), HttpMethod.Get, cancellationToken: ct);
 
         /// <summary>
         /// Takes no cancellation token, so the call cannot be aborted by the caller.

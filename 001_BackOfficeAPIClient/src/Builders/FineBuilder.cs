@@ -15,6 +15,6 @@ namespace BackOffice.API.Client.Builders
         /// Posts the filter to the filtered route of the fine record type.
         /// </summary>
         public Task<ApiResponse<FineTransportDto>> GetForGrid(FineFilterDto dto, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<FineTransportDto, FineFilterDto>(ApiPath.GetFiltered<FineDto>(), HttpMethod.Post, dto, ct: ct);
+            => ApiQuery.ExecuteAsync<FineTransportDto, FineFilterDto>(ApiPath.GetFiltered<FineDto>(), HttpMethod.Post, dto, cancellationToken: ct);
     }
 }

@@ -15,6 +15,6 @@ namespace BackOffice.API.Client.Builders
         /// The employee id goes in the path; the reply is a single post record.
         /// </summary>
         public Task<ApiResponse<HoldingPostDto>> GetPostInfoByEmployee(int pid, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<HoldingPostDto, HoldingPostDto>(ApiPath.HoldingPost.GetPostInfoByEmployee(pid), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<HoldingPostDto, HoldingPostDto>(ApiPath.HoldingPost.GetPostInfoByEmployee(pid), HttpMethod.Get, cancellationToken: ct);
     }
 }

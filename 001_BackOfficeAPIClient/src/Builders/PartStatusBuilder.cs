@@ -15,6 +15,6 @@ namespace BackOffice.API.Client.Builders
         /// Sends no parameters, so the whole status list is returned.
         /// </summary>
         public Task<ApiResponse<List<PartStatusDto>>> GetForList(CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<List<PartStatusDto>, PartStatusDto>(ApiPath.GetForList<ApiPath.PartStatus>(), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<List<PartStatusDto>, PartStatusDto>(ApiPath.GetForList<ApiPath.PartStatus>(), HttpMethod.Get, cancellationToken: ct);
     }
 }

@@ -15,6 +15,6 @@ namespace BackOffice.API.Client.Builders
         /// The employee id goes in the path.
         /// </summary>
         public Task<ApiResponse<List<PermissionForMobileDto>>> ForEmployee(int id, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<List<PermissionForMobileDto>, PermissionForMobileDto>(ApiPath.Permission.ForEmployee(id), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<List<PermissionForMobileDto>, PermissionForMobileDto>(ApiPath.Permission.ForEmployee(id), HttpMethod.Get, cancellationToken: ct);
     }
 }

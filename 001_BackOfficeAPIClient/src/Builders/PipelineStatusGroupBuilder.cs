@@ -21,7 +21,7 @@ namespace BackOffice.API.Client.Builders
                 { "entityTypes", types }
             };
             // The pipeline id goes in the path; the entity types go in the query.
-            return ApiQuery.ExecuteAsync<List<SimpleDto>, SimpleDto>(ApiPath.PipelineStatusGroup.PipelineStatusGroupForListFiltered(pipelineId), HttpMethod.Get, dict, ct: ct);
+            return ApiQuery.ExecuteAsync<List<SimpleDto>, SimpleDto>(ApiPath.PipelineStatusGroup.PipelineStatusGroupForListFiltered(pipelineId), HttpMethod.Get, dict, cancellationToken: ct);
         }
     }
 }

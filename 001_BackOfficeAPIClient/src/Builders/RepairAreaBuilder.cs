@@ -14,6 +14,6 @@ namespace BackOffice.API.Client.Builders
         /// Sends no parameters and returns every area in short form.
         /// </summary>
         public Task<ApiResponse<List<RepairAreaShortDto>>> GetFullForCombo(CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<List<RepairAreaShortDto>, RepairAreaShortDto>("api/RepairArea/GetFullForCombo", HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<List<RepairAreaShortDto>, RepairAreaShortDto>("api/RepairArea/GetFullForCombo", HttpMethod.Get, cancellationToken: ct);
     }
 }

@@ -15,6 +15,6 @@ namespace BackOffice.API.Client.Builders
         /// Posts the filter to the filtered route of the repair record type.
         /// </summary>
         public Task<ApiResponse<RepairTransportDto>> GetForGrid(RepairFilterDto dto, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<RepairTransportDto, RepairFilterDto>(ApiPath.GetFiltered<RepairDto>(), HttpMethod.Post, dto, ct: ct);
+            => ApiQuery.ExecuteAsync<RepairTransportDto, RepairFilterDto>(ApiPath.GetFiltered<RepairDto>(), HttpMethod.Post, dto, cancellationToken: ct);
     }
 }

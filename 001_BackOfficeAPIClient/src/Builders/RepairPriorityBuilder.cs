@@ -15,6 +15,6 @@ namespace BackOffice.API.Client.Builders
         /// Sends no parameters and returns every priority.
         /// </summary>
         public Task<ApiResponse<List<RepairPriorityDto>>> GetForList(CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<List<RepairPriorityDto>, RepairPriorityDto>(ApiPath.GetForList<ApiPath.RepairPriority>(), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<List<RepairPriorityDto>, RepairPriorityDto>(ApiPath.GetForList<ApiPath.RepairPriority>(), HttpMethod.Get, cancellationToken: ct);
     }
 }

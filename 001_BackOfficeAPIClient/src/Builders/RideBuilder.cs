@@ -22,29 +22,29 @@ namespace BackOffice.API.Client.Builders
         /// same state again.
         /// </summary>
         public Task<ApiResponse<bool>> ToggleIsReleased(int id, bool released, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<bool, PrimitiveContextContainer>(ApiPath.Ride.ToggleIsReleased(id, released), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<bool, PrimitiveContextContainer>(ApiPath.Ride.ToggleIsReleased(id, released), HttpMethod.Get, cancellationToken: ct);
 
         /// <summary>
         /// Posts the filter to a fixed route string.
         /// </summary>
         public Task<ApiResponse<List<ProductionVehicleRideDto>>> GetProductionVehicles(ProductionVehicleRideFilterDto dto, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<List<ProductionVehicleRideDto>, ProductionVehicleRideDto, ProductionVehicleRideFilterDto>("api/Ride/ProductionVehiclesRoute", HttpMethod.Post, dto, ct: ct);
+            => ApiQuery.ExecuteAsync<List<ProductionVehicleRideDto>, ProductionVehicleRideDto, ProductionVehicleRideFilterDto>("api/Ride/ProductionVehiclesRoute", HttpMethod.Post, dto, cancellationToken: ct);
 
         /// <summary>
         /// Accept and reject take both the request id and the tracking id, and both go in the path
         /// of a GET.
         /// </summary>
         public Task<ApiResponse<bool>> AcceptRideRequest(int requestId, int tracking, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<bool, PrimitiveContextContainer>(ApiPath.Ride.AcceptRideRequest(requestId, tracking), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<bool, PrimitiveContextContainer>(ApiPath.Ride.AcceptRideRequest(requestId, tracking), HttpMethod.Get, cancellationToken: ct);
 
         public Task<ApiResponse<bool>> RejectRideRequest(int requestId, int tracking, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<bool, PrimitiveContextContainer>(ApiPath.Ride.RejectRideRequest(requestId, tracking), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<bool, PrimitiveContextContainer>(ApiPath.Ride.RejectRideRequest(requestId, tracking), HttpMethod.Get, cancellationToken: ct);
 
         /// <summary>
         /// The route name uses mixed case; it must match the server exactly if routes are
         /// case-sensitive.
         /// </summary>
         public Task<ApiResponse<List<RideMobileDriverScheduleDto>>> GetSchedule(ScheduleForDriverFiltersDto dto, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<List<RideMobileDriverScheduleDto>, RideMobileDriverScheduleDto, ScheduleForDriverFiltersDto>("api/Ride/getTimeTableForMobileDriver", HttpMethod.Post, dto, ct: ct);
+            => ApiQuery.ExecuteAsync<List<RideMobileDriverScheduleDto>, RideMobileDriverScheduleDto, ScheduleForDriverFiltersDto>("api/Ride/getTimeTableForMobileDriver", HttpMethod.Post, dto, cancellationToken: ct);
     }
 }

@@ -15,7 +15,7 @@ namespace BackOffice.API.Client.Builders
         /// Ticket id goes in the path.
         /// </summary>
         public Task<ApiResponse<List<TicketCommentDto>>> LoadComments(int ticketId, CancellationToken ct = default) 
-            => ApiQuery.ExecuteAsync<List<TicketCommentDto>, TicketCommentDto>(ApiPath.BaseTicket.Comments(ticketId), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<List<TicketCommentDto>, TicketCommentDto>(ApiPath.BaseTicket.Comments(ticketId), HttpMethod.Get, cancellationToken: ct);
 
         /// <summary>
         /// Adds a comment with PUT on a fixed route; the reply is only a bool.

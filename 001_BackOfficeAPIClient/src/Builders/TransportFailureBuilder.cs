@@ -16,7 +16,7 @@ namespace BackOffice.API.Client.Builders
         /// </summary>
         public Task<ApiResponse<List<TransportFailureDto>>> GetFiltered(TransportFailureFilterDto dto, CancellationToken ct = default)
             => ApiQuery.ExecuteAsync<List<TransportFailureDto>, TransportFailureDto, TransportFailureFilterDto>(
-                ApiPath.GetFiltered<TransportFailureDto>(), HttpMethod.Post, dto, ct: ct);
+                ApiPath.GetFiltered<TransportFailureDto>(), HttpMethod.Post, dto, cancellationToken: ct);
 
         /// <summary>
         /// The fromApp flag is sent only when it is true; false sends no parameter, so the server
@@ -35,12 +35,12 @@ namespace BackOffice.API.Client.Builders
         /// Paths use the record type, like the other calls in this class.
         /// </summary>
         public Task<ApiResponse<bool>> Delete(int id, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<bool, PrimitiveContextContainer>(ApiPath.Delete<TransportFailureDto>(id), HttpMethod.Delete, ct: ct);
+            => ApiQuery.ExecuteAsync<bool, PrimitiveContextContainer>(ApiPath.Delete<TransportFailureDto>(id), HttpMethod.Delete, cancellationToken: ct);
 
         /// <summary>
         /// Single record by id in the path.
         /// </summary>
         public Task<ApiResponse<TransportFailureDto>> GetById(int id, CancellationToken ct = default)
-            => ApiQuery.ExecuteAsync<TransportFailureDto>(ApiPath.Get<TransportFailureDto>(id), HttpMethod.Get, ct: ct);
+            => ApiQuery.ExecuteAsync<TransportFailureDto>(ApiPath.Get<TransportFailureDto>(id), HttpMethod.Get, cancellationToken: ct);
     }
 }
