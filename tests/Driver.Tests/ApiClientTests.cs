@@ -88,6 +88,19 @@ public class ApiClientTests
     }
 
     [Fact]
+    public async Task A_derived_filter_is_posted_whole_in_its_body()
+    {
+        using var server = new Server(200, "[]");
+
+        var response = await Api(server.Url).BaseTicket().GetFiltered(new Common.DTO.TicketFilterDto { TicketType = [Common.Enums.TicketType.TransportTicket], Columns = ["Id"] });
+
+        Assert.True(response.Success);
+        Assert.Equal("/api/BaseTicket/Filtered", server.Request!.Url!.AbsolutePath);
+        Assert.Contains("\"TicketType\":[17]", server.Body);
+        Assert.Contains("\"Columns\":[\"Id\"]", server.Body);
+    }
+
+    [Fact]
     public async Task An_unreadable_reply_or_an_unreachable_server_is_an_unsuccessful_response()
     {
         using (var server = new Server(200, "<html>oops</html>"))

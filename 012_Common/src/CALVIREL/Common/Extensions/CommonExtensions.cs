@@ -1,5 +1,6 @@
 namespace CALVIREL.Common.Extensions;
 
+using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
@@ -26,9 +27,11 @@ public static partial class CommonExtensions
     /// The member's Description (or Display name), else its name.
     /// </summary>
     public static string GetLocalizedDescription(this Enum value) =>
-        value.GetAttribute<DescriptionAttribute>()?.Description
-        ?? value.GetAttribute<DisplayAttribute>()?.GetName()
-        ?? value.ToString();
+        Descriptions.GetOrAdd(value, v => v.GetAttribute<DescriptionAttribute>()?.Description
+            ?? v.GetAttribute<DisplayAttribute>()?.GetName()
+            ?? v.ToString());
+
+    private static readonly ConcurrentDictionary<Enum, string> Descriptions = new();
 
     public static string ToRusString(this bool value) => value ? "Да" : "Нет";
 
