@@ -9,7 +9,20 @@ namespace DevExpress.Maui.Core.iOS { }
 namespace DevExpress.Maui.Core.iOS.Internal { }
 namespace DevExpress.Maui.Internal { }
 namespace DevExpress.Maui.Data { }
-namespace DevExpress.Maui.Mvvm.Native { }
+namespace DevExpress.Maui.Mvvm.Native {
+	public static class LinqExtensions {
+		/// <summary>The position of the first element that matches, or -1.</summary>
+		public static int IndexOf<T>(this IEnumerable<T> source, Func<T, bool> predicate) {
+			int index = 0;
+			foreach(var item in source) {
+				if(predicate(item))
+					return index;
+				index++;
+			}
+			return -1;
+		}
+	}
+}
 namespace DevExpress.Data.Internal { }
 namespace DevExpress.Data.Linq { }
 namespace DevExpress.Data.Linq.Helpers { }
