@@ -221,7 +221,7 @@ On("POST", "api/Client/GetVehicles", (c, f) =>
     {
         var item = (JsonObject)v.DeepClone();
         item["Vehicle"] = new JsonObject { ["Id"] = Store.Id(v), ["Name"] = v["FullName"]?.DeepClone() };
-        item["VehiclePhotoCount"] = db["FileEntity"].Count(p => Is(p, "EntityId", Store.Id(v)) && Is(p, "EntityType", "TransportVehicle"));
+        item["VehiclePhotoCount"] = db["FileEntity"].Count(p => Is(p, "EntityId", Store.Id(v)) && Is(p, "EntityType", "Transports"));
         return item;
     });
     var items = db.Filter("Client", f, null, vehicles);
@@ -293,32 +293,34 @@ On("PUT", "api/BaseTicket/Comment", (c, dto) =>
 On("PUT", "api/TransportTicket", (c, dto) => new JsonArray(Save("TransportTicket", dto, c).DeepClone()));
 
 // ---- Filtered lists answered with a summary object around the items.
-var summaries = new Dictionary<string, Func<List<JsonObject>, JsonObject>>(StringComparer.OrdinalIgnoreCase)
+var summaries = new Dictionary<string, Func<List<JsonObject>, JsonNode>>(StringComparer.OrdinalIgnoreCase)
 {
-    ["Repair"] = items => new()
+    // The tickets' grid names the ticket's type where the ticket itself holds its number.
+    ["BaseTicket"] = items => Arr(items).Also(rows => rows.OfType<JsonObject>().ToList().ForEach(r => r["TicketType"] = r["TicketTypeName"]?.DeepClone() ?? "")),
+    ["Repair"] = items => new JsonObject()
     {
         ["Duration"] = TimeSpan.FromMinutes((double)Sum(items, i => (decimal)((Store.Date(i["DateTo"]) - Store.Date(i["DateFrom"]))?.TotalMinutes ?? 0))).ToString(@"d\.hh\:mm\:ss"),
         ["WorkOrdersCount"] = Sum(items, i => Dec(i["WorkOrdersCount"])), ["Items"] = Arr(items)
     },
-    ["Fine"] = items => new()
+    ["Fine"] = items => new JsonObject()
     {
         ["Sum"] = (int)Sum(items, i => Dec(i["Sum"])), ["SumWithDiscount"] = (int)Sum(items, i => Dec(i["CurrentSumWithDiscount"] ?? i["Sum"])),
         ["DiscountDateCount"] = items.Count(i => Store.Date(i["DiscountDate"]) >= DateTime.Today), ["TotalKPI"] = items.Count, ["Items"] = Arr(items)
     },
-    ["VehicleEquipment"] = items => new()
+    ["VehicleEquipment"] = items => new JsonObject()
     {
         ["VehicleEquipmentByCategoryTypeVehicleEquipmentTypePriceSum"] = (int)Sum(items, i => Dec(i["VehicleEquipmentByCategoryTypeVehicleEquipmentTypePrice"])), ["Items"] = Arr(items)
     },
-    ["DriverSalary"] = items => new()
+    ["DriverSalary"] = items => new JsonObject()
     {
         ["Sum"] = Sum(items, i => Dec(i["Hour"]) * Dec(i["Rate"])), ["Hour"] = (int)Sum(items, i => Dec(i["Hour"])),
         ["ApprovedSum"] = Sum(items, i => Dec(i["ApprovedHour"]) * Dec(i["ApprovedRate"])), ["ApprovedHour"] = (int)Sum(items, i => Dec(i["ApprovedHour"])), ["Items"] = Arr(items)
     },
-    ["EmployeeFeedback"] = items => new()
+    ["EmployeeFeedback"] = items => new JsonObject()
     {
         ["Items"] = Arr(items), ["Score"] = items.Count == 0 ? 0 : (double)Sum(items, i => Dec(i["Score"])) / items.Count
     },
-    ["KnowledgeBaseDocument"] = items => new()
+    ["KnowledgeBaseDocument"] = items => new JsonObject()
     {
         ["SumTimeToRead"] = Sum(items, i => Dec(i["TimeToRead"])), ["SumTimeToVideo"] = Sum(items, i => Dec(i["TimeToVideo"])),
         ["SumTimeToAudio"] = Sum(items, i => Dec(i["TimeToAudio"])), ["SumTimeToTask"] = Sum(items, i => Dec(i["TimeToTask"])),
@@ -356,3 +358,12 @@ app.MapFallback(async context =>
 app.Run();
 
 record Reply(int Status, object? Body);
+
+static class NodeExtensions
+{
+    public static T Also<T>(this T node, Action<T> change)
+    {
+        change(node);
+        return node;
+    }
+}

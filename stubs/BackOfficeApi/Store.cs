@@ -132,8 +132,9 @@ public class Store
             return have is null || list.Any(v => have.Contains(Str(v), StringComparer.OrdinalIgnoreCase));
         }
         if (value is JsonObject) return true;
+        // A value the client left at its default (no id, no date) filters nothing.
         var text = Str(value);
-        if (text.Length == 0) return true;
+        if (text is "" or "0" || text.StartsWith("0001-01-01")) return true;
         if (Regex.IsMatch(key, "Search|Cont$|^Description$|^Vin$"))
             return item.Any(p => p.Value is JsonValue v && Str(v).Contains(text, StringComparison.OrdinalIgnoreCase));
         if (Date(value) is { } date && !int.TryParse(text, out _))
