@@ -129,3 +129,25 @@ public class ApiClientTests
         Assert.Contains("\"MonthStart\":\"2024-03-01", server.Body);
     }
 }
+
+public class ApiClientServerTests(StubServer server) : IClassFixture<StubServer>
+{
+    private sealed class Options(string url) : ISalaryApiOptions
+    {
+        public Uri GetApiURL() => new(url);
+        public string GetToken() => "TOKEN";
+        public HttpClient GetHttpClient() => new();
+    }
+
+    [Fact]
+    public async Task The_salary_service_answers_for_the_employee_and_month_asked()
+    {
+        var service = new SalaryApiService(new SalaryApiQuery(new Options(server.BaseUrl)));
+        var filter = new ReconciliationFilterDto { Employee = 1, MonthStart = DateTime.Today.AddDays(-25), MonthEnd = DateTime.Today };
+
+        var response = await service.Reconciliation().GetReconciliationForMobile(filter);
+
+        Assert.True(response.Success);
+        Assert.Equal([3500m, 27000m, 54500m], response.Data!.Select(r => r.Sum).Order());
+    }
+}
