@@ -367,8 +367,7 @@ namespace Common.DTO
         {
             get
             {
-                // Each case returns a fixed hex color. A member added to StarredFieldsReady needs
-                // its own case here, or it falls to default and throws.
+                // Each case returns a fixed hex color; the other members show their ColorCode.
                 switch (StarredFieldsReady)
                 {
                     case StarredFieldsReady.Red:
@@ -380,10 +379,7 @@ namespace Common.DTO
                     case StarredFieldsReady.Orange:
                         return "#FF9000";
                     default:
-                        // Unlike FailureSourceToString, which falls back to a text for unknown
-                        // values, this getter has no fallback, and the exception does not name the
-                        // value.
-                        throw new NotSupportedException();
+                        return Common.Extensions.EnumExtensions.GetColor(StarredFieldsReady);
                 }
             }
         }
