@@ -1,12 +1,8 @@
 using DevExpress.Maui.CollectionView;
 using DevExpress.Maui.Core;
 using DevExpress.Maui.Editors;
-using Driver.Controls;
-using Driver.Custom;
-using Driver.Properties;
 using Driver.ViewModels;
 using Common.Extensions;
-using Driver.RealmStorage;
 using Microsoft.Maui.Controls;
 
 namespace Driver.Pages;

@@ -11,6 +11,9 @@ public partial class NotificationsPage : ContentPage
     public NotificationsPage(NotificationsPageViewModel viewModel)
     {
         InitializeComponent();
+        // The item card and the filter form are built in code.
+        ZenbeDor.ItemTemplate = new DataTemplate(LoadDataTemplate);
+        ZenbeDor.FilteringUITemplate = new DataTemplate(CreateFiltersPage);
         BindingContext = viewModel;
         // Must follow InitializeComponent, which creates the ZenbeDor field from XAML.
         viewModel.SetCollectionView(this.ZenbeDor);

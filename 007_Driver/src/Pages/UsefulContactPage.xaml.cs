@@ -1,4 +1,3 @@
-using Driver.Resources.Fonts;
 using Driver.ViewModels;
 
 namespace Driver.Pages
@@ -10,6 +9,8 @@ namespace Driver.Pages
         public UsefulContactPage(UsefulContactPageViewModel vm)
         {
             InitializeComponent();
+            // The card template (with its phone template) is built in code.
+            BindableLayout.SetItemTemplate(ItemsLayout, CreateUsefulContactTemplate());
             BindingContext = vm;
             _vm = vm;
         }
