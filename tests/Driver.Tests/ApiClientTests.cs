@@ -88,6 +88,19 @@ public class ApiClientTests
     }
 
     [Fact]
+    public async Task A_derived_filter_is_posted_whole_in_its_body()
+    {
+        using var server = new Server(200, "[]");
+
+        var response = await Api(server.Url).BaseTicket().GetFiltered(new Common.DTO.TicketFilterDto { TicketType = [Common.Enums.TicketType.TransportTicket], Columns = ["Id"] });
+
+        Assert.True(response.Success);
+        Assert.Equal("/api/BaseTicket/Filtered", server.Request!.Url!.AbsolutePath);
+        Assert.Contains("\"TicketType\":[17]", server.Body);
+        Assert.Contains("\"Columns\":[\"Id\"]", server.Body);
+    }
+
+    [Fact]
     public async Task An_unreadable_reply_or_an_unreachable_server_is_an_unsuccessful_response()
     {
         using (var server = new Server(200, "<html>oops</html>"))
@@ -114,5 +127,27 @@ public class ApiClientTests
         Assert.Equal(100m, response.Data!.Single().Sum);
         Assert.Contains("\"Employee\":7", server.Body);
         Assert.Contains("\"MonthStart\":\"2024-03-01", server.Body);
+    }
+}
+
+public class ApiClientServerTests(StubServer server) : IClassFixture<StubServer>
+{
+    private sealed class Options(string url) : ISalaryApiOptions
+    {
+        public Uri GetApiURL() => new(url);
+        public string GetToken() => "TOKEN";
+        public HttpClient GetHttpClient() => new();
+    }
+
+    [Fact]
+    public async Task The_salary_service_answers_for_the_employee_and_month_asked()
+    {
+        var service = new SalaryApiService(new SalaryApiQuery(new Options(server.BaseUrl)));
+        var filter = new ReconciliationFilterDto { Employee = 1, MonthStart = DateTime.Today.AddDays(-25), MonthEnd = DateTime.Today };
+
+        var response = await service.Reconciliation().GetReconciliationForMobile(filter);
+
+        Assert.True(response.Success);
+        Assert.Equal([3500m, 27000m, 54500m], response.Data!.Select(r => r.Sum).Order());
     }
 }
