@@ -6,5 +6,7 @@ namespace DevExpress.Maui.Core {
 		/// "Not set": the control uses its own default colour.
 		/// </summary>
 		public static readonly Color Default = null;
+		public static readonly Color NullColor = null;
+		public static readonly Color Transparent = Colors.Transparent;
 	}
 }

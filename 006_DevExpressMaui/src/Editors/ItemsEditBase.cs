@@ -46,7 +46,7 @@ namespace DevExpress.Maui.Editors {
 		/// Held while one selection property is synced from another, so their change callbacks do
 		/// not sync back.
 		/// </summary>
-		protected Locker PropertyLocker { get; } = new Locker();
+		protected internal Locker PropertyLocker { get; } = new Locker();
 		internal CollectionWrapper CollectionWrapper { get; } = new CollectionWrapper();
 		internal ItemsEditDataProvider DataProvider { get; set; }
 
@@ -76,7 +76,7 @@ namespace DevExpress.Maui.Editors {
 			FilterTextChanged?.Invoke(this, EventArgs.Empty);
 			ExecuteCommand(FilterTextChangedCommand, FilterText);
 		}
-		protected void RaiseSelectionChanged() {
+		protected internal void RaiseSelectionChanged() {
 			SelectionChanged?.Invoke(this, EventArgs.Empty);
 			ExecuteCommand(SelectionChangedCommand, GetSelectionChangedCommandParameter());
 		}
