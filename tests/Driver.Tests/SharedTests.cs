@@ -1,6 +1,14 @@
 using System.Collections.ObjectModel;
+using System.Globalization;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using BackOffice.API.Client;
+using BackOffice.API.Client.Abstractions;
+using Device;
 using Shared.Extensions;
 using Shared.Services;
+using Shared.Services.Interfaces;
 using Shared.ViewModels.Base;
 
 namespace Driver.Tests;
@@ -97,5 +105,55 @@ public class SharedTests
         var single = new List<BaseButtonGridViewModel> { new() };
         single.SetFirstLast();
         Assert.True(single[0].IsFirst && single[0].IsLast);
+    }
+}
+
+public class YandexServiceTests(StubServer server) : IClassFixture<StubServer>
+{
+    private sealed class FakeLauncher : ILauncher
+    {
+        public readonly List<string> Opened = [];
+        public Task<bool> CanOpenAsync(Uri uri) => Task.FromResult(true);
+        public Task<bool> OpenAsync(Uri uri) { Opened.Add(uri.OriginalString); return Task.FromResult(true); }
+        public Task<bool> OpenAsync(OpenFileRequest request) => Task.FromResult(false);
+        public Task<bool> TryOpenAsync(Uri uri) => OpenAsync(uri);
+    }
+
+    private sealed class HereLocation : ISharedLocationService
+    {
+        public Task<(Location? Location, string Error)> GetMyLocation() =>
+            Task.FromResult<(Location?, string)>((new Location(55.75, 37.61), string.Empty));
+    }
+
+    private sealed class Options(string url) : IApiOptions
+    {
+        public Uri GetApiURL() => new(url);
+        public string GetToken() => "token";
+        public string GetUserTimeZone() => "Europe/Moscow";
+        public string GetUserId() => "1";
+        public HttpClient GetHttpClient() => new();
+    }
+
+    [Fact]
+    public async Task NavigatorLinkRunsFromTheDeviceThroughTheRidePointsAndIsSigned()
+    {
+        typeof(FileSystem).GetMethod("SetCurrent", BindingFlags.NonPublic | BindingFlags.Static)!
+            .Invoke(null, [new HostFileSystem(Path.Combine(Path.GetTempPath(), "SharedTests"), [AppContext.BaseDirectory])]);
+        var launcher = new FakeLauncher();
+        var service = new YandexService(launcher, new HereLocation(), new ApiService(new ApiQuery(new Options(server.BaseUrl))));
+        // Under a comma-decimal culture the coordinates still go out with dots.
+        CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+
+        await service.RebuildNavigatorRoute(501);
+        await service.RebuildNavigatorRoute(404);
+
+        var link = Assert.Single(launcher.Opened);
+        const string signed = "yandexnavi://build_route_on_map?lat_from=55.75&lon_from=37.61&lat_via_0=55.7896&lon_via_0=37.5335"
+                              + "&lat_to=55.9736&lon_to=37.4125&client=YOUR_CLIENT_ID";
+        Assert.StartsWith(signed + "&signature=", link);
+        using var rsa = RSA.Create();
+        rsa.ImportFromPem(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "yandex_navigator_key.pem")));
+        var signature = Convert.FromBase64String(Uri.UnescapeDataString(link[(signed.Length + "&signature=".Length)..]));
+        Assert.True(rsa.VerifyData(Encoding.UTF8.GetBytes(signed), signature, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
     }
 }

@@ -1,7 +1,7 @@
 using BackOffice.API.Client.Abstractions;
-using Common.Code;
 using Common.DTO;
 using Common.Enums;
+using Shared.Extensions;
 using Shared.Services.Interfaces;
 
 namespace Shared.Services;
