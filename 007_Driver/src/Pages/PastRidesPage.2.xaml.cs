@@ -12,11 +12,13 @@ public partial class PastRidesPage : ContentPage
 {
 	private ZenbeDor ZenbeDor;
 
+#if PIECE_REPEAT // PastRidesPage.xaml.cs holds the constructor that is built (it also hands the list to the view model).
 	public PastRidesPage(PastRidesPageViewModel viewModel)
 	{
 		InitializeComponent();
 		BindingContext = viewModel;
 	}
+#endif
 
 	private void InitializeComponent()
 	{
