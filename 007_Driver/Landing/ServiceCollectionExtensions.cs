@@ -40,7 +40,7 @@ public static class ServiceCollectionExtensions
         services.AddTransientWithShellRoute<SettingsPage, SettingsPageViewModel>(nameof(SettingsPage));
         // services.AddTransientWithShellRoute<NotificationsPage, NotificationsPageViewModel>(nameof(NotificationsPage));
         // services.AddTransientWithShellRoute<SchedulePage, SchedulePageViewModel>(nameof(SchedulePage));
-        // services.AddTransientWithShellRoute<RideDetailsPage, RideDetailsPageViewModel>(nameof(RideDetailsPage));
+        services.AddTransientWithShellRoute<RideDetailsPage, RideDetailsPageViewModel>(nameof(RideDetailsPage));
 
         // services.AddTransientWithShellRoute<PastRidesPage, PastRidesPageViewModel>(nameof(PastRidesPage));
         
@@ -80,7 +80,7 @@ public static class ServiceCollectionExtensions
         
         // services.AddTransientWithShellRoute<CommentsPage, CommentsPageViewModel>(nameof(CommentsPage));
 
-        // services.AddTransientWithShellRoute<RideRequestPage, RideRequestPageViewModel>(nameof(RideRequestPage));
+        services.AddTransientWithShellRoute<RideRequestPage, RideRequestPageViewModel>(nameof(RideRequestPage));
 
         // services.AddTransientWithShellRoute<AddTicketPage, AddTicketPageViewModel>(nameof(AddTicketPage));
         // services.AddTransientWithShellRoute<VehicleEquipmentsPage, VehicleEquipmentsPageViewModel>(nameof(VehicleEquipmentsPage));
@@ -122,7 +122,7 @@ public static class ServiceCollectionExtensions
         services.AddSingleton<ICacheService, CacheService>();
         services.AddSingleton<IDiagnosticService, DiagnosticService>();
         // services.AddSingleton<IPollService, PollService>();
-        // services.AddSingleton<ILocalPushService, LocalPushService>();
+        services.AddSingleton<ILocalPushService, LocalPushService>();
 
         return services;
     }
@@ -161,7 +161,7 @@ public static class ServiceCollectionExtensions
     /// </summary>
     public static IServiceCollection AddPlatformSpecificServices(this IServiceCollection services)
     {
-        // services.AddTransient<INotificationManager, Shared.Platforms.iOS.Services.NotificationManager>();
+        services.AddTransient<INotificationManager, Shared.Platforms.iOS.Services.NotificationManager>();
         
         return services;
     }
