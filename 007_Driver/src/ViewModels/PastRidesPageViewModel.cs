@@ -66,7 +66,7 @@ public partial class PastRidesPageViewModel : CollectionViewPage<RideViewModel, 
         }
 
         var employeeId = _preferences.Get("LoggedEmployeeId", 0);
-        var rides = await RideListLoader.Load(_apiService, employeeId, Filters.DateFrom, Filters.DateTo);
+        var rides = await Rides.Load(_apiService, employeeId, Filters.DateFrom, Filters.DateTo);
         _loadedRides = rides?.Where(r => r.ShowInHistory).ToList() ?? [];
 
         var orderType = Filters.OrderType;

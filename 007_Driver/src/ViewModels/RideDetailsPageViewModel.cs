@@ -33,7 +33,7 @@ public partial class RideDetailsPageViewModel : BasePageViewModel
     }
 
     [RelayCommand]
-    private Task OpenNavigator() => SchedulePageViewModel.OpenNavigatorFor(_yandexService, Ride);
+    private Task OpenNavigator() => Rides.OpenNavigator(_yandexService, Ride);
 
     [RelayCommand]
     private async Task CallClient()

@@ -86,7 +86,7 @@ public partial class SchedulePageViewModel : CollectionViewPage<RideViewModel>
         }
 
         var employeeId = _preferences.Get("LoggedEmployeeId", 0);
-        var rides = await RideListLoader.Load(_apiService, employeeId, SelectedStartDate, SelectedEndDate);
+        var rides = await Rides.Load(_apiService, employeeId, SelectedStartDate, SelectedEndDate);
         if (rides is null)
         {
             SetDataInCollection([]);
@@ -188,23 +188,7 @@ public partial class SchedulePageViewModel : CollectionViewPage<RideViewModel>
         });
 
     [RelayCommand]
-    private Task OpenNavigator(RideViewModel ride) => OpenNavigatorFor(_yandexService, ride);
-
-    /// <summary>
-    /// A repair has no tracked route: the navigator goes to the repair area.
-    /// </summary>
-    internal static Task OpenNavigatorFor(IYandexService yandexService, RideViewModel ride)
-    {
-        if (!ride.IsRepair)
-        {
-            return yandexService.RebuildNavigatorRoute(ride.Id);
-        }
-
-        var point = ride.Points[0];
-        return point.Latitude is { } latitude && point.Longitude is { } longitude
-            ? yandexService.GoToAddress(latitude, longitude)
-            : Toast.Make("Не удалось получить маршрут", textSize: 14).Show();
-    }
+    private Task OpenNavigator(RideViewModel ride) => Rides.OpenNavigator(_yandexService, ride);
 
     /// <summary>
     /// Rides may have ended or changed while the app slept.

@@ -1,16 +1,21 @@
 using BackOffice.API.Client.Abstractions;
 using CALVIREL.Common.Extensions;
 using Common.DTO;
+using CommunityToolkit.Maui.Alerts;
 using Shared.Extensions;
+using Shared.Services.Interfaces;
 
 namespace Driver.ViewModels;
 
 /// <summary>
-/// The logged driver's rides and repairs between two dates, as the schedule and the ride history
-/// list them. Null when the rides could not be loaded.
+/// What the schedule, the ride history and the ride details do alike with the driver's rides.
 /// </summary>
-public static class RideListLoader
+public static class Rides
 {
+    /// <summary>
+    /// The logged driver's rides and repairs between two dates, by start. Null when the rides could
+    /// not be loaded.
+    /// </summary>
     public static async Task<List<RideViewModel>?> Load(IApiService apiService, int employeeId, DateTime dateFrom, DateTime dateTo)
     {
         var rides = await apiService.Ride().GetSchedule(new ScheduleForDriverFiltersDto
@@ -51,5 +56,21 @@ public static class RideListLoader
             .Where(r => r.DtStart.Date >= dateFrom.Date && r.DtStart.Date <= dateTo.Date)
             .OrderBy(r => r.DtStart)
             .ToList();
+    }
+
+    /// <summary>
+    /// A repair has no tracked route: the navigator goes to the repair area.
+    /// </summary>
+    public static Task OpenNavigator(IYandexService yandexService, RideViewModel ride)
+    {
+        if (!ride.IsRepair)
+        {
+            return yandexService.RebuildNavigatorRoute(ride.Id);
+        }
+
+        var point = ride.Points[0];
+        return point.Latitude is { } latitude && point.Longitude is { } longitude
+            ? yandexService.GoToAddress(latitude, longitude)
+            : Toast.Make("Не удалось получить маршрут", textSize: 14).Show();
     }
 }
