@@ -5,11 +5,13 @@ namespace Driver.Pages;
 
 public partial class FinesPage : ContentPage
 {
+#if PIECE_REPEAT // the constructor of FinesPage.xaml.cs, which also hands the list to the view model.
 	public FinesPage(FinesPageViewModel vm)
 	{
 		InitializeComponent();
 		BindingContext = vm;
 	}
+#endif
 	
 	/// <summary>
 	/// Swaps which Border in the button's Grid is shown: hides the first visible one and shows the

@@ -1,7 +1,5 @@
 using DevExpress.Maui.CollectionView;
 using Driver.ViewModels;
-using CheckBox = DevExpress.Maui.Editors.CheckBox;
-using Editor = DevExpress.Maui.Editors.Editor;
 
 namespace Driver.Pages;
 
@@ -13,6 +11,9 @@ public partial class FinesPage : ContentPage
    public FinesPage(FinesPageViewModel viewModel)
     {
         InitializeComponent();
+        // The fine card and the filter form are built in code.
+        ZenbeDor.ItemTemplate = new DataTemplate(CreateFineCard);
+        ZenbeDor.FilteringUITemplate = FiltersPageTemplate;
 
         this.BindingContext = viewModel;
         // Runs after InitializeComponent, since ZenbeDor only exists once the XAML is

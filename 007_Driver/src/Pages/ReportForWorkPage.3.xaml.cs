@@ -4,9 +4,11 @@ namespace Driver.Pages;
 
 public partial class ReportForWorkPage : ContentPage
 {
-    public ReportForWorkPage()
+    public ReportForWorkPage(ReportForWorkPageViewModel viewModel)
     {
         InitializeComponent();
+        BindingContext = viewModel;
+        viewModel.SetCollectionView(ZenbeDor);
     }
 
     /// <summary>

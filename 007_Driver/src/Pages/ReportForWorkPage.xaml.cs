@@ -170,7 +170,8 @@ public partial class ReportForWorkPage : ContentPage
         filteringBehavior.SetBinding(EventToCommandBehavior.CommandProperty, "LoadDataForFiltersCommand");
         collectionView.Behaviors.Add(filteringBehavior);
 
-        collectionView.FilteringUITemplate = new DataTemplate(() => new FilteringUI());
+        collectionView.FilteringUITemplate = new DataTemplate(() => CreateFiltersPage(collectionView));
+#if PLACEHOLDER_ITEM // an empty row (DataView, DataItemContainer exist nowhere); the report card is the item template of ReportForWorkPage.xaml.
         collectionView.ItemTemplate = new DataTemplate(() =>
         {
             var rowGrid = new Grid
@@ -196,6 +197,9 @@ public partial class ReportForWorkPage : ContentPage
             container.SetValue(DataItemContainer.ContentProperty, dataView);
             return container;
         });
+#else
+        collectionView.ItemTemplate = new DataTemplate(LoadItemTemplate);
+#endif
 
         refreshView.Content = collectionView;
         rootGrid.Add(refreshView);

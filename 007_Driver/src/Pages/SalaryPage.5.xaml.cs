@@ -4,11 +4,13 @@ namespace Driver.Pages
 {
     public partial class SalaryPage : ContentPage
     {
+#if FOREIGN_PIECE // a view model of another code base (SalaryDriverViewModel); SalaryPage.xaml.cs is the page's constructor.
         public SalaryPage(SalaryDriverViewModel salaryViewModel)
         {
             InitializeComponent();
             BindingContext = salaryViewModel;
         }
+#endif
 
         private DataTemplate CreateSalaryItemTemplate()
         {
