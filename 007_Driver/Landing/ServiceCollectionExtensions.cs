@@ -5,7 +5,7 @@
 using CommunityToolkit.Maui;
 using Driver.Helpers;
 using Driver.Pages;
-using Driver.Popups;
+// using Driver.Popups; (with AddPopups' lines)
 using Driver.Salary;
 using Driver.Services;
 using Driver.Services.Interfaces;
@@ -18,7 +18,7 @@ using Microsoft.Maui.Devices.Sensors;
 using Microsoft.Maui.Media;
 using Microsoft.Maui.Networking;
 using Microsoft.Maui.Storage;
-using Shared.Platforms.iOS.Services;
+// using Shared.Platforms.iOS.Services; (with AddPlatformSpecificServices' line)
 using Shared.Services.Interfaces;
 
 namespace Driver.Extensions;
