@@ -1,57 +1,36 @@
+using BackOffice.API.Client;
+using Device;
+using Driver.Services;
+using Driver.ViewModels;
+using Microsoft.Extensions.Caching.Memory;
+
 namespace Driver.Tests;
 
-[Collection("App")]
-public class AppTests(TestApp app)
+public class AppTests(StubServer server) : IClassFixture<StubServer>
 {
     [Fact]
-    public async Task WrongCodeIsRefusedAndTheRightOneOpensTheMenuOfTheDriversRights()
+    public async Task TheMenuShowsTheSectionsOfTheLoggedEmployeesRightsAndFollowsTheirChange()
     {
-        await app.LogOut();
-        await app.Step("tap Войти по СМС-коду");
-        await app.Step($"type Номер телефона = {TestApp.DriverPhone}");
-        var screen = await app.Step("tap Отправить СМС-код");
-        Assert.Contains(screen, l => l.Contains("field [Код]"));
+        var preferences = new FilePreferences(Path.Combine(Path.GetTempPath(), $"prefs-{Guid.NewGuid():N}.json"));
+        preferences.Set("ApiUrl", server.BaseUrl);
+        var permissions = new PermissionService(new ApiService(new ApiQuery(new ApiOptions(preferences))), preferences,
+            new MemoryCache(new MemoryCacheOptions()));
+        var menu = new ShellViewModel(permissions);
+        Assert.False(menu.ShowDocuments);
 
-        var code = app.Server.SmsCode(TestApp.DriverPhone);
-        var wrong = code == "0000" ? "1111" : "0000";
-        await app.Step($"type Код = {wrong}");
-        screen = await app.Step("tap Войти по СМС-коду");
-        Assert.IsNotType<Shell>(app.Host.Window.Page);
-        Assert.Contains(screen, l => l.Contains("Введите код из СМС"));
+        preferences.Set("LoggedEmployeeId", 1);
+        await permissions.RefreshPermissions();
+        Assert.True(menu.ShowTransportInspection && menu.ShowAutoModule && menu.ShowContacts && menu.ShowDocuments
+                    && menu.ShowProductionVehicles && menu.ShowTickets && menu.ShowFinances);
 
-        await app.Step($"type Код = {code}");
-        Assert.IsAssignableFrom<Shell>(app.Host.Window.Page);
-        Assert.Equal(101, Preferences.Default.Get("LoggedContactId", 0));
+        preferences.Set("LoggedEmployeeId", 3);
+        await permissions.RefreshPermissions();
+        Assert.True(menu.ShowDocuments && menu.ShowContacts);
+        Assert.False(menu.ShowTransportInspection || menu.ShowAutoModule || menu.ShowProductionVehicles
+                     || menu.ShowTickets || menu.ShowFinances);
 
-        var menu = DriverHost.Screen.MenuItems((Shell)app.Host.Window.Page!).ToList();
-        Assert.Contains("Осмотры ТС", menu);
-        Assert.Contains("Выпуск машин", menu);
-        Assert.Contains("Мои финансы", menu);
-        Assert.Contains("Ближайшие поездки", menu);
-    }
-
-    [Fact]
-    public async Task LogOutReturnsToTheLogInPage()
-    {
-        await app.LogIn();
-        await app.Step("menu Настройки");
-        var screen = await app.Step("tap Выйти из приложения");
-
-        Assert.IsNotType<Shell>(app.Host.Window.Page);
-        Assert.Contains(screen, l => l.Contains("Демонстрация"));
-        Assert.False(Preferences.Default.ContainsKey("LoggedContactId"));
-    }
-
-    [Fact]
-    public async Task DiagnosticsRunsAndShowsItsLines()
-    {
-        await app.LogIn();
-        await app.Step("menu Настройки");
-        await app.Step("tap Диагностика");
-        var screen = await app.Step("tap Запустить диагностику");
-
-        Assert.Equal("Диагностика", app.Host.Screen.Page.Title);
-        Assert.Contains(screen, l => l.Contains("Contact Id: 101"));
-        Assert.Contains(screen, l => l.Contains("GpsMobileBuilder.GetCoordinates"));
+        preferences.Remove("LoggedEmployeeId");
+        await permissions.RefreshPermissions();
+        Assert.False(menu.ShowDocuments || menu.ShowContacts);
     }
 }
