@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using DevExpress.Maui.CollectionView;
 using DevExpress.Maui.Editors;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Dispatching;
@@ -107,5 +108,26 @@ public class EditorsTests {
 		Assert.Equal(1, group.SelectedIndex);
 		Assert.True(group.Chips[1].IsSelected);
 		Assert.Equal(new object[] { 3, 5, 5, 2 }, tapped);
+	}
+
+	[Fact]
+	public void FilteringFormIsPushedAsAPageBoundToTheViewsContextUnlessShowingIsCancelled() {
+		EditorsInitializer.Init();
+		var view = new ZenbeDor { BindingContext = "filters", FilteringUITemplate = new DataTemplate(() => new Grid()) };
+		var navigation = new NavigationPage(new ContentPage { Content = view });
+		object form = null;
+		var cancel = true;
+		view.FilteringUIFormShowing += (s, e) => { form = e.Form; e.Cancel = cancel; };
+
+		view.ShowFilteringUIForm();
+		Assert.NotNull(form);
+		Assert.Single(navigation.Navigation.NavigationStack);
+
+		cancel = false;
+		view.ShowFilteringUIForm();
+		var page = Assert.IsType<ContentPage>(navigation.CurrentPage);
+		Assert.Same(form, page);
+		Assert.IsType<Grid>(page.Content);
+		Assert.Equal("filters", page.BindingContext);
 	}
 }
