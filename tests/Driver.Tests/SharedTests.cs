@@ -6,6 +6,7 @@ using System.Text;
 using BackOffice.API.Client;
 using BackOffice.API.Client.Abstractions;
 using Device;
+using Microsoft.Maui.Controls.Xaml;
 using Shared.Extensions;
 using Shared.Services;
 using Shared.Services.Interfaces;
@@ -75,6 +76,20 @@ public class SharedTests
 
         Assert.Null(result.Location);
         Assert.Equal(text, result.Error);
+    }
+
+    [Fact]
+    public void AppMergesThePrimaryRadioButtonStyleFromShared()
+    {
+        var resources = new ResourceDictionary().LoadFromXaml("""
+            <ResourceDictionary xmlns="http://schemas.microsoft.com/dotnet/2021/maui">
+                <ResourceDictionary.MergedDictionaries>
+                    <ResourceDictionary Source="Resources/Styles/PrimaryRadioButton.xaml;assembly=Shared" />
+                </ResourceDictionary.MergedDictionaries>
+            </ResourceDictionary>
+            """);
+
+        Assert.Equal(typeof(RadioButton), ((Style)resources["PrimaryRadioButton"]).TargetType);
     }
 
     [Fact]
