@@ -12,5 +12,7 @@ public partial class AutoDetailsPage : ContentPage
         InitializeComponent();
         // Set after InitializeComponent so XAML bindings resolve against this view model.
         BindingContext = viewModel;
+        // A photo opens in the popup: the slide view shows the photos through the tappable template.
+        PhotoSlideView.ItemTemplate = new DataTemplate(LoadImageTemplate);
     }
 }

@@ -17,7 +17,7 @@ public partial class AutoparkPage : ContentPage
     /// resolves against the same view model the list uses. If that binding is removed, every
     /// control on the sheet binds to nothing and the apply button does nothing.
     /// </summary>
-    object LoadDataTemplate() => new ContentPage
+    object LoadFilteringUITemplate() => new ContentPage
     {
         Title = "Фильтры",
         Content = new ScrollView()

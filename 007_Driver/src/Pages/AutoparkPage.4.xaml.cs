@@ -6,11 +6,6 @@ namespace Driver.Pages;
 
 public partial class AutoparkPage : ContentPage
 {
-    public AutoparkPage()
-    {
-        InitializeComponent();
-    }
-
     /// <summary>
     /// Looks in the page's own resources first, then falls back to the application-wide dictionary,
     /// so a page-level entry overrides an app one. The indexer throws when neither dictionary holds
@@ -23,7 +18,7 @@ public partial class AutoparkPage : ContentPage
     /// Builds one card per vehicle. The factory runs for each realized cell, so every control and
     /// gesture recognizer here belongs to a single card and is never shared between cards.
     /// </summary>
-    private DataTemplate LoadDataTemplate() =>
+    private DataTemplate LoadItemTemplate() =>
         new DataTemplate(() =>
         {
             var border = new Border

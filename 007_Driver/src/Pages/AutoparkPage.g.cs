@@ -113,7 +113,7 @@ public partial class AutoparkPage : Microsoft.Maui.Controls.ContentPage
 		ZenbeDor.SetValue(ZenbeDor.GroupDescriptionProperty, groupDescription);
 
 		ZenbeDor.SetValue(ZenbeDor.FilteringUITemplateProperty, new DataTemplate(LoadFilteringUITemplate));
-		ZenbeDor.SetValue(ZenbeDor.ItemTemplateProperty, new DataTemplate(LoadItemTemplate));
+		ZenbeDor.SetValue(ZenbeDor.ItemTemplateProperty, LoadItemTemplate());
 
 		refreshView.Content = ZenbeDor;
 		rootGrid.Children.Add(refreshView);

@@ -6,17 +6,11 @@ using CommunityToolkit.Mvvm.Input;
 using DevExpress.Maui.Controls;
 using DevExpress.Maui.Core;
 using DevExpress.Maui.Editors;
-using Driver.Annotations;
-using Driver.Modals;
-using Driver.Services.CachingService;
-using Driver.Services.ErrorHandlerService;
 using Driver.ViewModels;
 using CALVIREL.Common.Extensions;
-using CALVIREL.Common.Extensions.Objects;
 
 namespace Driver.Pages;
 
-[QueryProperty(nameof(Equipment), nameof(Equipment))]
 public partial class FailuresPage : ContentPage, IQueryAttributable
 {
     private ContentPage CreateFiltersPage()

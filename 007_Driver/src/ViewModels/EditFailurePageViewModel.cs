@@ -24,6 +24,7 @@ public partial class EditFailurePageViewModel : BasePageViewModel
     private readonly IMediaPicker _mediaPicker;
     private readonly List<byte[]> _newPhotos = [];
     private TransportFailureDto? _stored;
+    private bool _loading;
 
     [ObservableProperty] private FailureViewModel? _failure;
     [ObservableProperty] private List<SimpleDto> _categories = [];
@@ -54,6 +55,7 @@ public partial class EditFailurePageViewModel : BasePageViewModel
     private async Task Load(FailureViewModel failure)
     {
         IsBusy = true;
+        _loading = true;
         Title = failure.Id == 0 ? "Новая неисправность" : "Неисправность";
         Categories = await _cacheService.GetFailureCategories() ?? [];
         Vehicles = await _cacheService.GetOurVehicles() ?? [];
@@ -88,6 +90,7 @@ public partial class EditFailurePageViewModel : BasePageViewModel
             }
         }
 
+        _loading = false;
         IsBusy = false;
     }
 
@@ -115,13 +118,13 @@ public partial class EditFailurePageViewModel : BasePageViewModel
     }
 
     /// <summary>
-    /// A category offers its own types; the chosen type is cleared.
+    /// A category chosen offers its own types; the chosen type is cleared.
     /// </summary>
-    [RelayCommand]
-    private async Task CategorySelected()
+    partial void OnCategoryChanged(SimpleDto? value)
     {
+        if (_loading) return;
         Type = null;
-        await LoadTypes();
+        _ = LoadTypes();
     }
 
     [RelayCommand]
