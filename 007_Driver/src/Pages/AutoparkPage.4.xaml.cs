@@ -6,6 +6,13 @@ namespace Driver.Pages;
 
 public partial class AutoparkPage : ContentPage
 {
+#if PIECE_REPEAT
+    public AutoparkPage()
+    {
+        InitializeComponent();
+    }
+#endif
+
     /// <summary>
     /// Looks in the page's own resources first, then falls back to the application-wide dictionary,
     /// so a page-level entry overrides an app one. The indexer throws when neither dictionary holds
