@@ -5,17 +5,6 @@ using DevExpress.Data.Filtering;
 
 namespace DevExpress.Maui.Core.Internal {
 	/// <summary>
-	/// What a filter model works on: the filtering context and the property it filters.
-	/// </summary>
-	public class FilterModelClient {
-		internal FilterModelClient(FilteringUIContext context, string propertyName) {
-			Context = context;
-			PropertyName = propertyName;
-		}
-		internal FilteringUIContext Context { get; }
-		internal string PropertyName { get; }
-	}
-	/// <summary>
 	/// A distinct value of a column for a list filter, with its count when known.
 	/// </summary>
 	public class FilterValueInfo : ValueInfo<object> {
@@ -62,6 +51,17 @@ namespace DevExpress.Maui.Core.Internal {
 	}
 }
 namespace DevExpress.Maui.Core {
+	/// <summary>
+	/// What a filter model works on: the filtering context and the property it filters.
+	/// </summary>
+	public class FilterModelClient {
+		internal FilterModelClient(FilteringUIContext context, string propertyName) {
+			Context = context;
+			PropertyName = propertyName;
+		}
+		internal FilteringUIContext Context { get; }
+		internal string PropertyName { get; }
+	}
 	/// <summary>
 	/// A filter of one property in a filtering form: reads its value back from the context's filter,
 	/// and writes the filter it builds into the context.
