@@ -57,7 +57,7 @@ public static class ServiceCollectionExtensions
         // services.AddTransientWithShellRoute<FailuresPage, FailuresPageViewModel>(nameof(FailuresPage));
         // services.AddTransientWithShellRoute<EditFailurePage, EditFailurePageViewModel>(nameof(EditFailurePage));
         // services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
-        // services.AddTransientWithShellRoute<ProductionVehicleDetailsPage, ProductionVehicleDetailsPageViewModel>(nameof(ProductionVehicleDetailsPage));
+        services.AddTransientWithShellRoute<ProductionVehicleDetailsPage, ProductionVehicleDetailsPageViewModel>(nameof(ProductionVehicleDetailsPage));
 
         // services.AddTransientWithShellRoute<FinancesPage, FinancesPageViewModel>(nameof(FinancesPage));
         

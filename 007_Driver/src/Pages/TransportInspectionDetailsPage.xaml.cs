@@ -11,6 +11,7 @@ public partial class TransportInspectionDetailsPage : ContentPage
 	public TransportInspectionDetailsPage(TransportInspectionDetailsPageViewModel viewModel)
 	{
 		InitializeComponent();
+		PhotosView.ItemTemplate = CreatePhotoTemplate();
 
 		// Bindings declared in XAML resolve against this view model.
 		BindingContext = viewModel;

@@ -1,0 +1,9 @@
+namespace Driver.Templates;
+
+public partial class FilteringPopupTemplate
+{
+    public FilteringPopupTemplate()
+    {
+        InitializeComponent();
+    }
+}
