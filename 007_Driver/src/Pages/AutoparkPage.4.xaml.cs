@@ -6,10 +6,12 @@ namespace Driver.Pages;
 
 public partial class AutoparkPage : ContentPage
 {
+#if PIECE_REPEAT
     public AutoparkPage()
     {
         InitializeComponent();
     }
+#endif
 
     /// <summary>
     /// Looks in the page's own resources first, then falls back to the application-wide dictionary,
@@ -23,7 +25,7 @@ public partial class AutoparkPage : ContentPage
     /// Builds one card per vehicle. The factory runs for each realized cell, so every control and
     /// gesture recognizer here belongs to a single card and is never shared between cards.
     /// </summary>
-    private DataTemplate LoadDataTemplate() =>
+    private DataTemplate LoadItemTemplate() =>
         new DataTemplate(() =>
         {
             var border = new Border
