@@ -1,3 +1,5 @@
+using Microsoft.Maui.Controls.Internals;
+
 namespace Driver.Pages;
 
 public partial class PastRidesPage
@@ -10,7 +12,7 @@ public partial class PastRidesPage
         if (NameScope.GetNameScope(this) is null)
         {
             var scope = new NameScope();
-            scope.RegisterName("ZenbeDor", ZenbeDor);
+            ((INameScope)scope).RegisterName("ZenbeDor", ZenbeDor);
             NameScope.SetNameScope(this, scope);
         }
 
