@@ -347,8 +347,7 @@ namespace Common.DTO
 
         /// <summary>
         /// Not nullable, so every card has a value even if none was assigned: the enum's zero
-        /// value. StarredFieldsReadyColor accepts only the four members listed there, so this must
-        /// hold one of them whenever the color is read.
+        /// value.
         /// </summary>
         public StarredFieldsReady StarredFieldsReady { get; set; }
         
@@ -360,8 +359,7 @@ namespace Common.DTO
 
         /// <summary>
         /// Read-only and computed on every read. System.Text.Json writes public getters, so
-        /// serializing a card reads this property. An unlisted StarredFieldsReady then throws from
-        /// the getter, and the whole serialization call fails, not just this card.
+        /// serializing a card reads this property.
         /// </summary>
         public string StarredFieldsReadyColor
         {
