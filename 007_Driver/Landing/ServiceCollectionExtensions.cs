@@ -67,8 +67,8 @@ public static class ServiceCollectionExtensions
         
         // services.AddTransientWithShellRoute<SalaryPage, SalaryPageViewModel>(nameof(SalaryPage));
         
-        // services.AddTransientWithShellRoute<TicketsPage, TicketsPageViewModel>(nameof(TicketsPage));
-        // services.AddTransientWithShellRoute<EditTicketPage, EditTicketPageViewModel>(nameof(EditTicketPage));
+        services.AddTransientWithShellRoute<TicketsPage, TicketsPageViewModel>(nameof(TicketsPage));
+        services.AddTransientWithShellRoute<EditTicketPage, EditTicketPageViewModel>(nameof(EditTicketPage));
         
         // services.AddTransientWithShellRoute<FinesPage, FinesPageViewModel>(nameof(FinesPage));
         // services.AddTransientWithShellRoute<EditFinePage, EditFinePageViewModel>(nameof(EditFinePage));
@@ -78,14 +78,14 @@ public static class ServiceCollectionExtensions
 
         services.AddTransientWithShellRoute<DiagnosticsPage, DiagnosticsPageViewModel>(nameof(DiagnosticsPage));
         
-        // services.AddTransientWithShellRoute<CommentsPage, CommentsPageViewModel>(nameof(CommentsPage));
+        services.AddTransientWithShellRoute<CommentsPage, CommentsPageViewModel>(nameof(CommentsPage));
 
         services.AddTransientWithShellRoute<RideRequestPage, RideRequestPageViewModel>(nameof(RideRequestPage));
 
-        // services.AddTransientWithShellRoute<AddTicketPage, AddTicketPageViewModel>(nameof(AddTicketPage));
+        services.AddTransientWithShellRoute<AddTicketPage, AddTicketPageViewModel>(nameof(AddTicketPage));
         // services.AddTransientWithShellRoute<VehicleEquipmentsPage, VehicleEquipmentsPageViewModel>(nameof(VehicleEquipmentsPage));
 
-        // services.AddTransientWithShellRoute<MyTicketsPage, MyTicketsPageViewModel>(nameof(MyTicketsPage));
+        services.AddTransientWithShellRoute<MyTicketsPage, MyTicketsPageViewModel>(nameof(MyTicketsPage));
 
         // services.AddTransientWithShellRoute<DutyPage, DutyPageViewModel>(nameof(DutyPage));
 
@@ -131,7 +131,7 @@ public static class ServiceCollectionExtensions
     {
         // A singleton is possible because TicketHelper keeps no state of its own beyond the API
         // service.
-        // services.AddSingleton<ITicketHelper, TicketHelper>();
+        services.AddSingleton<ITicketHelper, TicketHelper>();
         
         return services;
     }

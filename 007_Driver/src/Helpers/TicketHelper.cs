@@ -130,7 +130,7 @@ public class TicketHelper(IApiService apiService) : ITicketHelper
         initiators.Add(new SimpleDto() { Id = -1, Name = "Показывать все" });
 
         var response = await apiService.Employee()
-            .GetForCombobox(positionIds: "302")
+            .GetForCombobox(postId: "302")
             .Safe();
 
         if (response.Success)
@@ -150,7 +150,7 @@ public class TicketHelper(IApiService apiService) : ITicketHelper
         responsibles.Add(new SimpleDto() { Id = -1, Name = "Показывать все" });
 
         var response = await apiService.Employee()
-            .GetForCombobox(positionIds: "302")
+            .GetForCombobox(postId: "302")
             .Safe();
 
         if (response.Success)

@@ -4,11 +4,13 @@ namespace Driver.Pages;
 
 public partial class MyTicketsPage : ContentPage
 {
+#if PIECE_REPEAT // MyTicketsPage.xaml.cs holds the constructor that is built (it also hands the list to the view model).
     public MyTicketsPage(MyTicketsPageViewModel viewModel)
     {
         InitializeComponent();
         BindingContext = viewModel;
     }
+#endif
 
     private DataTemplate CreateTicketTemplate() => new DataTemplate(() =>
     {
@@ -98,6 +100,7 @@ public partial class MyTicketsPage : ContentPage
         };
     });
 
+#if PIECE_REPEAT // MyTicketsPage.2.xaml.cs holds the FindStyle that is built.
     /// <summary>
     /// Checks the page's own resources first, then the application's; returns null when neither has
     /// the key or the value is not a Style.
@@ -110,4 +113,5 @@ public partial class MyTicketsPage : ContentPage
             return value as Style;
         return null;
     }
+#endif
 }

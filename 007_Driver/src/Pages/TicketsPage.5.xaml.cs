@@ -1,11 +1,14 @@
+#if FOREIGN_PIECE // localization of another code base
 using Driver.ILocalization;
 using Driver.LocalizationResources;
+#endif
 using Driver.ViewModels;
 
 namespace Driver.Pages;
 
 public partial class TicketsPage : ContentPage
 {
+#if FOREIGN_PIECE // another code base's constructor and view model (IsLoading, IsModalPresent, FilteredTicketsList, SetModal); TicketsPage.xaml.cs is the page's constructor.
     #region Public Properties
 
     public TicketsPageViewModel ViewModel => BindingContext as TicketsPageViewModel;
@@ -42,6 +45,8 @@ public partial class TicketsPage : ContentPage
         };
     }
     #endregion
+
+#endif
 
     #region Templates
 

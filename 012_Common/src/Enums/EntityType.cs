@@ -72,5 +72,8 @@ namespace Common.Enums
 
 		[Description("Штрафы")]
 		Fines = 804,
+
+		[Description("Транспортные заявки")]
+		TransportTicket = 805,
 	}
 }
