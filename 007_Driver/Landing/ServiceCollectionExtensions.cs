@@ -56,7 +56,7 @@ public static class ServiceCollectionExtensions
         // services.AddTransientWithShellRoute<AutoDetailsPage, AutoDetailsPageViewModel>(nameof(AutoDetailsPage));
         // services.AddTransientWithShellRoute<FailuresPage, FailuresPageViewModel>(nameof(FailuresPage));
         services.AddTransientWithShellRoute<EditFailurePage, EditFailurePageViewModel>(nameof(EditFailurePage));
-        // services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
+        services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
         services.AddTransientWithShellRoute<ProductionVehicleDetailsPage, ProductionVehicleDetailsPageViewModel>(nameof(ProductionVehicleDetailsPage));
 
         // services.AddTransientWithShellRoute<FinancesPage, FinancesPageViewModel>(nameof(FinancesPage));
@@ -73,8 +73,8 @@ public static class ServiceCollectionExtensions
         // services.AddTransientWithShellRoute<FinesPage, FinesPageViewModel>(nameof(FinesPage));
         // services.AddTransientWithShellRoute<EditFinePage, EditFinePageViewModel>(nameof(EditFinePage));
         
-        // services.AddTransientWithShellRoute<TransportInspectionPage, TransportInspectionPageViewModel>(nameof(TransportInspectionPage));
-        // services.AddTransientWithShellRoute<TransportInspectionDetailsPage, TransportInspectionDetailsPageViewModel>(nameof(TransportInspectionDetailsPage));
+        services.AddTransientWithShellRoute<TransportInspectionPage, TransportInspectionPageViewModel>(nameof(TransportInspectionPage));
+        services.AddTransientWithShellRoute<TransportInspectionDetailsPage, TransportInspectionDetailsPageViewModel>(nameof(TransportInspectionDetailsPage));
 
         services.AddTransientWithShellRoute<DiagnosticsPage, DiagnosticsPageViewModel>(nameof(DiagnosticsPage));
         

@@ -3,7 +3,6 @@ using CommunityToolkit.Maui.Behaviors;
 using Driver.ViewModels;
 using DevExpress.Maui.Core.Internal;
 using CommunityToolkit.Maui.Alerts;
-using Driver.Messages;
 using DevExpress.Maui.CollectionView;
 using DevExpress.Maui.Core;
 using DevExpress.Maui.Editors;
