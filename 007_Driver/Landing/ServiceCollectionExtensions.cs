@@ -5,7 +5,7 @@
 using CommunityToolkit.Maui;
 using Driver.Helpers;
 using Driver.Pages;
-// using Driver.Popups; (with AddPopups' lines)
+using Driver.Popups;
 using Driver.Salary;
 using Driver.Services;
 using Driver.Services.Interfaces;
@@ -52,9 +52,9 @@ public static class ServiceCollectionExtensions
         // services.AddTransientWithShellRoute<ContactsPage, ContactsPageViewModel>(nameof(ContactsPage));
         // services.AddTransientWithShellRoute<UsefulContactPage, UsefulContactPageViewModel>(nameof(UsefulContactPage));
         
-        // services.AddTransientWithShellRoute<AutoparkPage, AutoparkPageViewModel>(nameof(AutoparkPage));
-        // services.AddTransientWithShellRoute<AutoDetailsPage, AutoDetailsPageViewModel>(nameof(AutoDetailsPage));
-        // services.AddTransientWithShellRoute<FailuresPage, FailuresPageViewModel>(nameof(FailuresPage));
+        services.AddTransientWithShellRoute<AutoparkPage, AutoparkPageViewModel>(nameof(AutoparkPage));
+        services.AddTransientWithShellRoute<AutoDetailsPage, AutoDetailsPageViewModel>(nameof(AutoDetailsPage));
+        services.AddTransientWithShellRoute<FailuresPage, FailuresPageViewModel>(nameof(FailuresPage));
         services.AddTransientWithShellRoute<EditFailurePage, EditFailurePageViewModel>(nameof(EditFailurePage));
         // services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
         // services.AddTransientWithShellRoute<ProductionVehicleDetailsPage, ProductionVehicleDetailsPageViewModel>(nameof(ProductionVehicleDetailsPage));
@@ -151,7 +151,7 @@ public static class ServiceCollectionExtensions
     public static IServiceCollection AddPopups(this IServiceCollection services)
     {
         // services.AddTransientPopup<PollPopup, PollPopupViewModel>();
-        // services.AddTransientPopup<ImagePopup, ImagePopupViewModel>();
+        services.AddTransientPopup<ImagePopup, ImagePopupViewModel>();
         
         return services;
     }
