@@ -5,7 +5,7 @@
 using CommunityToolkit.Maui;
 using Driver.Helpers;
 using Driver.Pages;
-// using Driver.Popups; (with AddPopups' lines)
+using Driver.Popups;
 using Driver.Salary;
 using Driver.Services;
 using Driver.Services.Interfaces;
@@ -52,11 +52,11 @@ public static class ServiceCollectionExtensions
         // services.AddTransientWithShellRoute<ContactsPage, ContactsPageViewModel>(nameof(ContactsPage));
         // services.AddTransientWithShellRoute<UsefulContactPage, UsefulContactPageViewModel>(nameof(UsefulContactPage));
         
-        // services.AddTransientWithShellRoute<AutoparkPage, AutoparkPageViewModel>(nameof(AutoparkPage));
-        // services.AddTransientWithShellRoute<AutoDetailsPage, AutoDetailsPageViewModel>(nameof(AutoDetailsPage));
-        // services.AddTransientWithShellRoute<FailuresPage, FailuresPageViewModel>(nameof(FailuresPage));
+        services.AddTransientWithShellRoute<AutoparkPage, AutoparkPageViewModel>(nameof(AutoparkPage));
+        services.AddTransientWithShellRoute<AutoDetailsPage, AutoDetailsPageViewModel>(nameof(AutoDetailsPage));
+        services.AddTransientWithShellRoute<FailuresPage, FailuresPageViewModel>(nameof(FailuresPage));
         services.AddTransientWithShellRoute<EditFailurePage, EditFailurePageViewModel>(nameof(EditFailurePage));
-        // services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
+        services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
         services.AddTransientWithShellRoute<ProductionVehicleDetailsPage, ProductionVehicleDetailsPageViewModel>(nameof(ProductionVehicleDetailsPage));
 
         // services.AddTransientWithShellRoute<FinancesPage, FinancesPageViewModel>(nameof(FinancesPage));
@@ -73,8 +73,8 @@ public static class ServiceCollectionExtensions
         // services.AddTransientWithShellRoute<FinesPage, FinesPageViewModel>(nameof(FinesPage));
         // services.AddTransientWithShellRoute<EditFinePage, EditFinePageViewModel>(nameof(EditFinePage));
         
-        // services.AddTransientWithShellRoute<TransportInspectionPage, TransportInspectionPageViewModel>(nameof(TransportInspectionPage));
-        // services.AddTransientWithShellRoute<TransportInspectionDetailsPage, TransportInspectionDetailsPageViewModel>(nameof(TransportInspectionDetailsPage));
+        services.AddTransientWithShellRoute<TransportInspectionPage, TransportInspectionPageViewModel>(nameof(TransportInspectionPage));
+        services.AddTransientWithShellRoute<TransportInspectionDetailsPage, TransportInspectionDetailsPageViewModel>(nameof(TransportInspectionDetailsPage));
 
         services.AddTransientWithShellRoute<DiagnosticsPage, DiagnosticsPageViewModel>(nameof(DiagnosticsPage));
         
@@ -151,7 +151,7 @@ public static class ServiceCollectionExtensions
     public static IServiceCollection AddPopups(this IServiceCollection services)
     {
         // services.AddTransientPopup<PollPopup, PollPopupViewModel>();
-        // services.AddTransientPopup<ImagePopup, ImagePopupViewModel>();
+        services.AddTransientPopup<ImagePopup, ImagePopupViewModel>();
         
         return services;
     }
