@@ -102,6 +102,8 @@ JsonObject Save(string set, JsonObject? dto, HttpContext c)
         item["CreatedByInitials"] ??= user["Initials"]?.DeepClone();
         if (set == "DriverSalary") item["Employee"] ??= who;
     }
+    // A work report is paid at its repair area's rate.
+    if (set == "DriverSalary" && Dec(item["Rate"]) == 0) item["Rate"] = db.Find("RepairArea", Int(item["RepairAreaId"]))?["Rate"]?.DeepClone();
     return item;
 }
 
