@@ -56,7 +56,7 @@ public static class ServiceCollectionExtensions
         services.AddTransientWithShellRoute<AutoDetailsPage, AutoDetailsPageViewModel>(nameof(AutoDetailsPage));
         services.AddTransientWithShellRoute<FailuresPage, FailuresPageViewModel>(nameof(FailuresPage));
         services.AddTransientWithShellRoute<EditFailurePage, EditFailurePageViewModel>(nameof(EditFailurePage));
-        // services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
+        services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
         services.AddTransientWithShellRoute<ProductionVehicleDetailsPage, ProductionVehicleDetailsPageViewModel>(nameof(ProductionVehicleDetailsPage));
 
         // services.AddTransientWithShellRoute<FinancesPage, FinancesPageViewModel>(nameof(FinancesPage));
@@ -67,25 +67,25 @@ public static class ServiceCollectionExtensions
         
         // services.AddTransientWithShellRoute<SalaryPage, SalaryPageViewModel>(nameof(SalaryPage));
         
-        // services.AddTransientWithShellRoute<TicketsPage, TicketsPageViewModel>(nameof(TicketsPage));
-        // services.AddTransientWithShellRoute<EditTicketPage, EditTicketPageViewModel>(nameof(EditTicketPage));
+        services.AddTransientWithShellRoute<TicketsPage, TicketsPageViewModel>(nameof(TicketsPage));
+        services.AddTransientWithShellRoute<EditTicketPage, EditTicketPageViewModel>(nameof(EditTicketPage));
         
         // services.AddTransientWithShellRoute<FinesPage, FinesPageViewModel>(nameof(FinesPage));
         // services.AddTransientWithShellRoute<EditFinePage, EditFinePageViewModel>(nameof(EditFinePage));
         
-        // services.AddTransientWithShellRoute<TransportInspectionPage, TransportInspectionPageViewModel>(nameof(TransportInspectionPage));
-        // services.AddTransientWithShellRoute<TransportInspectionDetailsPage, TransportInspectionDetailsPageViewModel>(nameof(TransportInspectionDetailsPage));
+        services.AddTransientWithShellRoute<TransportInspectionPage, TransportInspectionPageViewModel>(nameof(TransportInspectionPage));
+        services.AddTransientWithShellRoute<TransportInspectionDetailsPage, TransportInspectionDetailsPageViewModel>(nameof(TransportInspectionDetailsPage));
 
         services.AddTransientWithShellRoute<DiagnosticsPage, DiagnosticsPageViewModel>(nameof(DiagnosticsPage));
         
-        // services.AddTransientWithShellRoute<CommentsPage, CommentsPageViewModel>(nameof(CommentsPage));
+        services.AddTransientWithShellRoute<CommentsPage, CommentsPageViewModel>(nameof(CommentsPage));
 
         services.AddTransientWithShellRoute<RideRequestPage, RideRequestPageViewModel>(nameof(RideRequestPage));
 
-        // services.AddTransientWithShellRoute<AddTicketPage, AddTicketPageViewModel>(nameof(AddTicketPage));
+        services.AddTransientWithShellRoute<AddTicketPage, AddTicketPageViewModel>(nameof(AddTicketPage));
         services.AddTransientWithShellRoute<VehicleEquipmentsPage, VehicleEquipmentsPageViewModel>(nameof(VehicleEquipmentsPage));
 
-        // services.AddTransientWithShellRoute<MyTicketsPage, MyTicketsPageViewModel>(nameof(MyTicketsPage));
+        services.AddTransientWithShellRoute<MyTicketsPage, MyTicketsPageViewModel>(nameof(MyTicketsPage));
 
         // services.AddTransientWithShellRoute<DutyPage, DutyPageViewModel>(nameof(DutyPage));
 
@@ -131,7 +131,7 @@ public static class ServiceCollectionExtensions
     {
         // A singleton is possible because TicketHelper keeps no state of its own beyond the API
         // service.
-        // services.AddSingleton<ITicketHelper, TicketHelper>();
+        services.AddSingleton<ITicketHelper, TicketHelper>();
         
         return services;
     }
