@@ -63,6 +63,29 @@ namespace DevExpress.Maui.Core.Internal {
 	/// Tells MAUI's visual diagnostics (XAML hot reload's live tree) of children a control adds and removes itself.
 	/// </summary>
 	public class HotReloadHelper {
+		readonly Element owner;
+		public HotReloadHelper() { }
+		public HotReloadHelper(Element owner) { this.owner = owner; }
+		public void SubscribeChildren(System.Collections.IEnumerable children) {
+			int index = 0;
+			foreach(var child in children.OfType<Element>())
+				VisualDiagnostics.OnChildAdded(owner, child, index++);
+		}
+		public void UnsubscribeChildren(System.Collections.IEnumerable children) {
+			int index = 0;
+			foreach(var child in children.OfType<Element>())
+				VisualDiagnostics.OnChildRemoved(owner, child, index++);
+		}
+		public void OnChildrenCollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e) {
+			if(e.OldItems != null)
+				foreach(var child in e.OldItems.OfType<Element>())
+					VisualDiagnostics.OnChildRemoved(owner, child, e.OldStartingIndex);
+			if(e.NewItems != null) {
+				int index = e.NewStartingIndex;
+				foreach(var child in e.NewItems.OfType<Element>())
+					VisualDiagnostics.OnChildAdded(owner, child, index++);
+			}
+		}
 		public static class VisualDiagnosticsHelper {
 			public static void OnChildRemoved(Element parent, Element child, int index) => VisualDiagnostics.OnChildRemoved(parent, child, index);
 		}

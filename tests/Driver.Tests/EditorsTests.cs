@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using DevExpress.Maui.CollectionView;
+using DevExpress.Maui.DataForm;
 using DevExpress.Maui.Editors;
 using Microsoft.Maui.Controls;
 using Microsoft.Maui.Dispatching;
@@ -129,5 +130,63 @@ public class EditorsTests {
 		Assert.Same(form, page);
 		Assert.IsType<Grid>(page.Content);
 		Assert.Equal("filters", page.BindingContext);
+	}
+
+	public enum Fuel { Petrol, Diesel }
+	public class Car {
+		[DataFormDisplayOptions(LabelText = "Номер", GroupName = "Машина")]
+		[DataFormItemPosition(1)]
+		public string Number { get; set; }
+		[DataFormDisplayOptions(GroupName = "Машина")]
+		[DataFormItemPosition(0)]
+		public int Year { get; set; }
+		public Fuel Fuel { get; set; }
+		public string Driver { get; set; }
+	}
+
+	[Fact]
+	public void DataFormGeneratesAnItemPerPropertyGroupedAndPlacedByItsAttributes() {
+		var generated = new List<string>();
+		var form = new DataFormView();
+		form.GeneratePropertyItem += (s, e) => generated.Add(e.Item.FieldName);
+		form.DataObject = new Car();
+
+		Assert.Equal(new[] { "Number", "Year", "Fuel", "Driver" }, generated);
+		Assert.Equal(new[] { "Машина", "<default>" }, new[] { form.Groups[0].GroupName, form.Groups[1].GroupName });
+		Assert.Equal(new[] { "Year", "Number" }, new[] { form.GetItem(0, 0).FieldName, form.GetItem(0, 1).FieldName });
+		Assert.Equal("Номер", form.GetItem(0, 1).LabelText);
+		var fuel = Assert.IsType<DataFormComboBoxItem>(form.GetItem(1, 0));
+		Assert.Equal(Fuel.Diesel, DevExpress.Maui.Editors.Internal.DataFormPickerValueProcessor.GetValueByIndex("1", fuel));
+
+		var driver = new DataFormTextItem { FieldName = "Driver", GroupName = "Водитель" };
+		form.Items.Add(driver);
+		form.IsAutoGenerationEnabled = false;
+		Assert.Equal(new[] { driver }, form.Items);
+		form.IsAutoGenerationEnabled = true;
+		Assert.Equal(4, form.Items.Count);
+		Assert.Same(driver, form.GetItem(2, 0));
+		Assert.Equal("Fuel", form.GetItem(1, 0).FieldName);
+		Assert.Null(form.GetItem(1, 1));
+	}
+
+	[Fact]
+	public void DataFormKeepsEditsUntilCommitUnlessItCommitsOnInputAndResetDropsThem() {
+		var car = new Car { Number = "А123ВС" };
+		var form = new DataFormView { DataObject = car };
+		var number = form.GetItem(0, 1);
+
+		number.SetValue("В456ОР");
+		Assert.Equal("В456ОР", number.GetValue());
+		Assert.Equal("А123ВС", car.Number);
+		form.ResetEditors();
+		Assert.Equal("А123ВС", number.GetValue());
+
+		number.SetValue("В456ОР");
+		form.Commit();
+		Assert.Equal("В456ОР", car.Number);
+
+		form.CommitMode = CommitMode.Input;
+		number.SetValue("Е789КХ");
+		Assert.Equal("Е789КХ", car.Number);
 	}
 }

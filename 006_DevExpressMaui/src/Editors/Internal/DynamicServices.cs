@@ -11,16 +11,29 @@ namespace DevExpress.Maui.Editors.Internal {
             return new FilteringUIContentContainerController(owner);
         }
     }
+    class CrudDetailFormService : ICrudDetailFormService
+    {
+        /// <summary>
+        /// Edit and New both get the editable page, differing only in the is-new flag; every other
+        /// type gets the read-only detail page.
+        /// </summary>
+        public IDetailFormPage CreateDetailFormContent(DetailFormType detailFormType)
+        {
+            if (detailFormType == DetailFormType.Edit || detailFormType == DetailFormType.New)
+                return new DetailEditFormPage(detailFormType == DetailFormType.New);
+            return new DetailFormPage();
+        }
+    }
+
     /// <summary>
     /// Assigning the services in the static constructor means they are registered only once the
     /// registrar type is first touched.
     /// </summary>
-    static partial class DynamicServiceRegistrar {
+    static class DynamicServiceRegistrar {
         static DynamicServiceRegistrar() {
             DynamicServices.ContainerService = new DXDisplayContainerService();
-            RegisterCrudDetailFormService();
+            DynamicServices.CrudDetailFormService = new CrudDetailFormService();
         }
-        static partial void RegisterCrudDetailFormService();
         internal static void Init() { }
     }
 }
