@@ -38,19 +38,19 @@ public static class ServiceCollectionExtensions
         services.AddSingleton<ShellViewModel>();
         services.AddTransientWithShellRoute<LogInPage, LogInPageViewModel>(nameof(LogInPage));
         services.AddTransientWithShellRoute<SettingsPage, SettingsPageViewModel>(nameof(SettingsPage));
-        // services.AddTransientWithShellRoute<NotificationsPage, NotificationsPageViewModel>(nameof(NotificationsPage));
+        services.AddTransientWithShellRoute<NotificationsPage, NotificationsPageViewModel>(nameof(NotificationsPage));
         // services.AddTransientWithShellRoute<SchedulePage, SchedulePageViewModel>(nameof(SchedulePage));
         services.AddTransientWithShellRoute<RideDetailsPage, RideDetailsPageViewModel>(nameof(RideDetailsPage));
 
         // services.AddTransientWithShellRoute<PastRidesPage, PastRidesPageViewModel>(nameof(PastRidesPage));
         
-        // services.AddTransientWithShellRoute<AboutMePage, AboutMePageViewModel>(nameof(AboutMePage));
+        services.AddTransientWithShellRoute<AboutMePage, AboutMePageViewModel>(nameof(AboutMePage));
         
-        // services.AddTransientWithShellRoute<DocumentsPage, DocumentsPageViewModel>(nameof(DocumentsPage));
-        // services.AddTransientWithShellRoute<DocumentDetailsPage, DocumentDetailsPageViewModel>(nameof(DocumentDetailsPage));
+        services.AddTransientWithShellRoute<DocumentsPage, DocumentsPageViewModel>(nameof(DocumentsPage));
+        services.AddTransientWithShellRoute<DocumentDetailsPage, DocumentDetailsPageViewModel>(nameof(DocumentDetailsPage));
         
-        // services.AddTransientWithShellRoute<ContactsPage, ContactsPageViewModel>(nameof(ContactsPage));
-        // services.AddTransientWithShellRoute<UsefulContactPage, UsefulContactPageViewModel>(nameof(UsefulContactPage));
+        services.AddTransientWithShellRoute<ContactsPage, ContactsPageViewModel>(nameof(ContactsPage));
+        services.AddTransientWithShellRoute<UsefulContactPage, UsefulContactPageViewModel>(nameof(UsefulContactPage));
         
         // services.AddTransientWithShellRoute<AutoparkPage, AutoparkPageViewModel>(nameof(AutoparkPage));
         // services.AddTransientWithShellRoute<AutoDetailsPage, AutoDetailsPageViewModel>(nameof(AutoDetailsPage));
@@ -87,7 +87,7 @@ public static class ServiceCollectionExtensions
 
         // services.AddTransientWithShellRoute<MyTicketsPage, MyTicketsPageViewModel>(nameof(MyTicketsPage));
 
-        // services.AddTransientWithShellRoute<DutyPage, DutyPageViewModel>(nameof(DutyPage));
+        services.AddTransientWithShellRoute<DutyPage, DutyPageViewModel>(nameof(DutyPage));
 
         return services;
     }
