@@ -39,6 +39,9 @@ public static class MauiProgram
             options.Layout = new LogLayout();
         });
 
+        // DevExpress's editors: the filtering form that list pages open, and the detail form service.
+        DevExpress.Maui.Editors.EditorsInitializer.Init();
+
         var services = builder.Services;
         services.AddMemoryCache();
         services.AddGps<GpsService>();
