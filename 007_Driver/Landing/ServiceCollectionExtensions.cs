@@ -59,19 +59,19 @@ public static class ServiceCollectionExtensions
         services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
         services.AddTransientWithShellRoute<ProductionVehicleDetailsPage, ProductionVehicleDetailsPageViewModel>(nameof(ProductionVehicleDetailsPage));
 
-        // services.AddTransientWithShellRoute<FinancesPage, FinancesPageViewModel>(nameof(FinancesPage));
+        services.AddTransientWithShellRoute<FinancesPage, FinancesPageViewModel>(nameof(FinancesPage));
         
-        // services.AddTransientWithShellRoute<ReportForWorkPage, ReportForWorkPageViewModel>(nameof(ReportForWorkPage));
-        // services.AddTransientWithShellRoute<AddReportPage, AddReportPageViewModel>(nameof(AddReportPage));
-        // services.AddTransientWithShellRoute<EditReportPage, EditReportPageViewModel>(nameof(EditReportPage));
+        services.AddTransientWithShellRoute<ReportForWorkPage, ReportForWorkPageViewModel>(nameof(ReportForWorkPage));
+        services.AddTransientWithShellRoute<AddReportPage, AddReportPageViewModel>(nameof(AddReportPage));
+        services.AddTransientWithShellRoute<EditReportPage, EditReportPageViewModel>(nameof(EditReportPage));
         
-        // services.AddTransientWithShellRoute<SalaryPage, SalaryPageViewModel>(nameof(SalaryPage));
+        services.AddTransientWithShellRoute<SalaryPage, SalaryPageViewModel>(nameof(SalaryPage));
         
         services.AddTransientWithShellRoute<TicketsPage, TicketsPageViewModel>(nameof(TicketsPage));
         services.AddTransientWithShellRoute<EditTicketPage, EditTicketPageViewModel>(nameof(EditTicketPage));
         
-        // services.AddTransientWithShellRoute<FinesPage, FinesPageViewModel>(nameof(FinesPage));
-        // services.AddTransientWithShellRoute<EditFinePage, EditFinePageViewModel>(nameof(EditFinePage));
+        services.AddTransientWithShellRoute<FinesPage, FinesPageViewModel>(nameof(FinesPage));
+        services.AddTransientWithShellRoute<EditFinePage, EditFinePageViewModel>(nameof(EditFinePage));
         
         services.AddTransientWithShellRoute<TransportInspectionPage, TransportInspectionPageViewModel>(nameof(TransportInspectionPage));
         services.AddTransientWithShellRoute<TransportInspectionDetailsPage, TransportInspectionDetailsPageViewModel>(nameof(TransportInspectionDetailsPage));
