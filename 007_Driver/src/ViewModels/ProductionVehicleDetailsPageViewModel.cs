@@ -76,6 +76,9 @@ public partial class ProductionVehicleDetailsPageViewModel : BasePageViewModel
     }
 
     [RelayCommand]
+    private Task GoToVehicle() => ProductionVehicle is null ? Task.CompletedTask : VehiclePageNavigation.Open(_apiService, ProductionVehicle.VehicleId);
+
+    [RelayCommand]
     private Task Call(string phone) => Dial(phone);
 
     /// <summary>

@@ -101,13 +101,7 @@ public partial class TransportInspectionDetailsPageViewModel : BasePageViewModel
         if (file is null || Inspection is null) return;
 
         IsBusy = true;
-        byte[] bytes;
-        await using (var stream = await file.OpenReadAsync())
-        using (var memory = new MemoryStream())
-        {
-            await stream.CopyToAsync(memory);
-            bytes = memory.ToArray();
-        }
+        var bytes = await File.ReadAllBytesAsync(file.FullPath);
 
         var saved = await _apiService.FileEntity().Save(new FileEntityDto { Name = file.FileName, FileData = bytes }, Inspection.Id).Safe();
         if (!saved.Success)
@@ -189,4 +183,10 @@ public partial class TransportInspectionDetailsPageViewModel : BasePageViewModel
 
     [RelayCommand]
     private Task Exit() => Shell.Current.GoToAsync("..");
+
+    /// <summary>
+    /// The inspected vehicle's page.
+    /// </summary>
+    [RelayCommand]
+    private Task GoToVehicle() => Inspection is null ? Task.CompletedTask : VehiclePageNavigation.Open(_apiService, Inspection.VehicleId);
 }
