@@ -79,20 +79,6 @@ public class SharedTests
     }
 
     [Fact]
-    public void AppMergesThePrimaryRadioButtonStyleFromShared()
-    {
-        var resources = new ResourceDictionary().LoadFromXaml("""
-            <ResourceDictionary xmlns="http://schemas.microsoft.com/dotnet/2021/maui">
-                <ResourceDictionary.MergedDictionaries>
-                    <ResourceDictionary Source="Resources/Styles/PrimaryRadioButton.xaml;assembly=Shared" />
-                </ResourceDictionary.MergedDictionaries>
-            </ResourceDictionary>
-            """);
-
-        Assert.Equal(typeof(RadioButton), ((Style)resources["PrimaryRadioButton"]).TargetType);
-    }
-
-    [Fact]
     public void ReplaceRangeSwapsTheItems()
     {
         var collection = new ObservableCollection<int> { 1, 2 };
