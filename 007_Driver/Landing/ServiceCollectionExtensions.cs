@@ -5,7 +5,7 @@
 using CommunityToolkit.Maui;
 using Driver.Helpers;
 using Driver.Pages;
-// using Driver.Popups; (with AddPopups' lines)
+using Driver.Popups;
 using Driver.Salary;
 using Driver.Services;
 using Driver.Services.Interfaces;
@@ -121,7 +121,7 @@ public static class ServiceCollectionExtensions
         services.AddSingleton<IPermissionService, PermissionService>();
         services.AddSingleton<ICacheService, CacheService>();
         services.AddSingleton<IDiagnosticService, DiagnosticService>();
-        // services.AddSingleton<IPollService, PollService>();
+        services.AddSingleton<IPollService, PollService>();
         services.AddSingleton<ILocalPushService, LocalPushService>();
 
         return services;
@@ -150,7 +150,7 @@ public static class ServiceCollectionExtensions
     
     public static IServiceCollection AddPopups(this IServiceCollection services)
     {
-        // services.AddTransientPopup<PollPopup, PollPopupViewModel>();
+        services.AddTransientPopup<PollPopup, PollPopupViewModel>();
         // services.AddTransientPopup<ImagePopup, ImagePopupViewModel>();
         
         return services;

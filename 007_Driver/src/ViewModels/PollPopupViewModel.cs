@@ -34,6 +34,21 @@ public partial class PollPopupViewModel : CollectionViewPage<PollModel>
 
     public List<int> RatingItems { get; set; }
 
+    /// <summary>
+    /// The chips show the scores 1..5; the questions load as the popup opens.
+    /// </summary>
+    public PollPopupViewModel(IApiService apiService, IPreferences preferences, IPopupService popupService)
+        : base("Опрос", false)
+    {
+        _apiService = apiService;
+        _preferences = preferences;
+        _popupService = popupService;
+        RatingItems = [1, 2, 3, 4, 5];
+        Questions = [];
+        Total = "0/0";
+        _ = LoadData();
+    }
+
     [RelayCommand]
     private void RecalсTotal()
     {
@@ -62,6 +77,7 @@ public partial class PollPopupViewModel : CollectionViewPage<PollModel>
                     QuestionId = t.Id
                 })
                 .ToList();
+            RecalсTotal();
         }
     }
 
