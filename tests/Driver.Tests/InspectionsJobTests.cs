@@ -1,0 +1,109 @@
+using System.Net.Http.Json;
+using System.Runtime.CompilerServices;
+using System.Text.Json.Nodes;
+using DevExpress.Maui.Core;
+using DevExpress.Maui.Editors;
+using Driver.Pages;
+using Driver.ViewModels;
+
+namespace Driver.Tests;
+
+/// <summary>
+/// The inspections and production vehicles jobs, from the app's start against the server stand-in, as
+/// the seeded driver (employee 1, who may release vehicles).
+/// </summary>
+[Collection("App")]
+public class InspectionsJobTests(TestApp app)
+{
+    readonly HttpClient _server = new() { BaseAddress = new Uri(app.Server.BaseUrl) };
+
+    /// <summary>The camera "takes" this file (the device stand-in reads DRIVER_MEDIA_FILE as it installs).</summary>
+    [ModuleInitializer]
+    internal static void TakePhotosFromAFile()
+    {
+        var photo = Path.Combine(Path.GetTempPath(), "driver-inspection-photo.png");
+        File.WriteAllBytes(photo, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg=="));
+        Environment.SetEnvironmentVariable("DRIVER_MEDIA_FILE", photo);
+    }
+
+    [Fact]
+    public async Task AnInspectionCompletedWithAResultAndAPhotoIsStored()
+    {
+        await app.LogIn();
+        var screen = await app.Step("menu Осмотры ТС");
+        Assert.Contains(screen, l => l.Contains("Проверка уровня масла"));
+
+        await app.Step("tap Выполнить осмотр");
+        Assert.IsType<TransportInspectionDetailsPage>(app.Host.Screen.Page);
+        await Until(() => OnPage(page => Task.FromResult(Descendants(page).OfType<ComboBoxEdit>().First().ItemsSource is System.Collections.IList { Count: > 0 })));
+        // Without a result the inspection is not saved.
+        screen = await app.Step("tap Сохранить осмотр ТС");
+        Assert.Contains(screen, l => l.Contains("Выберите результат осмотра"));
+
+        await OnPage(page =>
+        {
+            var results = Descendants(page).OfType<ComboBoxEdit>().First();
+            results.SelectedItem = ((System.Collections.IList)results.ItemsSource).Cast<Common.DTO.TransportInspectionResultDto>().Single(r => r.Name == "Требуется замена");
+            return Task.CompletedTask;
+        });
+        await app.Step("type Опишите проблему = Масло ниже нормы");
+        await app.Step("tap Сделать фото");
+        await app.Step("tap Сохранить осмотр ТС");
+
+        var stored = await _server.GetFromJsonAsync<JsonObject>("api/TransportInspection/702");
+        Assert.Equal(2, (int)stored!["State"]!);
+        Assert.Equal(5, (int)stored["InspectionResult"]!["Id"]!);
+        Assert.Equal("Масло ниже нормы", (string?)stored["Comment"]);
+        var photoId = (int)stored["PhotoIds"]![0]!;
+        var photos = await _server.GetFromJsonAsync<JsonArray>("api/FileEntity/GetEntityPhotos/702/Unknown");
+        Assert.Contains(photos!, p => (int)p!["Id"]! == photoId);
+    }
+
+    [Fact]
+    public async Task TheProductionListOfADayIsFilteredByDriver()
+    {
+        await app.LogIn();
+        var screen = await app.Step("menu Выпуск машин");
+        Assert.Contains(screen, l => l.Contains("Иванов Иван Иванович"));
+        Assert.Contains(screen, l => l.Contains("Сидоров Сергей Николаевич"));
+
+        await OnPage(page => Task.Run(() => Descendants(page).OfType<DXButton>().Single(b => b.Icon is FileImageSource { File: "filters" }).Command.Execute(null)));
+        await Until(() => OnPage(page => Task.FromResult(Descendants(page).OfType<ComboBoxEdit>().Any(c => c.LabelText == "Водитель" && c.ItemsSource is System.Collections.IList { Count: > 1 }))));
+        await OnPage(page =>
+        {
+            var drivers = Descendants(page).OfType<ComboBoxEdit>().Single(c => c.LabelText == "Водитель");
+            drivers.SelectedItem = ((System.Collections.IList)drivers.ItemsSource).Cast<Common.DTO.SimpleDto>().Single(d => d.Name.StartsWith("Сидоров"));
+            return Task.CompletedTask;
+        });
+        screen = await app.Step("tap Применить фильтры");
+        Assert.Contains(screen, l => l.Contains("Сидоров Сергей Николаевич"));
+        Assert.DoesNotContain(screen, l => l.Contains("Иванов Иван Иванович"));
+    }
+
+    [Fact]
+    public async Task TheReleasedSwitchIsStored()
+    {
+        await app.LogIn();
+        await app.Step("menu Выпуск машин");
+        await app.Step("pick Москва, м. Сокол");
+        Assert.IsType<ProductionVehicleDetailsPage>(app.Host.Screen.Page);
+        await app.Step("tap Транспорт выпущен");
+
+        var ride = await _server.GetFromJsonAsync<JsonObject>("api/Ride/507");
+        Assert.True((bool)ride!["RideReleased"]!);
+        await app.Step("back");
+    }
+
+    Task<T> OnPage<T>(Func<Page, Task<T>> action) => app.Host.OnMain(() => action(app.Host.Screen.Page));
+
+    Task OnPage(Func<Page, Task> action) => app.Host.OnMain(() => action(app.Host.Screen.Page));
+
+    static async Task Until(Func<Task<bool>> condition)
+    {
+        for (var until = DateTime.UtcNow.AddSeconds(10); !await condition(); await Task.Delay(100))
+            if (DateTime.UtcNow > until) throw new TimeoutException();
+    }
+
+    static IEnumerable<Element> Descendants(Element root)
+        => new[] { root }.Concat(((IVisualTreeElement)root).GetVisualChildren().OfType<Element>().SelectMany(Descendants));
+}
