@@ -21,7 +21,7 @@ public static class MauiProgram
 
     public static MauiApp CreateMauiApp()
     {
-        // DevExpress's parts: the editors' services (the filtering form's container, the detail forms);
+        // DevExpress's parts: the editors' services (the filtering form that list pages open, the detail forms);
         // the pages' XAML finds the controls through the XmlnsDefinitions of the assemblies loaded, so
         // the collection view and controls are loaded here, as registering their handlers does on iOS.
         DevExpress.Maui.Editors.EditorsInitializer.Init();
@@ -44,9 +44,6 @@ public static class MauiProgram
             options.FolderPath = Path.Combine(FileSystem.CacheDirectory, "Logs");
             options.Layout = new LogLayout();
         });
-
-        // DevExpress's editors: the filtering form that list pages open, and the detail form service.
-        DevExpress.Maui.Editors.EditorsInitializer.Init();
 
         var services = builder.Services;
         services.AddMemoryCache();

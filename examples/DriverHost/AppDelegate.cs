@@ -8,8 +8,6 @@ public static class AppDelegate
 {
     public static void FinishedLaunching()
     {
-        // The app's Platforms/iOS/UserNotificationCenter comes into the build with the issue
-        // "Driver: device events and popups"; it is created here then:
-        // _ = new Driver.Platforms.iOS.UserNotificationCenter();
+        _ = new Driver.Platforms.iOS.UserNotificationCenter();
     }
 }

@@ -74,7 +74,9 @@ public sealed class AppHost
 
     /// <summary>
     /// One user step: "menu TITLE", "go ROUTE", "type FIELD = TEXT", "tap TEXT", "pick TEXT",
-    /// "back", "answer TEXT" (to the alert on screen), "show". Returns what the screen holds after it.
+    /// "back", "answer TEXT" (to the alert on screen), "push TITLE | BODY | key=value, ...",
+    /// "notification TEXT", "show". Returns what the screen holds after it (and the delivered
+    /// notifications).
     /// </summary>
     public async Task<List<string>> Step(string step)
     {
@@ -99,6 +101,8 @@ public sealed class AppHost
                 case "pick": await Screen.Pick(rest); break;
                 case "back": await Screen.Back(); break;
                 case "answer": DeviceStandIns.Answer(rest); break;
+                case "push": Push(rest); break;
+                case "notification": await TapNotification(rest); break;
                 case "show": case "": break;
                 default: throw new InvalidOperationException($"unknown step '{verb}'");
             }
@@ -111,7 +115,45 @@ public sealed class AppHost
             screen.Add($"toast: {toast}");
         }
 
+        screen.AddRange(Delivered().Select(n => $"notification: {n.Request.Content.Title} {n.Request.Content.Body}"));
+
         return screen;
+    }
+
+    /// <summary>
+    /// "push TITLE | BODY | key=value, key=value": a remote notification arrives through Firebase messaging
+    /// with that data (e.g. calvirel.ride.id=1).
+    /// </summary>
+    static void Push(string rest)
+    {
+        var parts = rest.Split('|', 3, StringSplitOptions.TrimEntries);
+        var data = (parts.Length > 2 ? parts[2] : "").Split(',', StringSplitOptions.TrimEntries | StringSplitOptions.RemoveEmptyEntries)
+            .Select(pair => pair.Split('=', 2, StringSplitOptions.TrimEntries))
+            .ToDictionary(pair => pair[0], pair => pair.Length > 1 ? pair[1] : "");
+        Firebase.CloudMessaging.Messaging.SharedInstance.Deliver(parts[0], parts.Length > 1 ? parts[1] : "", data);
+    }
+
+    /// <summary>
+    /// "notification TEXT": the user taps the latest delivered notification whose title or text shows TEXT;
+    /// the step waits (up to five seconds) for the page it opens.
+    /// </summary>
+    async Task TapNotification(string text)
+    {
+        var notification = Delivered().LastOrDefault(n => n.Request.Content.Title.Contains(text) || n.Request.Content.Body.Contains(text))
+                           ?? throw new InvalidOperationException($"no delivered notification shows '{text}'");
+        var page = Screen.Page;
+        await UserNotifications.UNUserNotificationCenter.Current.Tap(notification.Request.Identifier);
+        for (var i = 0; i < 100 && Screen.Page == page; i++)
+        {
+            await Task.Delay(50);
+        }
+    }
+
+    static UserNotifications.UNNotification[] Delivered()
+    {
+        UserNotifications.UNNotification[] delivered = [];
+        UserNotifications.UNUserNotificationCenter.Current.GetDeliveredNotifications(n => delivered = n);
+        return delivered;
     }
 
     /// <summary>

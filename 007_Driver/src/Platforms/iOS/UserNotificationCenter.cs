@@ -30,7 +30,7 @@ public class UserNotificationCenter : UNUserNotificationCenterDelegate, IMessagi
     {
         // Firebase must be configured before Messaging.SharedInstance is used further down in this
         // constructor.
-        App.Configure();
+        Firebase.Core.App.Configure();
         UNUserNotificationCenter
             .Current
             .RequestAuthorization(

@@ -11,8 +11,9 @@ public class NotificationManager : INotificationManager
 {
     public NotificationManager()
     {
-        // Incoming notifications are routed to NotificationReceiver.
-        UNUserNotificationCenter.Current.Delegate = new NotificationReceiver();
+        // Incoming notifications are routed to NotificationReceiver, unless the app's own delegate
+        // (which opens what a tapped notification names) is already set.
+        UNUserNotificationCenter.Current.Delegate ??= new NotificationReceiver();
         var notAction = UNNotificationAction.FromIdentifier("DISMISS", "Закрыть", UNNotificationActionOptions.None);
         // CustomDismissAction makes swiping the notification away reach the delegate, alongside
         // the DISMISS button.
