@@ -19,16 +19,12 @@ public class PeopleJobTests(TestApp app)
         Assert.Contains(screen, l => l.Contains("Обновлены правила выезда"));
         Assert.DoesNotContain(screen, l => l.Contains("обзорная экскурсия"));
 
+        // The filter form: its opening loads the types; type 2 is "Ремонт".
         var vm = (NotificationsPageViewModel)app.Host.Screen.Page.BindingContext;
-        await app.Host.OnMain(async () =>
-        {
-            vm.ShowFiltersCommand.Execute(null);
-            await vm.LoadDataForFiltersCommand.ExecuteAsync(null);
-            vm.TemporaryFilters.Type = vm.Types.Single(t => t.Name == "Ремонт");
-            await vm.ApplyFiltersCommand.ExecuteAsync(null);
-            return true;
-        });
-        screen = await app.Step("show");
+        await app.Host.OnMain(() => { vm.ShowFiltersCommand.Execute(null); return Task.CompletedTask; });
+        await app.Step("show");
+        await app.Host.OnMain(() => { vm.TemporaryFilters.Type = vm.Types.Single(t => t.Id == 2); return Task.CompletedTask; });
+        screen = await app.Step("tap Применить фильтры");
 
         Assert.Contains(screen, l => l.Contains("Ремонт автобуса В456ОР назначен"));
         Assert.Contains(screen, l => l.Contains("заказаны запчасти"));
