@@ -286,7 +286,8 @@ On("PUT", "api/BaseTicket/Comment", (c, dto) =>
 {
     if (db.Find("TransportTicket", Int(dto?["Ticket"]?["Id"])) is null) return new Reply(404, false);
     var comment = db.Upsert("TicketComment", dto!);
-    comment["CreatedBy"] = User(c)?["Name"]?.DeepClone();
+    // The back office names the author with their department: "Name (Department)".
+    comment["CreatedBy"] = User(c) is { } user ? $"{user["Name"]} ({user["PostDepartment"]?["Name"]})" : null;
     comment["CreatedOn"] = Store.Now();
     return true;
 });
