@@ -297,7 +297,15 @@ On("PUT", "api/TransportTicket", (c, dto) => new JsonArray(Save("TransportTicket
 var summaries = new Dictionary<string, Func<List<JsonObject>, JsonNode>>(StringComparer.OrdinalIgnoreCase)
 {
     // The tickets' grid names the ticket's type where the ticket itself holds its number.
-    ["BaseTicket"] = items => Arr(items).Also(rows => rows.OfType<JsonObject>().ToList().ForEach(r => r["TicketType"] = r["TicketTypeName"]?.DeepClone() ?? "")),
+    // Its lists of linked items are the items' names and its yes/no columns words, as a task the
+    // app saved holds them as lists and flags.
+    ["BaseTicket"] = items => Arr(items).Also(rows => rows.OfType<JsonObject>().ToList().ForEach(r =>
+    {
+        r["TicketType"] = r["TicketTypeName"]?.DeepClone() ?? "";
+        foreach (var (key, value) in r.ToList())
+            if (value is JsonArray list && list.All(i => i is JsonObject)) r[key] = string.Join("; ", list.Select(i => Store.Str(i?["Name"])));
+            else if (key is "NeedTesting" or "IsMilestone" && value is JsonValue flag && flag.TryGetValue(out bool yes)) r[key] = yes ? "Да" : "Нет";
+    })),
     ["Repair"] = items => new JsonObject()
     {
         ["Duration"] = TimeSpan.FromMinutes((double)Sum(items, i => (decimal)((Store.Date(i["DateTo"]) - Store.Date(i["DateFrom"]))?.TotalMinutes ?? 0))).ToString(@"d\.hh\:mm\:ss"),

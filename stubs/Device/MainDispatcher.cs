@@ -54,6 +54,8 @@ public sealed class MainDispatcher : IDispatcher, IDispatcherProvider
     private void Run()
     {
         SynchronizationContext.SetSynchronizationContext(new MainContext(this));
+        // The drivers' phones are Russian: the app reads and writes dates and numbers as they do.
+        System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
         foreach (var action in _queue.GetConsumingEnumerable())
             action();
     }
