@@ -38,19 +38,19 @@ public static class ServiceCollectionExtensions
         services.AddSingleton<ShellViewModel>();
         services.AddTransientWithShellRoute<LogInPage, LogInPageViewModel>(nameof(LogInPage));
         services.AddTransientWithShellRoute<SettingsPage, SettingsPageViewModel>(nameof(SettingsPage));
-        // services.AddTransientWithShellRoute<NotificationsPage, NotificationsPageViewModel>(nameof(NotificationsPage));
+        services.AddTransientWithShellRoute<NotificationsPage, NotificationsPageViewModel>(nameof(NotificationsPage));
         // services.AddTransientWithShellRoute<SchedulePage, SchedulePageViewModel>(nameof(SchedulePage));
         services.AddTransientWithShellRoute<RideDetailsPage, RideDetailsPageViewModel>(nameof(RideDetailsPage));
 
         // services.AddTransientWithShellRoute<PastRidesPage, PastRidesPageViewModel>(nameof(PastRidesPage));
         
-        // services.AddTransientWithShellRoute<AboutMePage, AboutMePageViewModel>(nameof(AboutMePage));
+        services.AddTransientWithShellRoute<AboutMePage, AboutMePageViewModel>(nameof(AboutMePage));
         
-        // services.AddTransientWithShellRoute<DocumentsPage, DocumentsPageViewModel>(nameof(DocumentsPage));
-        // services.AddTransientWithShellRoute<DocumentDetailsPage, DocumentDetailsPageViewModel>(nameof(DocumentDetailsPage));
+        services.AddTransientWithShellRoute<DocumentsPage, DocumentsPageViewModel>(nameof(DocumentsPage));
+        services.AddTransientWithShellRoute<DocumentDetailsPage, DocumentDetailsPageViewModel>(nameof(DocumentDetailsPage));
         
-        // services.AddTransientWithShellRoute<ContactsPage, ContactsPageViewModel>(nameof(ContactsPage));
-        // services.AddTransientWithShellRoute<UsefulContactPage, UsefulContactPageViewModel>(nameof(UsefulContactPage));
+        services.AddTransientWithShellRoute<ContactsPage, ContactsPageViewModel>(nameof(ContactsPage));
+        services.AddTransientWithShellRoute<UsefulContactPage, UsefulContactPageViewModel>(nameof(UsefulContactPage));
         
         services.AddTransientWithShellRoute<AutoparkPage, AutoparkPageViewModel>(nameof(AutoparkPage));
         services.AddTransientWithShellRoute<AutoDetailsPage, AutoDetailsPageViewModel>(nameof(AutoDetailsPage));
@@ -59,19 +59,19 @@ public static class ServiceCollectionExtensions
         services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
         services.AddTransientWithShellRoute<ProductionVehicleDetailsPage, ProductionVehicleDetailsPageViewModel>(nameof(ProductionVehicleDetailsPage));
 
-        // services.AddTransientWithShellRoute<FinancesPage, FinancesPageViewModel>(nameof(FinancesPage));
+        services.AddTransientWithShellRoute<FinancesPage, FinancesPageViewModel>(nameof(FinancesPage));
         
-        // services.AddTransientWithShellRoute<ReportForWorkPage, ReportForWorkPageViewModel>(nameof(ReportForWorkPage));
-        // services.AddTransientWithShellRoute<AddReportPage, AddReportPageViewModel>(nameof(AddReportPage));
-        // services.AddTransientWithShellRoute<EditReportPage, EditReportPageViewModel>(nameof(EditReportPage));
+        services.AddTransientWithShellRoute<ReportForWorkPage, ReportForWorkPageViewModel>(nameof(ReportForWorkPage));
+        services.AddTransientWithShellRoute<AddReportPage, AddReportPageViewModel>(nameof(AddReportPage));
+        services.AddTransientWithShellRoute<EditReportPage, EditReportPageViewModel>(nameof(EditReportPage));
         
-        // services.AddTransientWithShellRoute<SalaryPage, SalaryPageViewModel>(nameof(SalaryPage));
+        services.AddTransientWithShellRoute<SalaryPage, SalaryPageViewModel>(nameof(SalaryPage));
         
         services.AddTransientWithShellRoute<TicketsPage, TicketsPageViewModel>(nameof(TicketsPage));
         services.AddTransientWithShellRoute<EditTicketPage, EditTicketPageViewModel>(nameof(EditTicketPage));
         
-        // services.AddTransientWithShellRoute<FinesPage, FinesPageViewModel>(nameof(FinesPage));
-        // services.AddTransientWithShellRoute<EditFinePage, EditFinePageViewModel>(nameof(EditFinePage));
+        services.AddTransientWithShellRoute<FinesPage, FinesPageViewModel>(nameof(FinesPage));
+        services.AddTransientWithShellRoute<EditFinePage, EditFinePageViewModel>(nameof(EditFinePage));
         
         services.AddTransientWithShellRoute<TransportInspectionPage, TransportInspectionPageViewModel>(nameof(TransportInspectionPage));
         services.AddTransientWithShellRoute<TransportInspectionDetailsPage, TransportInspectionDetailsPageViewModel>(nameof(TransportInspectionDetailsPage));
@@ -87,7 +87,7 @@ public static class ServiceCollectionExtensions
 
         services.AddTransientWithShellRoute<MyTicketsPage, MyTicketsPageViewModel>(nameof(MyTicketsPage));
 
-        // services.AddTransientWithShellRoute<DutyPage, DutyPageViewModel>(nameof(DutyPage));
+        services.AddTransientWithShellRoute<DutyPage, DutyPageViewModel>(nameof(DutyPage));
 
         return services;
     }
