@@ -75,8 +75,8 @@ public sealed class AppHost
     /// <summary>
     /// One user step: "menu TITLE", "go ROUTE", "type FIELD = TEXT", "tap TEXT", "pick TEXT",
     /// "back", "answer TEXT" (to the alert on screen), "push TITLE | BODY | key=value, ...",
-    /// "notification TEXT", "show". Returns what the screen holds after it (and the delivered
-    /// notifications).
+    /// "notification TEXT", "resume" (back to the app from the background), "show". Returns what the
+    /// screen holds after it (and the delivered notifications).
     /// </summary>
     public async Task<List<string>> Step(string step)
     {
@@ -103,6 +103,11 @@ public sealed class AppHost
                 case "answer": DeviceStandIns.Answer(rest); break;
                 case "push": Push(rest); break;
                 case "notification": await TapNotification(rest); break;
+                case "resume":
+                    // The user leaves the app and comes back to it.
+                    ((IWindow)Window).Stopped();
+                    ((IWindow)Window).Resumed();
+                    break;
                 case "show": case "": break;
                 default: throw new InvalidOperationException($"unknown step '{verb}'");
             }
