@@ -44,10 +44,14 @@ public class PeopleJobTests(TestApp app)
     }
 
     [Fact]
-    public async Task AUsefulContactTypeOpensItsContacts()
+    public async Task TheBarrierIsCalledAndAUsefulContactTypeOpensItsContacts()
     {
         await app.LogIn();
         await app.Step("menu Контакты");
+        // The driver has the barrier right: the back office calls the driver back to open it.
+        await app.Step("tap Садовая, 12");
+        Assert.Contains(app.Server.Lines, l => l.Contains("Call back:") && l.Contains("-> 1012"));
+
         var screen = await app.Step("tap Наш сотрудник");
 
         Assert.Equal("Наш сотрудник", app.Host.Screen.Page.Title);
