@@ -39,10 +39,10 @@ public static class ServiceCollectionExtensions
         services.AddTransientWithShellRoute<LogInPage, LogInPageViewModel>(nameof(LogInPage));
         services.AddTransientWithShellRoute<SettingsPage, SettingsPageViewModel>(nameof(SettingsPage));
         services.AddTransientWithShellRoute<NotificationsPage, NotificationsPageViewModel>(nameof(NotificationsPage));
-        // services.AddTransientWithShellRoute<SchedulePage, SchedulePageViewModel>(nameof(SchedulePage));
+        services.AddTransientWithShellRoute<SchedulePage, SchedulePageViewModel>(nameof(SchedulePage));
         services.AddTransientWithShellRoute<RideDetailsPage, RideDetailsPageViewModel>(nameof(RideDetailsPage));
 
-        // services.AddTransientWithShellRoute<PastRidesPage, PastRidesPageViewModel>(nameof(PastRidesPage));
+        services.AddTransientWithShellRoute<PastRidesPage, PastRidesPageViewModel>(nameof(PastRidesPage));
         
         services.AddTransientWithShellRoute<AboutMePage, AboutMePageViewModel>(nameof(AboutMePage));
         
