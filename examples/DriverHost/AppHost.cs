@@ -37,7 +37,13 @@ public sealed class AppHost
         {
             var app = Driver.MauiProgram.CreateMauiApp();
             var application = (IApplication)app.Services.GetRequiredService<IApplication>();
-            var window = (Window)application.CreateWindow(new ActivationState(new MauiContext(app.Services)));
+            var context = new MauiContext(app.Services);
+            var window = (Window)application.CreateWindow(new ActivationState(context));
+            // The window's platform part: it gives the pages under it the app's context (the shell's
+            // sections create their pages through it); nothing is drawn.
+            var handler = new WindowStandIn();
+            handler.SetMauiContext(context);
+            window.Handler = handler;
             DeviceStandIns.AttachWindow(window);
             AppDelegate.FinishedLaunching();
             ((IWindow)window).Created();
@@ -173,4 +179,10 @@ public sealed class AppHost
             if (!busy && i >= 2) return;
         }
     }
+}
+
+/// <summary>A window handler without a native window: it holds the app's context.</summary>
+sealed class WindowStandIn() : Microsoft.Maui.Handlers.ElementHandler<IWindow, object>(new PropertyMapper<IWindow, WindowStandIn>())
+{
+    protected override object CreatePlatformElement() => new();
 }

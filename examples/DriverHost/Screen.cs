@@ -11,7 +11,14 @@ namespace DriverHost;
 /// </summary>
 public class Screen(Window window)
 {
-    public Page Page => window.Page is Shell shell ? shell.CurrentPage : window.Page!;
+    /// <summary>
+    /// The page shown: a popup or other modal page on top, else the shell's current page, whose
+    /// content the platform's shell renderer creates when it first shows a section.
+    /// </summary>
+    public Page Page => window.Page is Shell shell
+        ? shell.Navigation.ModalStack.LastOrDefault() ?? shell.CurrentPage
+          ?? ((IShellContentController)shell.CurrentItem.CurrentItem.CurrentItem).GetOrCreateContent()
+        : window.Page!;
 
     public Shell? Shell => window.Page as Shell;
 

@@ -18,6 +18,8 @@ public sealed class TestApp : IDisposable
 
     public TestApp()
     {
+        // A fresh device: nobody logged in at the start, whatever an earlier run left.
+        Environment.SetEnvironmentVariable("DRIVER_PREFERENCES", Path.Combine(Path.GetTempPath(), $"driver-tests-{Guid.NewGuid():N}.json"));
         Host = AppHost.Start(Server.BaseUrl).GetAwaiter().GetResult();
     }
 
@@ -26,6 +28,11 @@ public sealed class TestApp : IDisposable
     /// <summary>From wherever the app is, back to the log-in page with nobody logged in.</summary>
     public async Task LogOut()
     {
+        if (Host.Screen.Page.BindingContext is Driver.ViewModels.PollPopupViewModel)
+        {
+            await Step("tap Отвечу позже");
+        }
+
         if (Host.Window.Page is Shell)
         {
             await Step("menu Настройки");
