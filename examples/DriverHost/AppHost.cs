@@ -24,6 +24,9 @@ public sealed class AppHost
 
     public Screen Screen { get; }
 
+    /// <summary>The delivered notifications already listed after a step (each is listed once).</summary>
+    private readonly HashSet<string> _notificationsShown = [];
+
     /// <summary>
     /// Points the app at the back office (and the salary service) given, then starts it.
     /// </summary>
@@ -82,7 +85,7 @@ public sealed class AppHost
     /// One user step: "menu TITLE", "go ROUTE", "type FIELD = TEXT", "tap TEXT", "pick TEXT",
     /// "back", "answer TEXT" (to the alert on screen), "push TITLE | BODY | key=value, ...",
     /// "notification TEXT", "resume" (back to the app from the background), "show". Returns what the
-    /// screen holds after it (and the delivered notifications).
+    /// screen holds after it (and the notifications delivered since the last step).
     /// </summary>
     public async Task<List<string>> Step(string step)
     {
@@ -126,7 +129,10 @@ public sealed class AppHost
             screen.Add($"toast: {toast}");
         }
 
-        screen.AddRange(Delivered().Select(n => $"notification: {n.Request.Content.Title} {n.Request.Content.Body}"));
+        foreach (var n in Delivered().Where(n => _notificationsShown.Add(n.Request.Identifier)))
+        {
+            screen.Add($"notification: {n.Request.Content.Title} {n.Request.Content.Body}");
+        }
 
         return screen;
     }
@@ -145,13 +151,19 @@ public sealed class AppHost
     }
 
     /// <summary>
-    /// "notification TEXT": the user taps the latest delivered notification whose title or text shows TEXT;
-    /// the step waits (up to five seconds) for the page it opens.
+    /// "notification TEXT": the user taps the latest delivered notification whose title or text shows TEXT
+    /// (waiting up to five seconds for it to arrive), then waits as long for the page it opens.
     /// </summary>
     async Task TapNotification(string text)
     {
-        var notification = Delivered().LastOrDefault(n => n.Request.Content.Title.Contains(text) || n.Request.Content.Body.Contains(text))
-                           ?? throw new InvalidOperationException($"no delivered notification shows '{text}'");
+        UserNotifications.UNNotification? Showing() =>
+            Delivered().LastOrDefault(n => n.Request.Content.Title.Contains(text) || n.Request.Content.Body.Contains(text));
+        for (var i = 0; i < 100 && Showing() is null; i++)
+        {
+            await Task.Delay(50);
+        }
+
+        var notification = Showing() ?? throw new InvalidOperationException($"no delivered notification shows '{text}'");
         var page = Screen.Page;
         await UserNotifications.UNUserNotificationCenter.Current.Tap(notification.Request.Identifier);
         for (var i = 0; i < 100 && Screen.Page == page; i++)

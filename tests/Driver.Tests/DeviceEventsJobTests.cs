@@ -28,10 +28,9 @@ public class DeviceEventsJobTests(TestApp app)
     public async Task TheScheduleDeliversANotificationOfTheRidesNextPointThatOpensTheRide()
     {
         await app.LogIn();
-        await app.Step("menu Ближайшие поездки");
-        var screen = await app.Step("show");
+        var screen = await app.Step("menu Ближайшие поездки");
         for (var i = 0; i < 50 && !screen.Contains("notification: Следующая: 08:00 - Ленинградский пр., 37"); i++)
-            screen = await app.Step("show");
+            screen.AddRange(await app.Step("show"));
         Assert.Contains("notification: Следующая: 08:00 - Ленинградский пр., 37", screen);
 
         await app.Step("notification Ленинградский пр., 37");
