@@ -44,7 +44,7 @@ namespace Driver.Services
                 {
                     // The list built here is the one stored in the cache and returned to every
                     // caller until expiry. Changing it in a caller changes what later callers get.
-                    return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Text });
+                    return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Name });
                 }
 
                 e.Dispose();
@@ -65,7 +65,7 @@ namespace Driver.Services
                 var result = await _fetchService.TransportType().GetFiltered(filter).Safe();
                 if (result.Success)
                 {
-                    return result.Data.Select(i => new SimpleDto { Id = i.Id, Name = i.Text }).ToList();
+                    return result.Data.Select(i => new SimpleDto { Id = i.Id, Name = i.Name }).ToList();
                 }
 
                 e.Dispose();
@@ -77,11 +77,11 @@ namespace Driver.Services
             {
                 e.AbsoluteExpirationRelativeToNow = _timeoutCache;
 
-                // This list is sorted by Text on the device, since the request carries no sort.
+                // This list is sorted by Name on the device, since the request carries no sort.
                 var result = await _fetchService.TransportManufacturer().GetForList(new TransportManufacturerFilterDto() { ClientId = 280716 }).Safe();
                 if (result.Success)
                 {
-                    return result.Data.OrderBy(v => v.Text).ToList();
+                    return result.Data.OrderBy(v => v.Name).ToList();
                 }
 
                 e.Dispose();
@@ -96,7 +96,7 @@ namespace Driver.Services
 				var result = await _fetchService.FaultCategory().GetForCombobox().Safe();
 				if (result.Success)
 				{
-					return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Text });
+					return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Name });
 				}
 
 				e.Dispose();
@@ -113,7 +113,7 @@ namespace Driver.Services
 				var result = await _fetchService.PipelineStatus().GetForList(Common.Enums.EntityType.FaultInstance).Safe();
 				if (result.Success)
 				{
-					return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Text });
+					return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Name });
 				}
 
 				e.Dispose();
@@ -128,7 +128,7 @@ namespace Driver.Services
 				var result = await _fetchService.PipelineStatus().GetForList(Common.Enums.EntityType.Fines).Safe();
 				if (result.Success)
 				{
-					return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Text });
+					return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Name });
 				}
 
 				e.Dispose();
@@ -144,9 +144,9 @@ namespace Driver.Services
 				if (result.Success)
 				{
 					// Vehicles whose TransportModelTransportTypeId is 3 are left out before
-					// sorting by Text.
+					// sorting by Name.
 					return result.Data.Where(t => t.TransportModelTransportTypeId != 3)
-                        .OrderBy(v => v.Text).Select(i => new SimpleDto { Id = i.Id, Name = i.Text }).ToList();
+                        .OrderBy(v => v.Name).Select(i => new SimpleDto { Id = i.Id, Name = i.Name }).ToList();
 				}
 
 				e.Dispose();
@@ -161,7 +161,7 @@ namespace Driver.Services
 				var result = await _fetchService.Employee().GetDrivers().Safe();
 				if (result.Success)
 				{
-					return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Text });
+					return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Name });
 				}
 
 				e.Dispose();
@@ -223,7 +223,7 @@ namespace Driver.Services
 			var result = await _fetchService.TypeRepairArea().GetForCombobox().Safe();
 			if (result.Success)
 			{
-				return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Text });
+				return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Name });
 			}
 
 			e.Dispose();
@@ -252,7 +252,7 @@ namespace Driver.Services
 				var result = await _fetchService.TypeNotification().GetForCombobox().Safe();
 				if (result.Success)
 				{
-					return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Text });
+					return result.Data.ConvertAll(i => new SimpleDto { Id = i.Id, Name = i.Name });
 				}
 
 				e.Dispose();
