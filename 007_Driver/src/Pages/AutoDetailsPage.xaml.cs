@@ -14,5 +14,7 @@ public partial class AutoDetailsPage : ContentPage
         BindingContext = viewModel;
         // A photo opens in the popup: the slide view shows the photos through the tappable template.
         PhotoSlideView.ItemTemplate = new DataTemplate(LoadImageTemplate);
+        // A phone row calls the number or writes to it.
+        UsePhoneRowTemplate();
     }
 }
