@@ -38,56 +38,56 @@ public static class ServiceCollectionExtensions
         services.AddSingleton<ShellViewModel>();
         services.AddTransientWithShellRoute<LogInPage, LogInPageViewModel>(nameof(LogInPage));
         services.AddTransientWithShellRoute<SettingsPage, SettingsPageViewModel>(nameof(SettingsPage));
-        // services.AddTransientWithShellRoute<NotificationsPage, NotificationsPageViewModel>(nameof(NotificationsPage));
-        // services.AddTransientWithShellRoute<SchedulePage, SchedulePageViewModel>(nameof(SchedulePage));
+        services.AddTransientWithShellRoute<NotificationsPage, NotificationsPageViewModel>(nameof(NotificationsPage));
+        services.AddTransientWithShellRoute<SchedulePage, SchedulePageViewModel>(nameof(SchedulePage));
         services.AddTransientWithShellRoute<RideDetailsPage, RideDetailsPageViewModel>(nameof(RideDetailsPage));
 
-        // services.AddTransientWithShellRoute<PastRidesPage, PastRidesPageViewModel>(nameof(PastRidesPage));
+        services.AddTransientWithShellRoute<PastRidesPage, PastRidesPageViewModel>(nameof(PastRidesPage));
         
-        // services.AddTransientWithShellRoute<AboutMePage, AboutMePageViewModel>(nameof(AboutMePage));
+        services.AddTransientWithShellRoute<AboutMePage, AboutMePageViewModel>(nameof(AboutMePage));
         
-        // services.AddTransientWithShellRoute<DocumentsPage, DocumentsPageViewModel>(nameof(DocumentsPage));
-        // services.AddTransientWithShellRoute<DocumentDetailsPage, DocumentDetailsPageViewModel>(nameof(DocumentDetailsPage));
+        services.AddTransientWithShellRoute<DocumentsPage, DocumentsPageViewModel>(nameof(DocumentsPage));
+        services.AddTransientWithShellRoute<DocumentDetailsPage, DocumentDetailsPageViewModel>(nameof(DocumentDetailsPage));
         
-        // services.AddTransientWithShellRoute<ContactsPage, ContactsPageViewModel>(nameof(ContactsPage));
-        // services.AddTransientWithShellRoute<UsefulContactPage, UsefulContactPageViewModel>(nameof(UsefulContactPage));
+        services.AddTransientWithShellRoute<ContactsPage, ContactsPageViewModel>(nameof(ContactsPage));
+        services.AddTransientWithShellRoute<UsefulContactPage, UsefulContactPageViewModel>(nameof(UsefulContactPage));
         
         services.AddTransientWithShellRoute<AutoparkPage, AutoparkPageViewModel>(nameof(AutoparkPage));
         services.AddTransientWithShellRoute<AutoDetailsPage, AutoDetailsPageViewModel>(nameof(AutoDetailsPage));
         services.AddTransientWithShellRoute<FailuresPage, FailuresPageViewModel>(nameof(FailuresPage));
         services.AddTransientWithShellRoute<EditFailurePage, EditFailurePageViewModel>(nameof(EditFailurePage));
-        // services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
+        services.AddTransientWithShellRoute<ProductionVehiclesPage, ProductionVehiclesPageViewModel>(nameof(ProductionVehiclesPage));
         services.AddTransientWithShellRoute<ProductionVehicleDetailsPage, ProductionVehicleDetailsPageViewModel>(nameof(ProductionVehicleDetailsPage));
 
-        // services.AddTransientWithShellRoute<FinancesPage, FinancesPageViewModel>(nameof(FinancesPage));
+        services.AddTransientWithShellRoute<FinancesPage, FinancesPageViewModel>(nameof(FinancesPage));
         
-        // services.AddTransientWithShellRoute<ReportForWorkPage, ReportForWorkPageViewModel>(nameof(ReportForWorkPage));
-        // services.AddTransientWithShellRoute<AddReportPage, AddReportPageViewModel>(nameof(AddReportPage));
-        // services.AddTransientWithShellRoute<EditReportPage, EditReportPageViewModel>(nameof(EditReportPage));
+        services.AddTransientWithShellRoute<ReportForWorkPage, ReportForWorkPageViewModel>(nameof(ReportForWorkPage));
+        services.AddTransientWithShellRoute<AddReportPage, AddReportPageViewModel>(nameof(AddReportPage));
+        services.AddTransientWithShellRoute<EditReportPage, EditReportPageViewModel>(nameof(EditReportPage));
         
-        // services.AddTransientWithShellRoute<SalaryPage, SalaryPageViewModel>(nameof(SalaryPage));
+        services.AddTransientWithShellRoute<SalaryPage, SalaryPageViewModel>(nameof(SalaryPage));
         
-        // services.AddTransientWithShellRoute<TicketsPage, TicketsPageViewModel>(nameof(TicketsPage));
-        // services.AddTransientWithShellRoute<EditTicketPage, EditTicketPageViewModel>(nameof(EditTicketPage));
+        services.AddTransientWithShellRoute<TicketsPage, TicketsPageViewModel>(nameof(TicketsPage));
+        services.AddTransientWithShellRoute<EditTicketPage, EditTicketPageViewModel>(nameof(EditTicketPage));
         
-        // services.AddTransientWithShellRoute<FinesPage, FinesPageViewModel>(nameof(FinesPage));
-        // services.AddTransientWithShellRoute<EditFinePage, EditFinePageViewModel>(nameof(EditFinePage));
+        services.AddTransientWithShellRoute<FinesPage, FinesPageViewModel>(nameof(FinesPage));
+        services.AddTransientWithShellRoute<EditFinePage, EditFinePageViewModel>(nameof(EditFinePage));
         
-        // services.AddTransientWithShellRoute<TransportInspectionPage, TransportInspectionPageViewModel>(nameof(TransportInspectionPage));
-        // services.AddTransientWithShellRoute<TransportInspectionDetailsPage, TransportInspectionDetailsPageViewModel>(nameof(TransportInspectionDetailsPage));
+        services.AddTransientWithShellRoute<TransportInspectionPage, TransportInspectionPageViewModel>(nameof(TransportInspectionPage));
+        services.AddTransientWithShellRoute<TransportInspectionDetailsPage, TransportInspectionDetailsPageViewModel>(nameof(TransportInspectionDetailsPage));
 
         services.AddTransientWithShellRoute<DiagnosticsPage, DiagnosticsPageViewModel>(nameof(DiagnosticsPage));
         
-        // services.AddTransientWithShellRoute<CommentsPage, CommentsPageViewModel>(nameof(CommentsPage));
+        services.AddTransientWithShellRoute<CommentsPage, CommentsPageViewModel>(nameof(CommentsPage));
 
         services.AddTransientWithShellRoute<RideRequestPage, RideRequestPageViewModel>(nameof(RideRequestPage));
 
-        // services.AddTransientWithShellRoute<AddTicketPage, AddTicketPageViewModel>(nameof(AddTicketPage));
+        services.AddTransientWithShellRoute<AddTicketPage, AddTicketPageViewModel>(nameof(AddTicketPage));
         services.AddTransientWithShellRoute<VehicleEquipmentsPage, VehicleEquipmentsPageViewModel>(nameof(VehicleEquipmentsPage));
 
-        // services.AddTransientWithShellRoute<MyTicketsPage, MyTicketsPageViewModel>(nameof(MyTicketsPage));
+        services.AddTransientWithShellRoute<MyTicketsPage, MyTicketsPageViewModel>(nameof(MyTicketsPage));
 
-        // services.AddTransientWithShellRoute<DutyPage, DutyPageViewModel>(nameof(DutyPage));
+        services.AddTransientWithShellRoute<DutyPage, DutyPageViewModel>(nameof(DutyPage));
 
         return services;
     }
@@ -121,7 +121,7 @@ public static class ServiceCollectionExtensions
         services.AddSingleton<IPermissionService, PermissionService>();
         services.AddSingleton<ICacheService, CacheService>();
         services.AddSingleton<IDiagnosticService, DiagnosticService>();
-        // services.AddSingleton<IPollService, PollService>();
+        services.AddSingleton<IPollService, PollService>();
         services.AddSingleton<ILocalPushService, LocalPushService>();
 
         return services;
@@ -131,7 +131,7 @@ public static class ServiceCollectionExtensions
     {
         // A singleton is possible because TicketHelper keeps no state of its own beyond the API
         // service.
-        // services.AddSingleton<ITicketHelper, TicketHelper>();
+        services.AddSingleton<ITicketHelper, TicketHelper>();
         
         return services;
     }
@@ -150,7 +150,7 @@ public static class ServiceCollectionExtensions
     
     public static IServiceCollection AddPopups(this IServiceCollection services)
     {
-        // services.AddTransientPopup<PollPopup, PollPopupViewModel>();
+        services.AddTransientPopup<PollPopup, PollPopupViewModel>();
         services.AddTransientPopup<ImagePopup, ImagePopupViewModel>();
         
         return services;
