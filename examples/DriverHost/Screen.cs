@@ -88,8 +88,15 @@ public class Screen(Window window)
             foreach (var item in (IEnumerable)Get(list, "ItemsSource")!)
             {
                 var view = ItemView(list, item);
+                if (view is null && ItemText(list, item) == text)
+                {
+                    // A choice editor's item (no template): choosing it selects it.
+                    list.GetType().GetProperty("SelectedItem")!.SetValue(list, item);
+                    return Task.CompletedTask;
+                }
+
                 if (view is null || !Visible(view).Any(e => Text(e) == text)) continue;
-                if (list is SelectableItemsView selectable)
+                if (list is SelectableItemsView { SelectionMode: not SelectionMode.None } selectable)
                 {
                     selectable.SelectedItem = item;
                     return Task.CompletedTask;
@@ -185,7 +192,7 @@ public class Screen(Window window)
                 }
                 else
                 {
-                    lines.Add($"{indent}- {item}");
+                    lines.Add($"{indent}- {ItemText(element, item)}");
                 }
             }
 
@@ -208,6 +215,10 @@ public class Screen(Window window)
         view.Parent = list;
         return view;
     }
+
+    /// <summary>An item shown without a template: its display member, else the item's own text.</summary>
+    static string? ItemText(Element list, object item)
+        => Get(list, "DisplayMember") is string member ? Get(item, member)?.ToString() : item.ToString();
 
     static IEnumerable<Element> Visible(Element root)
     {

@@ -33,21 +33,16 @@ public class InspectionsJobTests(TestApp app)
         var screen = await app.Step("menu Осмотры ТС");
         Assert.Contains(screen, l => l.Contains("Проверка уровня масла"));
 
-        await app.Step("tap Выполнить осмотр");
+        await app.Step("pick Выполнить осмотр");
         Assert.IsType<TransportInspectionDetailsPage>(app.Host.Screen.Page);
         await Until(() => OnPage(page => Task.FromResult(Descendants(page).OfType<ComboBoxEdit>().First().ItemsSource is System.Collections.IList { Count: > 0 })));
         // Without a result the inspection is not saved.
         screen = await app.Step("tap Сохранить осмотр ТС");
         Assert.Contains(screen, l => l.Contains("Выберите результат осмотра"));
 
-        await OnPage(page =>
-        {
-            var results = Descendants(page).OfType<ComboBoxEdit>().First();
-            results.SelectedItem = ((System.Collections.IList)results.ItemsSource).Cast<Common.DTO.TransportInspectionResultDto>().Single(r => r.Name == "Требуется замена");
-            return Task.CompletedTask;
-        });
+        await app.Step("pick Требуется замена");
         await app.Step("type Опишите проблему = Масло ниже нормы");
-        await app.Step("tap Сделать фото");
+        await app.Step("pick Сделать фото");
         await app.Step("tap Сохранить осмотр ТС");
 
         var stored = await _server.GetFromJsonAsync<JsonObject>("api/TransportInspection/702");
@@ -85,7 +80,7 @@ public class InspectionsJobTests(TestApp app)
     {
         await app.LogIn();
         await app.Step("menu Выпуск машин");
-        await app.Step("pick Москва, м. Сокол");
+        await app.Step("pick Иванов Иван Иванович");
         Assert.IsType<ProductionVehicleDetailsPage>(app.Host.Screen.Page);
         await app.Step("tap Транспорт выпущен");
 
