@@ -1,6 +1,7 @@
 using System.Collections;
 using System.Reflection;
 using System.Windows.Input;
+using DevExpress.Maui.CollectionView;
 
 namespace DriverHost;
 
@@ -83,7 +84,15 @@ public class Screen(Window window)
     /// <summary>Picks the list item whose template shows this text.</summary>
     public Task Pick(string text)
     {
-        foreach (var list in Visible(Page).Where(e => Get(e, "ItemsSource") is IEnumerable))
+        foreach (var list in Visible(Page).OfType<ZenbeDor>())
+        {
+            if (list.ShownItemViews.SelectMany(Visible).FirstOrDefault(e => Text(e) == text) is { } shown)
+            {
+                return Tap(shown);
+            }
+        }
+
+        foreach (var list in Visible(Page).Where(e => Get(e, "ItemsSource") is IEnumerable && e is not ZenbeDor))
         {
             foreach (var item in (IEnumerable)Get(list, "ItemsSource")!)
             {
@@ -172,6 +181,24 @@ public class Screen(Window window)
         else if (!string.IsNullOrEmpty(text))
         {
             lines.Add($"{indent}{text}");
+        }
+
+        if (element is ZenbeDor zenbeDor)
+        {
+            // The list as ZenbeDor shows it: grouped and sorted, group headers between the items.
+            foreach (var view in zenbeDor.ShownItemViews)
+            {
+                if (view.BindingContext is GroupInfo group)
+                {
+                    lines.Add($"{indent}group: {group.HeaderText}");
+                    continue;
+                }
+
+                lines.Add($"{indent}- item");
+                Walk(view, depth + 2, lines);
+            }
+
+            return;
         }
 
         if (Get(element, "ItemsSource") is IEnumerable items && element is not Picker)
