@@ -77,7 +77,8 @@ public class FleetJobTests(TestApp app)
     public async Task AFailureAddedAppearsInTheList()
     {
         await app.LogIn();
-        await app.Step("menu Доработки ТС");
+        var screen = await app.Step("menu Доработки ТС");
+        Assert.Contains(screen, l => l.Contains("Скрип при торможении"));
         await app.Step("tap Добавить неисправность");
 
         // The host picks no Picker item: the choices are set as the pickers would.
@@ -90,7 +91,7 @@ public class FleetJobTests(TestApp app)
             vm.Vehicle = vm.Vehicles.Single(v => v.Id == 302);
         });
         await app.Step("type Описание = Стучит подвеска");
-        var screen = await app.Step("tap Сохранить");
+        screen = await app.Step("tap Сохранить");
 
         Assert.IsType<FailuresPage>(app.Host.Screen.Page);
         Assert.Contains(screen, l => l.Contains("Стучит подвеска"));

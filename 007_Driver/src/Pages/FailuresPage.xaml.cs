@@ -35,7 +35,8 @@ public partial class FailuresPage : ContentPage, IQueryAttributable
     
     public void ApplyQueryAttributes(IDictionary<string, object> query)
     {
-        // Any navigation query, even an empty one, suppresses the automatic first refresh.
-        _hasParameters = true;
+        // A navigation query with parameters suppresses the automatic first refresh; Shell hands the
+        // page an empty one when it opens it from the menu.
+        _hasParameters = query.Count > 0;
     }
 }
