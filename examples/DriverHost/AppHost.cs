@@ -82,7 +82,9 @@ public sealed class AppHost
     }
 
     /// <summary>
-    /// One user step: "menu TITLE", "go ROUTE", "type FIELD = TEXT", "tap TEXT", "pick TEXT",
+    /// One user step: "menu TITLE", "go ROUTE", "type FIELD = TEXT", "enter FIELD" (return key),
+    /// "tap TEXT" (or an icon's file name), "pick TEXT" (a list item, or a picker's or combo box's choice),
+    /// "swipe TEXT = CAPTION" (a row's swipe item),
     /// "back", "answer TEXT" (to the alert on screen), "push TITLE | BODY | key=value, ...",
     /// "notification TEXT", "resume" (back to the app from the background), "show". Returns what the
     /// screen holds after it (and the notifications delivered since the last step).
@@ -108,6 +110,11 @@ public sealed class AppHost
                     break;
                 case "tap": await Screen.Tap(rest); break;
                 case "pick": await Screen.Pick(rest); break;
+                case "enter": Screen.Enter(rest); break;
+                case "swipe":
+                    var row = rest.Split(" = ", 2);
+                    Screen.Swipe(row[0].Trim(), row.Length > 1 ? row[1].Trim() : "");
+                    break;
                 case "back": await Screen.Back(); break;
                 case "answer": DeviceStandIns.Answer(rest); break;
                 case "push": Push(rest); break;

@@ -2,6 +2,7 @@ using System.Collections;
 using System.Reflection;
 using System.Windows.Input;
 using DevExpress.Maui.CollectionView;
+using DevExpress.Maui.Editors;
 
 namespace DriverHost;
 
@@ -63,12 +64,14 @@ public class Screen(Window window)
     /// <summary>Types into the visible field whose placeholder or label is given.</summary>
     public void Type(string field, string text)
     {
-        var control = Visible(Page).FirstOrDefault(e => Get(e, "PlaceholderText") as string == field
-                                                       || Get(e, "Placeholder") as string == field
-                                                       || Get(e, "LabelText") as string == field)
-                      ?? throw new InvalidOperationException($"no field '{field}'");
-        control.GetType().GetProperty("Text")!.SetValue(control, text);
+        Field(field).GetType().GetProperty("Text")!.SetValue(Field(field), text);
     }
+
+    Element Field(string field)
+        => Visible(Page).FirstOrDefault(e => Get(e, "PlaceholderText") as string == field
+                                             || Get(e, "Placeholder") as string == field
+                                             || Get(e, "LabelText") as string == field)
+           ?? throw new InvalidOperationException($"no field '{field}'");
 
     /// <summary>
     /// Taps the visible control showing this text: its own command, a button's click, or the tap
@@ -76,20 +79,52 @@ public class Screen(Window window)
     /// </summary>
     public Task Tap(string text)
     {
-        var element = Visible(Page).FirstOrDefault(e => Text(e) == text)
+        var element = Visible(Page).FirstOrDefault(e => Text(e) == text || Icon(e) == text)
                       ?? throw new InvalidOperationException($"nothing shows '{text}'");
         return Tap(element);
+    }
+
+    /// <summary>Confirms the visible field (the keyboard's return key): its ReturnCommand or Completed.</summary>
+    public void Enter(string field)
+    {
+        var control = Field(field);
+        (control.GetType().GetMethod("Complete") ?? control.GetType().GetMethod("SendCompleted"))!.Invoke(control, null);
+    }
+
+    /// <summary>Swipes the list row that shows this text and taps the swipe item with this caption.</summary>
+    public void Swipe(string text, string caption)
+    {
+        var container = Visible(Page).OfType<SwipeContainer>().FirstOrDefault(c => Visible(c.ItemView).Any(e => Text(e) == text))
+                        ?? throw new InvalidOperationException($"no swipeable row shows '{text}'");
+        var items = container.StartSwipeItems.Concat(container.EndSwipeItems).OfType<SwipeContainerItem>().ToList();
+        // The row's swipe items show its item, as the list's platform view binds them when it shows them.
+        items.ForEach(i => i.BindingContext = container.BindingContext);
+        var item = items.FirstOrDefault(i => i.IsVisible && i.Caption == caption)
+                   ?? throw new InvalidOperationException($"no swipe item '{caption}' (there are: {string.Join(", ", items.Select(i => i.Caption))})");
+        ((DevExpress.Maui.CollectionView.Internal.ISwipeItem)item).DoTap(-1, container.BindingContext);
     }
 
     /// <summary>Picks the list item whose template shows this text.</summary>
     public Task Pick(string text)
     {
-        foreach (var list in Visible(Page).OfType<ZenbeDor>())
+        foreach (var element in Visible(Page))
         {
-            if (list.ShownItemViews.SelectMany(Visible).FirstOrDefault(e => Text(e) == text) is { } shown)
+            if (element is Picker picker && picker.Items.IndexOf(text) is var index and >= 0)
             {
-                return Tap(shown);
+                picker.SelectedIndex = index;
+                return Task.CompletedTask;
             }
+
+            if (element is ItemsEditBase edit && edit.ItemsSource?.Cast<object>().FirstOrDefault(i => Display(i, edit.DisplayMember) == text) is { } choice)
+            {
+                element.GetType().GetProperty("SelectedItem")!.SetValue(element, choice);
+                return Task.CompletedTask;
+            }
+        }
+
+        if (Visible(Page).OfType<ZenbeDor>().SelectMany(Visible).FirstOrDefault(e => Text(e) == text) is { } shown)
+        {
+            return Tap(shown);
         }
 
         foreach (var list in Visible(Page).Where(e => Get(e, "ItemsSource") is IEnumerable && e is not ZenbeDor))
@@ -178,6 +213,18 @@ public class Screen(Window window)
         {
             lines.Add($"{indent}button: {text}");
         }
+        else if (Icon(element) is { } icon && (Get(element, "Command") is not null || element is ImageButton))
+        {
+            lines.Add($"{indent}button: {icon}");
+        }
+        else if (element is Picker picker)
+        {
+            lines.Add($"{indent}picker [{picker.Title}]: {(picker.SelectedIndex < 0 ? "" : picker.Items[picker.SelectedIndex])} ({string.Join(" | ", picker.Items)})");
+        }
+        else if (element is ItemsEditBase edit)
+        {
+            lines.Add($"{indent}choice [{edit.LabelText}]: {Display(Get(edit, "SelectedItem"), edit.DisplayMember)} ({string.Join(" | ", edit.ItemsSource?.Cast<object>().Select(i => Display(i, edit.DisplayMember)) ?? [])})");
+        }
         else if (!string.IsNullOrEmpty(text))
         {
             lines.Add($"{indent}{text}");
@@ -201,7 +248,7 @@ public class Screen(Window window)
             return;
         }
 
-        if (Get(element, "ItemsSource") is IEnumerable items && element is not Picker)
+        if (Get(element, "ItemsSource") is IEnumerable items && element is not Picker and not ItemsEditBase)
         {
             foreach (var item in items)
             {
@@ -240,7 +287,7 @@ public class Screen(Window window)
     {
         if (root is VisualElement { IsVisible: false }) yield break;
         yield return root;
-        foreach (var child in Children(root))
+        foreach (var child in root is ZenbeDor list ? list.ShownItemViews : Children(root))
         foreach (var e in Visible(child))
             yield return e;
     }
@@ -260,6 +307,13 @@ public class Screen(Window window)
             _ => value.ToString(),
         };
     }
+
+    /// <summary>The image file a button or image shows (for a control with no text).</summary>
+    static string? Icon(Element element)
+        => (Get(element, "Icon") ?? Get(element, "Source") ?? Get(element, "ImageSource")) is FileImageSource file ? file.File : null;
+
+    static string? Display(object? item, string? member)
+        => (member is null || item is null ? item : Get(item, member))?.ToString();
 
     static object? Get(object target, string property)
     {
