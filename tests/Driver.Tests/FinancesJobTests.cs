@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Text.Json.Nodes;
 using System.Windows.Input;
 
@@ -22,7 +23,7 @@ public class FinancesJobTests(TestApp app)
         await app.Step("type Сколько часов? = 5");
         screen = await app.Step("tap Сохранить");
         Assert.Contains(screen, l => l.Trim() == "15 ч");
-        Assert.Contains(screen, l => l.Trim() == $"{15 * 450:n0} ₽");
+        Assert.Contains(screen, l => l.Trim() == $"{(15 * 450).ToString("n0", Ru)} ₽");
 
         await app.Step("pick 5 ч");
         screen = await app.Step("tap Удалить отчёт");
@@ -39,7 +40,7 @@ public class FinancesJobTests(TestApp app)
 
         // Accrued 52 000 + 54 500 + 3 500, paid 26 000 + 26 000 + 27 000.
         Assert.Contains(screen, l => l.Trim() == "Получить ЗП");
-        Assert.Contains(screen, l => l.Trim() == $"{31000:n0} ₽");
+        Assert.Contains(screen, l => l.Trim() == $"{31000.ToString("n0", Ru)} ₽");
         Assert.Contains(screen, l => l.Trim() == "Аванс на карту");
         Assert.DoesNotContain(screen, l => l.Trim() == "Начисление зарплаты");
     }
@@ -71,6 +72,9 @@ public class FinancesJobTests(TestApp app)
         var stored = JsonNode.Parse(await http.GetStringAsync(app.Server.BaseUrl + "api/Fine/1401"))!;
         Assert.Equal("Оспаривается", (string?)stored["PipelineStatusName"]);
     }
+
+    /// <summary>The app's main thread formats sums in Russian.</summary>
+    static readonly CultureInfo Ru = CultureInfo.GetCultureInfo("ru-RU");
 
     static object? Get(object target, string name) => target.GetType().GetProperty(name)!.GetValue(target);
 
