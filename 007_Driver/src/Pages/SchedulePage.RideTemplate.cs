@@ -15,7 +15,7 @@ public partial class SchedulePage
     {
         if (_rideTemplate is null)
         {
-            using var stream = typeof(SchedulePage).Assembly.GetManifestResourceStream("Driver.Pages.SchedulePage.xaml")!;
+            using var stream = typeof(SchedulePage).Assembly.GetManifestResourceStream("Driver.Pages.SchedulePage.xaml.embedded")!;
             var xaml = new StreamReader(stream).ReadToEnd();
             var host = new RideCardHost { Resources = Resources };
             host.LoadFromXaml(xaml);
