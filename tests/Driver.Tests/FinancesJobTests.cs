@@ -1,6 +1,5 @@
 using System.Globalization;
 using System.Text.Json.Nodes;
-using System.Windows.Input;
 
 namespace Driver.Tests;
 
@@ -54,18 +53,15 @@ public class FinancesJobTests(TestApp app)
         Assert.Contains(screen, l => l.Trim() == "Оплачен");
 
         // The filter form: the status chosen in its combo box, then applied.
-        var list = app.Host.Screen.Page.BindingContext!;
-        await app.Host.OnMain(() => { Command(list, "ShowFiltersCommand").Execute(null); return Task.CompletedTask; });
-        await app.Step("show");
-        await app.Host.OnMain(() => { Choose(Get(list, "TemporaryFilters")!, "Status", Get(list, "Statuses"), "Не оплачен"); return Task.CompletedTask; });
+        await app.Step("tap filters");
+        await app.Step("pick Не оплачен");
         screen = await app.Step("tap Применить фильтры");
         Assert.Contains(screen, l => l.Trim() == "Не оплачен");
         Assert.DoesNotContain(screen, l => l.Trim() == "Оплачен");
 
         // The reply: another status for fine 1401, stored by the back office.
         await app.Step("pick 250 ₽");
-        var fine = app.Host.Screen.Page.BindingContext!;
-        await app.Host.OnMain(() => { Choose(fine, "Status", Get(fine, "Statuses"), "Оспаривается"); return Task.CompletedTask; });
+        await app.Step("pick Оспаривается");
         await app.Step("tap Ответить на штраф");
 
         using var http = new HttpClient();
@@ -75,12 +71,4 @@ public class FinancesJobTests(TestApp app)
 
     /// <summary>The app's main thread formats sums in Russian.</summary>
     static readonly CultureInfo Ru = CultureInfo.GetCultureInfo("ru-RU");
-
-    static object? Get(object target, string name) => target.GetType().GetProperty(name)!.GetValue(target);
-
-    /// <summary>What a combo box bound to target.name does when the item of this name is chosen.</summary>
-    static void Choose(object target, string name, object? items, string itemName) =>
-        target.GetType().GetProperty(name)!.SetValue(target, ((IEnumerable<object>)items!).First(i => Get(i, "Name") as string == itemName));
-
-    static ICommand Command(object target, string name) => (ICommand)Get(target, name)!;
 }
