@@ -1,10 +1,7 @@
 using System.Net.Http.Json;
 using System.Runtime.CompilerServices;
 using System.Text.Json.Nodes;
-using DevExpress.Maui.Core;
-using DevExpress.Maui.Editors;
 using Driver.Pages;
-using Driver.ViewModels;
 
 namespace Driver.Tests;
 
@@ -35,7 +32,6 @@ public class InspectionsJobTests(TestApp app)
 
         await app.Step("pick Выполнить осмотр");
         Assert.IsType<TransportInspectionDetailsPage>(app.Host.Screen.Page);
-        await Until(() => OnPage(page => Task.FromResult(Descendants(page).OfType<ComboBoxEdit>().First().ItemsSource is System.Collections.IList { Count: > 0 })));
         // Without a result the inspection is not saved.
         screen = await app.Step("tap Сохранить осмотр ТС");
         Assert.Contains(screen, l => l.Contains("Выберите результат осмотра"));
@@ -62,14 +58,8 @@ public class InspectionsJobTests(TestApp app)
         Assert.Contains(screen, l => l.Contains("Иванов Иван Иванович"));
         Assert.Contains(screen, l => l.Contains("Сидоров Сергей Николаевич"));
 
-        await OnPage(page => Task.Run(() => Descendants(page).OfType<DXButton>().Single(b => b.Icon is FileImageSource { File: "filters" }).Command.Execute(null)));
-        await Until(() => OnPage(page => Task.FromResult(Descendants(page).OfType<ComboBoxEdit>().Any(c => c.LabelText == "Водитель" && c.ItemsSource is System.Collections.IList { Count: > 1 }))));
-        await OnPage(page =>
-        {
-            var drivers = Descendants(page).OfType<ComboBoxEdit>().Single(c => c.LabelText == "Водитель");
-            drivers.SelectedItem = ((System.Collections.IList)drivers.ItemsSource).Cast<Common.DTO.SimpleDto>().Single(d => d.Name.StartsWith("Сидоров"));
-            return Task.CompletedTask;
-        });
+        await app.Step("tap filters");
+        await app.Step("pick Сидоров Сергей Николаевич");
         screen = await app.Step("tap Применить фильтры");
         Assert.Contains(screen, l => l.Contains("Сидоров Сергей Николаевич"));
         Assert.DoesNotContain(screen, l => l.Contains("Иванов Иван Иванович"));
@@ -88,17 +78,4 @@ public class InspectionsJobTests(TestApp app)
         Assert.True((bool)ride!["RideReleased"]!);
         await app.Step("back");
     }
-
-    Task<T> OnPage<T>(Func<Page, Task<T>> action) => app.Host.OnMain(() => action(app.Host.Screen.Page));
-
-    Task OnPage(Func<Page, Task> action) => app.Host.OnMain(() => action(app.Host.Screen.Page));
-
-    static async Task Until(Func<Task<bool>> condition)
-    {
-        for (var until = DateTime.UtcNow.AddSeconds(10); !await condition(); await Task.Delay(100))
-            if (DateTime.UtcNow > until) throw new TimeoutException();
-    }
-
-    static IEnumerable<Element> Descendants(Element root)
-        => new[] { root }.Concat(((IVisualTreeElement)root).GetVisualChildren().OfType<Element>().SelectMany(Descendants));
 }
