@@ -1,7 +1,0 @@
-namespace Driver.Tests;
-
-public class BuildTests
-{
-    [Fact]
-    public void TestsRun() => Assert.True(true);
-}
