@@ -21,11 +21,8 @@ public static class MauiProgram
 
     public static MauiApp CreateMauiApp()
     {
-        // DevExpress's parts: the editors' services (the filtering form that list pages open, the detail forms);
-        // the pages' XAML finds the controls through the XmlnsDefinitions of the assemblies loaded, so
-        // the collection view and controls are loaded here, as registering their handlers does on iOS.
+        // DevExpress's editors: the filtering form that list pages open, and the detail forms.
         DevExpress.Maui.Editors.EditorsInitializer.Init();
-        _ = new[] { typeof(DevExpress.Maui.CollectionView.ZenbeDor), typeof(DevExpress.Maui.Controls.DXPopup) };
 
         var builder = MauiApp.CreateBuilder();
         builder
