@@ -1,5 +1,6 @@
 // Stands in for Apple's UIKit (Xamarin/.NET for iOS binding): UIApplication.SharedApplication, its delegate's
-// window and UIWindow.EndEditing, the members the app's own iOS files call. The host may hook EditingEnded
+// window, UIWindow.EndEditing and SafeAreaInsets, UIDevice's system version: the members the app's own iOS files
+// and DevExpress's DisplayHelper call. The host may hook EditingEnded
 // to take the focus off the control being edited (what EndEditing does to the first responder on iOS).
 using Foundation;
 
@@ -17,21 +18,31 @@ public class UIWindow : UIResponder
         EditingEnded?.Invoke(this, EventArgs.Empty);
         return true;
     }
+
+    /// <summary>This machine's screen has no notch or home indicator: nothing is covered.</summary>
+    public UIEdgeInsets SafeAreaInsets => default;
+}
+
+public readonly record struct UIEdgeInsets(double Top, double Left, double Bottom, double Right);
+
+public class UIDevice : NSObject
+{
+    public static UIDevice CurrentDevice { get; } = new();
+
+    /// <summary>Whether the system is at least that version: the stand-in is a current iOS.</summary>
+    public bool CheckSystemVersion(int major, int minor) => true;
 }
 
 public interface IUIApplicationDelegate
 {
     UIWindow? Window { get; set; }
+
+    UIWindow? GetWindow() => Window;
 }
 
 public class UIApplicationDelegate : UIResponder, IUIApplicationDelegate
 {
     public virtual UIWindow? Window { get; set; }
-}
-
-public static class UIApplicationDelegate_Extensions
-{
-    public static UIWindow? GetWindow(this IUIApplicationDelegate This) => This.Window;
 }
 
 public class UIApplication : UIResponder
