@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Globalization;
 using System.Reflection;
 using System.Windows.Input;
 using DevExpress.Maui.CollectionView;
@@ -61,17 +62,38 @@ public class Screen(Window window)
         throw new InvalidOperationException($"no menu item '{title}'");
     }
 
-    /// <summary>Types into the visible field whose placeholder or label is given.</summary>
+    /// <summary>
+    /// Types into the visible field whose placeholder or label is given; a date editor (found so, or by
+    /// the date it shows) takes a date as <see cref="Day"/> reads it, and runs its DateChangedCommand.
+    /// </summary>
     public void Type(string field, string text)
     {
+        if (Field(field) is DateEdit date)
+        {
+            date.Date = Day(text, date.DisplayFormat) ?? throw new InvalidOperationException($"'{text}' is no date (e.g. 20.12.2026 or @-7)");
+            return;
+        }
+
         Field(field).GetType().GetProperty("Text")!.SetValue(Field(field), text);
     }
 
     Element Field(string field)
         => Visible(Page).FirstOrDefault(e => Get(e, "PlaceholderText") as string == field
                                              || Get(e, "Placeholder") as string == field
-                                             || Get(e, "LabelText") as string == field)
+                                             || Get(e, "LabelText") as string == field
+                                             || e is DateEdit { Date: { } date } edit && (Shown(edit) == field || date.Date == Day(field, edit.DisplayFormat)))
            ?? throw new InvalidOperationException($"no field '{field}'");
+
+    /// <summary>The date a date editor shows, in its display format.</summary>
+    static string? Shown(DateEdit edit) => edit.Date?.ToString(edit.DisplayFormat);
+
+    /// <summary>
+    /// A date as a step writes it: as the editor shows it, as dd.MM.yyyy, or "@N", N days from today
+    /// (as the server's seed writes dates), e.g. "@-7" a week ago.
+    /// </summary>
+    static DateTime? Day(string text, string format)
+        => text.StartsWith('@') && int.TryParse(text[1..], out var days) ? DateTime.Today.AddDays(days)
+            : DateTime.TryParseExact(text, [format, "dd.MM.yyyy"], null, DateTimeStyles.None, out var date) ? date : null;
 
     /// <summary>
     /// Taps the visible control showing this text: its own command, a button's click, or the tap
@@ -204,7 +226,15 @@ public class Screen(Window window)
         {
             lines.Add($"{indent}switch: {(toggle.IsToggled ? "on" : "off")}");
         }
-        else if (Get(element, "PlaceholderText") is string || element is InputView)
+        else if (element is DateEdit date)
+        {
+            lines.Add($"{indent}field [{date.LabelText}]: {Shown(date)}");
+        }
+        else if (element is WebView web)
+        {
+            lines.Add($"{indent}web: {(web.Source as HtmlWebViewSource)?.Html ?? (web.Source as UrlWebViewSource)?.Url}");
+        }
+        else if (Get(element, "PlaceholderText") is string || element is InputView or TextEditBase)
         {
             var name = Get(element, "PlaceholderText") ?? Get(element, "LabelText") ?? Get(element, "Placeholder");
             lines.Add($"{indent}field [{name}]: {text}");

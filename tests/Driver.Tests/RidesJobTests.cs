@@ -1,7 +1,6 @@
 using System.Net.Http.Json;
 using System.Text.Json.Nodes;
 using Common.DTO;
-using DevExpress.Maui.Editors;
 using Driver.Pages;
 using Driver.ViewModels;
 
@@ -73,14 +72,8 @@ public class RidesJobTests(TestApp app)
         // By default yesterday and today: none of the driver's rides ended then.
         Assert.DoesNotContain("Домодедово", screen);
 
-        var dates = await OnPage(page => Task.FromResult(Descendants(page).OfType<DateEdit>().ToList()));
-        await OnPage(_ =>
-        {
-            dates[0].Date = DateTime.Today.AddDays(-3);
-            dates[0].DateChangedCommand.Execute(true);
-            return Task.CompletedTask;
-        });
-        screen = string.Join("\n", await app.Step("show"));
+        // The "from" editor, which shows yesterday, moved back to three days ago.
+        screen = string.Join("\n", await app.Step("type @-1 = @-3"));
 
         // 504 ended two days ago; 505, a week ago, is before the range.
         Assert.Contains("Домодедово", screen);
@@ -103,10 +96,5 @@ public class RidesJobTests(TestApp app)
         Assert.IsNotType<RideRequestPage>(app.Host.Screen.Page);
     }
 
-    Task<T> OnPage<T>(Func<Page, Task<T>> action) => app.Host.OnMain(() => action(app.Host.Screen.Page));
-
     Task OnPage(Func<Page, Task> action) => app.Host.OnMain(() => action(app.Host.Screen.Page));
-
-    static IEnumerable<Element> Descendants(Element root)
-        => new[] { root }.Concat(((IVisualTreeElement)root).GetVisualChildren().OfType<Element>().SelectMany(Descendants));
 }
