@@ -964,8 +964,8 @@ public class DXSwitch : DXContentPresenterBase, DXCheckGroupConnector.IDXCheckGr
         public double ThumbHeight { get { return !double.IsNaN(Owner.ThumbHeight) ? Owner.ThumbHeight : Owner.Icon != null ? DefaultCheckedThumbSize : DefaultThumbSize; } }
         public double PressedThumbHeight { get { return !double.IsNaN(Owner.PressedThumbHeight) ? Owner.PressedThumbHeight : DefaultPressedThumbSize; } }
         public double CheckedThumbHeight { get { return !double.IsNaN(Owner.CheckedThumbHeight) ? Owner.CheckedThumbHeight : DefaultCheckedThumbSize; } }
-        public Thickness TrackPadding { get { return Owner.TrackPadding.IsNaN() ? DefaultTrackPadding : Owner.TrackPadding; } }
-        public Thickness TrackBorderThickness { get { return Owner.TrackBorderThickness.IsNaN() ? DefaultTrackBorderThickness : Owner.TrackBorderThickness; } }
+        public Thickness TrackPadding { get { return Owner.TrackPadding.IsNaN ? DefaultTrackPadding : Owner.TrackPadding; } }
+        public Thickness TrackBorderThickness { get { return Owner.TrackBorderThickness.IsNaN ? DefaultTrackBorderThickness : Owner.TrackBorderThickness; } }
         public Color TrackColor { get { return Owner.TrackColor == null ? DefaultTrackColor : Owner.TrackColor; } }
         public Color CheckedTrackColor { get { return Owner.CheckedTrackColor ?? DefaultCheckedTrackColor; } }
         public Color DisabledTrackColor { get { return Owner.DisabledTrackColor ?? DefaultDisabledTrackColor; } }
