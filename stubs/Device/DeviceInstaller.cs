@@ -97,8 +97,9 @@ public static class DeviceInstaller
     /// <summary>
     /// Sends the alerts of the window's pages to DeviceConsole. MAUI routes Page.DisplayAlert (and action sheets
     /// and prompts) through the window's alert manager, which subscribes only once the window's page has a
-    /// platform handler, and holds a page's requests until the page is "platform enabled"; with no handlers
-    /// here, the console subscription is put in by hand and every page in the window is enabled as it joins.
+    /// platform handler, drops that subscription whenever the window's page changes (log in, log out), and holds
+    /// a page's requests until the page is "platform enabled"; with no handlers here, the console subscription is
+    /// put in by hand, again as each new window page joins, and every page in the window is enabled as it joins.
     /// </summary>
     public static void AttachWindow(Window window)
     {
@@ -117,9 +118,15 @@ public static class DeviceInstaller
                 fallback,
             ], null);
         var alertManager = typeof(Window).GetProperty("AlertManager", Internal)!.GetValue(window)!;
-        alertManager.GetType().GetField("_subscription", Internal)!.SetValue(alertManager, subscription);
+        var subscribed = alertManager.GetType().GetField("_subscription", Internal)!;
+        subscribed.SetValue(alertManager, subscription);
 
-        window.DescendantAdded += (_, e) => EnablePlatform(e.Element);
+        window.DescendantAdded += (_, e) =>
+        {
+            if (e.Element == window.Page)
+                subscribed.SetValue(alertManager, subscription);
+            EnablePlatform(e.Element);
+        };
         foreach (var element in window.GetVisualTreeDescendants().OfType<Element>())
             EnablePlatform(element);
     }

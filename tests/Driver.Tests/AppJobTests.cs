@@ -42,6 +42,30 @@ public class AppJobTests(TestApp app)
         Assert.False(Preferences.Default.ContainsKey("LoggedContactId"));
     }
 
+    [Fact]
+    public async Task ActingAsAnotherDriverShowsTheirMenuUntilTheReturnAndCancelChangesNothing()
+    {
+        await app.LogIn();
+        await app.Step("menu Настройки");
+        await app.Step("answer Отмена");
+        // Held, the action sheet would never answer.
+        var screen = await app.Step("tap Войти под другим пользователем").WaitAsync(TimeSpan.FromSeconds(30));
+        Assert.Contains(screen, l => l.Contains("Войти под другим пользователем"));
+        Assert.Contains("Осмотры ТС", Menu());
+
+        await app.Step("answer Сидоров Сергей Николаевич");
+        screen = await app.Step("tap Войти под другим пользователем");
+        Assert.Contains(screen, l => l.Contains("Вернуться в свой профиль"));
+        Assert.DoesNotContain("Осмотры ТС", Menu());
+        Assert.Contains("Документы", Menu());
+
+        screen = await app.Step("tap Вернуться в свой профиль");
+        Assert.Contains(screen, l => l.Contains("Войти под другим пользователем"));
+        Assert.Contains("Осмотры ТС", Menu());
+
+        List<string> Menu() => DriverHost.Screen.MenuItems((Shell)app.Host.Window.Page!).ToList();
+    }
+
     [Fact(Skip = "Permissions.CheckStatusAsync, which diagnostics calls, has no implementation on plain net10.0 (MAUI's reference assembly throws) and no hook for a stand-in")]
     public async Task DiagnosticsRunsAndShowsItsLines()
     {
