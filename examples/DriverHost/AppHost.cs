@@ -84,7 +84,8 @@ public sealed class AppHost
     /// <summary>
     /// One user step: "menu TITLE", "go ROUTE", "type FIELD = TEXT", "enter FIELD" (return key),
     /// "tap TEXT" (or an icon's file name), "pick TEXT" (a list item, or a picker's or combo box's choice),
-    /// "swipe TEXT = CAPTION" (a row's swipe item),
+    /// "swipe TEXT = CAPTION" (a row's swipe item), "pick ROW | TEXT" and "type ROW | FIELD = TEXT" (in the list
+    /// row showing ROW, e.g. a poll question's rating chip and comment),
     /// "back", "answer TEXT" (to the alert on screen), "push TITLE | BODY | key=value, ...",
     /// "notification TEXT", "resume" (back to the app from the background), "show". Returns what the
     /// screen holds after it (and the notifications delivered since the last step).
@@ -104,11 +105,15 @@ public sealed class AppHost
             {
                 case "menu": Screen.Menu(rest); break;
                 case "go": await Shell.Current.GoToAsync(rest); break;
+                case "type" when rest.Split(" = ", 2) is [var rowField, var typed] && rowField.Split(" | ", 2) is [var inRow, var field]:
+                    Screen.Type(inRow.Trim(), field.Trim(), typed);
+                    break;
                 case "type":
                     var parts = rest.Split(" = ", 2);
                     Screen.Type(parts[0].Trim(), parts.Length > 1 ? parts[1] : "");
                     break;
                 case "tap": await Screen.Tap(rest); break;
+                case "pick" when rest.Split(" | ", 2) is [var inRow, var picked]: await Screen.Pick(inRow.Trim(), picked.Trim()); break;
                 case "pick": await Screen.Pick(rest); break;
                 case "enter": Screen.Enter(rest); break;
                 case "swipe":

@@ -67,8 +67,8 @@ public class Screen(Window window)
         Field(field).GetType().GetProperty("Text")!.SetValue(Field(field), text);
     }
 
-    Element Field(string field)
-        => Visible(Page).FirstOrDefault(e => Get(e, "PlaceholderText") as string == field
+    Element Field(string field, Element? root = null)
+        => Visible(root ?? Page).FirstOrDefault(e => Get(e, "PlaceholderText") as string == field
                                              || Get(e, "Placeholder") as string == field
                                              || Get(e, "LabelText") as string == field)
            ?? throw new InvalidOperationException($"no field '{field}'");
@@ -146,6 +146,22 @@ public class Screen(Window window)
         throw new InvalidOperationException($"no list item shows '{text}'");
     }
 
+    /// <summary>In the list row that shows ROW: picks (taps) the chip or control showing TEXT.</summary>
+    public Task Pick(string row, string text)
+        => Tap(Visible(Row(row)).FirstOrDefault(e => Text(e) == text) ?? throw new InvalidOperationException($"the row '{row}' shows no '{text}'"));
+
+    /// <summary>In the list row that shows ROW: types into the field whose placeholder or label is given.</summary>
+    public void Type(string row, string field, string text)
+    {
+        var control = Field(field, Row(row));
+        control.GetType().GetProperty("Text")!.SetValue(control, text);
+    }
+
+    /// <summary>The row of a list on the page that shows this text.</summary>
+    Element Row(string text)
+        => Visible(Page).OfType<ZenbeDor>().SelectMany(l => l.ShownItemViews).FirstOrDefault(v => Visible(v).Any(e => Text(e) == text))
+           ?? throw new InvalidOperationException($"no list row shows '{text}'");
+
     public Task Back() => Shell is { } shell ? shell.GoToAsync("..") : Page.Navigation.PopAsync();
 
     static Task Tap(Element element)
@@ -185,13 +201,24 @@ public class Screen(Window window)
         throw new InvalidOperationException("nothing to tap there");
     }
 
-    /// <summary>An asynchronous command is awaited, so the screen after the step shows its result.</summary>
-    static Task Run(ICommand command, object? parameter)
+    /// <summary>
+    /// An asynchronous command is awaited, so the screen after the step shows its result; one that shows
+    /// a popup (and ends when it closes) until the popup shows.
+    /// </summary>
+    static async Task Run(ICommand command, object? parameter)
     {
-        if (!command.CanExecute(parameter)) return Task.CompletedTask;
-        if (command is CommunityToolkit.Mvvm.Input.IAsyncRelayCommand asyncCommand) return asyncCommand.ExecuteAsync(parameter);
+        if (!command.CanExecute(parameter)) return;
+        if (command is CommunityToolkit.Mvvm.Input.IAsyncRelayCommand asyncCommand)
+        {
+            int Modals() => Application.Current?.Windows.FirstOrDefault()?.Page?.Navigation.ModalStack.Count ?? 0;
+            var modals = Modals();
+            var run = asyncCommand.ExecuteAsync(parameter);
+            while (!run.IsCompleted && Modals() <= modals) await Task.Delay(50);
+            if (run.IsCompleted) await run;
+            return;
+        }
+
         command.Execute(parameter);
-        return Task.CompletedTask;
     }
 
     void Walk(Element element, int depth, List<string> lines)
@@ -199,6 +226,14 @@ public class Screen(Window window)
         if (element is VisualElement { IsVisible: false }) return;
 
         var indent = new string(' ', depth * 2);
+        if (element is ChipGroup chips)
+        {
+            // The chosen chips, then all of them.
+            var selected = chips.Chips.Where(c => c.IsSelected).Select(c => c.Text);
+            lines.Add($"{indent}chips: {string.Join(", ", selected)} ({string.Join(" | ", chips.Chips.Select(c => c.Text))})");
+            return;
+        }
+
         var text = Text(element);
         if (element is Switch toggle)
         {
@@ -216,6 +251,11 @@ public class Screen(Window window)
         else if (Icon(element) is { } icon && (Get(element, "Command") is not null || element is ImageButton))
         {
             lines.Add($"{indent}button: {icon}");
+        }
+        else if (Icon(element) == "image")
+        {
+            lines.Add($"{indent}image");
+            return;
         }
         else if (element is Picker picker)
         {
@@ -308,9 +348,17 @@ public class Screen(Window window)
         };
     }
 
-    /// <summary>The image file a button or image shows (for a control with no text).</summary>
+    /// <summary>
+    /// The image file a button or image shows (for a control with no text); "image" for an image that
+    /// is no file (a photo from a stream or a URL).
+    /// </summary>
     static string? Icon(Element element)
-        => (Get(element, "Icon") ?? Get(element, "Source") ?? Get(element, "ImageSource")) is FileImageSource file ? file.File : null;
+        => (Get(element, "Icon") ?? Get(element, "Source") ?? Get(element, "ImageSource")) switch
+        {
+            FileImageSource file => file.File,
+            ImageSource => "image",
+            _ => null,
+        };
 
     static string? Display(object? item, string? member)
         => (member is null || item is null ? item : Get(item, member))?.ToString();

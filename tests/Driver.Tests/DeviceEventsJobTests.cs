@@ -25,6 +25,18 @@ public class DeviceEventsJobTests(TestApp app)
     }
 
     [Fact]
+    public async Task TappedRemoteNotificationOfAMobileApplicationTicketOpensIt()
+    {
+        await app.LogIn();
+        await app.Step("push Ответ на ваш отзыв | Отзыв о приложении: нет тёмной темы | calvirel.ticket.id=1505");
+
+        var screen = await app.Step("notification Ответ на ваш отзыв");
+        Assert.IsType<EditTicketPage>(app.Host.Screen.Page);
+        Assert.Contains(screen, l => l.Contains("№ 1505: Отзыв о приложении: нет тёмной темы"));
+        await app.Step("back");
+    }
+
+    [Fact]
     public async Task TheScheduleDeliversANotificationOfTheRidesNextPointThatOpensTheRide()
     {
         await app.LogIn();
@@ -51,24 +63,14 @@ public class DeviceEventsJobTests(TestApp app)
         }
 
         Assert.Contains(screen, l => l.Contains("Оцените работу за прошлый месяц"));
-        var poll = (PollPopupViewModel)app.Host.Screen.Page.BindingContext;
-        Assert.Equal(3, poll.Questions.Count);
-        await app.Host.OnMain(() =>
-        {
-            poll.Questions[0].RatingIndex = 4;
-            poll.Questions[1].RatingIndex = 1;
-            return Task.CompletedTask;
-        });
+        await app.Step("pick Насколько вы довольны графиком поездок? | 5");
+        await app.Step("pick Оцените состояние закреплённого транспорта | 2");
         screen = await app.Step("tap Отправить");
         Assert.Contains("toast: Заполните все необходимые поля", screen);
 
-        await app.Host.OnMain(() =>
-        {
-            poll.Questions[1].Comment = "Шумит двигатель";
-            poll.Questions[2].RatingIndex = 3;
-            poll.Questions[2].Comment = "Долго отвечают";
-            return Task.CompletedTask;
-        });
+        await app.Step("type Оцените состояние закреплённого транспорта | Заполните поле комментариев = Шумит двигатель");
+        await app.Step("pick Оцените работу диспетчеров | 4");
+        await app.Step("type Оцените работу диспетчеров | Заполните поле комментариев = Долго отвечают");
         await app.Step("tap Отправить");
         Assert.IsNotType<PollPopupViewModel>(app.Host.Screen.Page.BindingContext);
 
