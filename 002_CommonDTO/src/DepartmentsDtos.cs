@@ -15,10 +15,12 @@ namespace Common.DTO
 	}
 
 
+#if PIECE_REPEAT // DepartmentShortDto.cs holds the DepartmentShortDto that is built.
 	public class DepartmentShortDto : BaseDto
 	{
 		public string? Name { get; set; }
 
 		public int FinancialResponsibilityCenterId { get; set; }
 	}
+#endif
 }

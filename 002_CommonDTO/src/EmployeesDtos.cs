@@ -21,6 +21,7 @@ namespace Common.DTO
 
 
 
+#if PIECE_REPEAT // EmployeeShortDto.cs holds the EmployeeShortDto that is built (both pieces below).
 	public partial class EmployeeShortDto : BaseDto
 	{
 		public string Name { get; set; } = null!;
@@ -65,4 +66,5 @@ namespace Common.DTO
 
 		public string CardUrlLink { get; set; } = null!;
 	}
+#endif
 }

@@ -2,6 +2,7 @@ using System.Text.Json.Serialization;
 using CALVIREL.Common;
 
 namespace Common.DTO;
+#if PIECE_REPEAT // DepartmentShortDto.cs holds the DepartmentShortDto that is built.
 public partial record DepartmentShortDto
 {
     /// <summary>
@@ -11,6 +12,7 @@ public partial record DepartmentShortDto
     public string? Name { get; init; }
     public string? ColorHex { get; init; }
 }
+#endif
 
 [JsonSerializable(typeof(ICollection<DepartmentShortDto>))]
 [JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]

@@ -3,6 +3,7 @@ using System.Text.Json.Serialization;
 
 namespace Common.DTO
 {
+#if PIECE_REPEAT // 012_Common's DTO/SimpleDto.cs holds the SimpleDto that is built.
     public class SimpleDto : BaseDto
     {
         /// <summary>
@@ -11,6 +12,7 @@ namespace Common.DTO
         /// </summary>
         public virtual string Name { get; set; } = null!;
     }
+#endif
 
     [JsonSerializable(typeof(DateTime))]
     [JsonSerializable(typeof(DateTime?))]

@@ -3,6 +3,7 @@ using Common.Enums;
 using CALVIREL.Common;
 
 namespace Common.DTO;
+#if PIECE_REPEAT // TicketShortDto.2.cs holds the TicketShortDto that is built.
 public partial record TicketShortDto
 {
     public required int Id { get; init; }
@@ -45,6 +46,7 @@ public partial record TicketShortDto
     public bool HaveUnreadComments { get; init; }
     public int? ProjectId { get; init; }
 }
+#endif
 
 [JsonSourceGenerationOptions(DefaultIgnoreCondition =  JsonIgnoreCondition.WhenWritingNull)]
 [JsonSerializable(typeof(ICollection<TicketShortDto>))]

@@ -3,14 +3,17 @@ using System.Text.Json.Serialization;
 
 namespace Common.DTO
 {
+#if PIECE_REPEAT // VehicleEquipmentContext.cs holds the VehicleEquipmentContext that is built.
 	[JsonSerializable(typeof(List<VehicleEquipmentDto>))]
 	[JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
 	internal partial class VehicleEquipmentContext : JsonSerializerContext { }
+#endif
 
 	[JsonSerializable(typeof(VehicleEquipmentDto))]
 	[JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
 	internal partial class VehicleEquipmentContextSD : JsonSerializerContext { }
 
+#if PIECE_REPEAT // VehicleEquipmentDto.cs holds the VehicleEquipmentDto that is built.
 	/// <summary>
 	/// The source-generated contexts above serialize this type with nulls left out, so each
 	/// nullable property disappears from the JSON when unset, while non-nullable ones are always
@@ -103,4 +106,5 @@ namespace Common.DTO
 
 		public string? ShortCardView { get; set; } 
 	}
+#endif
 }
