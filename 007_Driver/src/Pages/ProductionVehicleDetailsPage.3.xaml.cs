@@ -1,7 +1,6 @@
 using CommunityToolkit.Maui.Behaviors;
 using Driver.ViewModels;
 using Microsoft.Maui.Graphics;
-using System.Diagnostics;
 
 namespace Driver.Pages;
 
