@@ -17,10 +17,26 @@ public partial class RideDetailsPageViewModel : BasePageViewModel
     private readonly IYandexService _yandexService;
     private readonly IPhoneDialer _phoneDialer;
 
-    [ObservableProperty]
-    [NotifyPropertyChangedFor(nameof(HasComment))]
-    [NotifyPropertyChangedFor(nameof(HasRouteComment))]
     private RideViewModel _ride;
+
+    // Written out rather than generated: the page's typed bindings (RideDetailsPage.3) name Ride and the
+    // commands, and the binding generator does not see the MVVM toolkit's generated members.
+    public RideViewModel Ride
+    {
+        get => _ride;
+        set
+        {
+            if (SetProperty(ref _ride, value))
+            {
+                OnPropertyChanged(nameof(HasComment));
+                OnPropertyChanged(nameof(HasRouteComment));
+            }
+        }
+    }
+
+    public IAsyncRelayCommand OpenNavigatorCommand { get; }
+
+    public IAsyncRelayCommand CallClientCommand { get; }
 
     public bool HasComment => !string.IsNullOrWhiteSpace(Ride?.Comment);
 
@@ -30,12 +46,12 @@ public partial class RideDetailsPageViewModel : BasePageViewModel
     {
         _yandexService = yandexService;
         _phoneDialer = phoneDialer;
+        OpenNavigatorCommand = new AsyncRelayCommand(OpenNavigator);
+        CallClientCommand = new AsyncRelayCommand(CallClient);
     }
 
-    [RelayCommand]
     private Task OpenNavigator() => Rides.OpenNavigator(_yandexService, Ride);
 
-    [RelayCommand]
     private async Task CallClient()
     {
         if (string.IsNullOrWhiteSpace(Ride.ClientContactInfo) || !_phoneDialer.IsSupported)
