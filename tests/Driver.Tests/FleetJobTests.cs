@@ -48,6 +48,11 @@ public class FleetJobTests(TestApp app)
         Assert.Contains(screen, l => l.Contains("+7 (999) 123-45-67"));
         Assert.Contains(screen, l => l.Contains("Доработки ТС (2 шт.)"));
         Assert.Contains(screen, l => l.Contains("Оснащение ТС (3 шт.)"));
+
+        // The photo, tapped, opens full size in a popup.
+        await app.Step("tap image");
+        Assert.IsType<ImagePopupViewModel>(app.Host.Screen.Page.BindingContext);
+        await app.Step("back");
     }
 
     [Fact]
