@@ -99,7 +99,7 @@ private readonly IApiOptions _apiOptions;
         HttpResponseMessage responseMessage;
         try
         {
-            // The client is rebuilt from options on every send, so token and base address changes
+            // Token and base address are read from options for every request, so their changes
             // take effect on the next request.
             responseMessage = await GetHttpClient().SendAsync(apiRequest, cancellationToken);
         }
@@ -125,7 +125,10 @@ private readonly IApiOptions _apiOptions;
         // key.
         headers ??= new Dictionary<string, string>();
 
-        var apiRequest = new HttpRequestMessage(method, resource);
+        var baseAddress = _apiOptions.GetApiURL();
+        var apiRequest = baseAddress is null
+            ? new HttpRequestMessage(method, resource)
+            : new HttpRequestMessage(method, new Uri(baseAddress, resource));
         void AddHeader(string key, string value)
         {
             // Empty keys or values are skipped, so a missing time zone or user id simply omits the
@@ -139,6 +142,11 @@ private readonly IApiOptions _apiOptions;
         foreach (var keyValuePair in headers)
         {
             AddHeader(keyValuePair.Key, keyValuePair.Value);
+        }
+
+        if (apiRequest.Headers.Authorization is null)
+        {
+            apiRequest.Headers.Authorization = new AuthenticationHeaderValue("Bearer", _apiOptions.GetToken());
         }
 
         // ContainsKey uses the dictionary's own comparer, so with the default ordinal comparer a
@@ -184,15 +192,11 @@ private readonly IApiOptions _apiOptions;
     }
 
     /// <summary>
-    /// Mutates the shared client from options on every call, so these settings apply to all its
-    /// users.
+    /// Returns the shared client from options; its timeout setting applies to all its users.
     /// </summary>
     private HttpClient GetHttpClient()
     {
         var client = _apiOptions.GetHttpClient();
-
-        client.BaseAddress = _apiOptions.GetApiURL();
-        client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", _apiOptions.GetToken());
 
         // 100 seconds is the HttpClient default; only an unchanged default is raised to 5 minutes,
         // leaving explicit timeouts alone.

@@ -33,8 +33,8 @@ public class ApiOptions(IPreferences preferences) : IApiOptions
     }
 
     /// <summary>
-    /// ApiQuery sets BaseAddress on every send, which a client refuses after its first request, so
-    /// each call gets a new client.
+    /// Each call gets a new client over the one handler; ApiQuery puts the base address and token
+    /// on each request.
     /// </summary>
     public HttpClient GetHttpClient() => new(Handler, disposeHandler: false);
 }
