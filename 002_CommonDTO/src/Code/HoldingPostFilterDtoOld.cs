@@ -67,7 +67,7 @@ public class HoldingPostFilterDtoOld : IRequestDto
     /// Направление сортировки строки.
     /// </summary>
     [JsonPropertyName(nameof(SortDirection))]
-    public ListSortDirection SortDirection => Sorts == null || Sorts.Length == 0 ? 0 : Sorts[0].Dir == "asc" ? ListSortDirection.Ascending : ListSortDirection.Descending;
+    public ListSortDirection SortDirection => Sorts == null || Sorts.Length == 0 ? 0 : Sorts[0].SortDirection;
 
     #region Сводные фильтры.
     /// <summary>
