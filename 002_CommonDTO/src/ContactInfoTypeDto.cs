@@ -9,7 +9,8 @@ namespace Common.DTO
     public class ContactInfoTypeDto : BaseDto
     {
         [JsonConverter(typeof(JsonStringEnumConverter))]
-        public ContactType Type { get; private set; } = ContactType.Unknown;
+        [JsonInclude]
+        public ContactType Type { get; internal set; } = ContactType.Unknown;
         /// <summary>
         /// These strings start empty, not null, so they are still written; only null is left out.
         /// </summary>
