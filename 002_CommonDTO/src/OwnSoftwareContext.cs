@@ -264,10 +264,7 @@ namespace Common.DTO
 
             {
                 int id = value.Id;
-                if (!EqualityComparer<int>.Default.Equals(default, id))
-                {
-                    writer.WriteNumber(PropName_Id, id);
-                }
+                writer.WriteNumber(PropName_Id, id);
             }
 
             {
@@ -493,10 +490,7 @@ namespace Common.DTO
 
             {
                 int id = value.Id;
-                if (!EqualityComparer<int>.Default.Equals(default, id))
-                {
-                    writer.WriteNumber(PropName_Id, id);
-                }
+                writer.WriteNumber(PropName_Id, id);
             }
 
             {
