@@ -24,9 +24,9 @@ public class PipelineEntityDto : BaseDto
     public virtual string      ShortCardView { get; set; }
     public         EntityType  EntityType    { get; set; }
     /// <summary>
-    /// Private setter; like PipelineStatusId, it is not filled when JSON is read.
+    /// Derived from EntityType; like PipelineStatusId, it is not filled when JSON is read.
     /// </summary>
-    public         string      EntityTypeToString { get; private set; }
+    public         string      EntityTypeToString { get => EntityType.ToString(); private set { } }
     public virtual DateTime?   StatusChangedOn  { get; set; }
     public virtual string      StatusChangedBy  { get; set; }
 }
