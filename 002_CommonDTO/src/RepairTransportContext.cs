@@ -3,7 +3,7 @@
 
 namespace Common.DTO
 {
-    [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::RepairTransportDto))]
+    [global::System.Text.Json.Serialization.JsonSerializable(typeof(global::Common.DTO.RepairTransportDto))]
     [global::System.Text.Json.Serialization.JsonSourceGenerationOptions(DefaultIgnoreCondition = global::System.Text.Json.Serialization.JsonIgnoreCondition.WhenWritingDefault)]
     internal sealed partial class RepairTransportContext : global::System.Text.Json.Serialization.JsonSerializerContext, global::System.Text.Json.Serialization.Metadata.IJsonTypeInfoResolver
     {
@@ -75,24 +75,24 @@ namespace Common.DTO
             return jsonTypeInfo;
         }
 
-        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::RepairDto> Create_RepairDto(global::System.Text.Json.JsonSerializerOptions options)
+        private global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Common.DTO.RepairDto> Create_RepairDto(global::System.Text.Json.JsonSerializerOptions options)
         {
-            if (!TryGetTypeInfoForRuntimeCustomConverter<global::RepairDto>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::RepairDto> jsonTypeInfo))
+            if (!TryGetTypeInfoForRuntimeCustomConverter<global::Common.DTO.RepairDto>(options, out global::System.Text.Json.Serialization.Metadata.JsonTypeInfo<global::Common.DTO.RepairDto> jsonTypeInfo))
             {
                 // Deserialization always goes through the parameterless constructor followed by
                 // property setters, because no parameterized creator is supplied. Property
                 // metadata is built only when first needed.
-                var objectInfo = new global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::RepairDto>
+                var objectInfo = new global::System.Text.Json.Serialization.Metadata.JsonObjectInfoValues<global::Common.DTO.RepairDto>
                 {
-                    ObjectCreator = static () => new global::RepairDto(),
+                    ObjectCreator = static () => new global::Common.DTO.RepairDto(),
                     ObjectWithParameterizedConstructorCreator = null,
                     PropertyMetadataInitializer = _ => RepairDtoPropInit(options),
                     ConstructorParameterMetadataInitializer = null,
-                    ConstructorAttributeProviderFactory = static () => typeof(global::RepairDto).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, global::System.Array.Empty<global::System.Type>(), null),
+                    ConstructorAttributeProviderFactory = static () => typeof(global::Common.DTO.RepairDto).GetConstructor(global::System.Reflection.BindingFlags.Public | global::System.Reflection.BindingFlags.NonPublic | global::System.Reflection.BindingFlags.Instance, null, global::System.Array.Empty<global::System.Type>(), null),
                     SerializeHandler = RepairDtoSerializeHandler
                 };
 
-                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<global::RepairDto>(options, objectInfo);
+                jsonTypeInfo = global::System.Text.Json.Serialization.Metadata.JsonMetadataServices.CreateObjectInfo<global::Common.DTO.RepairDto>(options, objectInfo);
                 // Null means this type sets no number handling of its own, so the options-level
                 // setting applies.
                 jsonTypeInfo.NumberHandling = null;
