@@ -7,6 +7,7 @@ public partial record SlackChannelDto
     /// <summary>
     /// Required but nullable: the key must be present, while its value may be null.
     /// </summary>
+    [JsonIgnore(Condition = JsonIgnoreCondition.Never)]
     public required string? ChannelId { get; init; }
     public string? ChannelName { get; init; }
     public string? LinkToChatWithName { get; init; }
