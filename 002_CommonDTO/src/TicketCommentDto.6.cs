@@ -6,7 +6,7 @@ namespace Common.DTO
 	/// <summary>
 	/// Ticket comment with flattened author and department fields.
 	/// </summary>
-	public class TicketCommentDto : IMappable<TicketComment>
+	public partial class TicketCommentDto : IMappable<TicketComment>
 	{
 		public int Id { get; set; }
 		public int TicketId { get; set; }
