@@ -6,7 +6,7 @@ namespace Common.DTO
     /// <summary>
     /// Транспортные средства: дополнительное оборудование
     /// </summary>
-    public class VehicleEquipmentDto : PipelineEntityDto
+    public partial class VehicleEquipmentDto : PipelineEntityDto
     {
         /// <summary>
         /// Flattened field of VehicleEquipmentByCategoryType, kept alongside the nested SimpleDto
