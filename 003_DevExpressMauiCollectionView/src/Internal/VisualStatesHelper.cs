@@ -23,17 +23,18 @@ namespace DevExpress.Maui.CollectionView.Internal {
 						break;
 				}
 			if(!isNormalStateContains || !isSelectedStateContains) {
-				var appendGroups = new VisualStateGroupList(true);
-				var appendGroup = new VisualStateGroup() { TargetType = element.GetType() };
+				var appendGroups = groups as VisualStateGroupList ?? new VisualStateGroupList(true);
+				var appendGroup = appendGroups.Count > 0 ? appendGroups[0] : new VisualStateGroup() { TargetType = element.GetType() };
 				if(!isNormalStateContains)
 					appendGroup.States.Add(new VisualState() { Name = NormalStateName });
 				if(!isSelectedStateContains) {
 					var appendState = new VisualState() { Name = SelectedStateName };
 					appendGroup.States.Add(appendState);
 				}
-				appendGroups.Add(appendGroup);
-				// This replaces the element's whole state group list with one group that holds
-				// only the missing states. Any groups that already existed are no longer attached.
+				if(!appendGroups.Contains(appendGroup))
+					appendGroups.Add(appendGroup);
+				// The missing states are added to the element's first existing group, or to a new
+				// group when there is none. Any groups that already existed stay attached.
 				VisualStateManager.SetVisualStateGroups(element, appendGroups);
 			}
 		}
