@@ -83,20 +83,22 @@ namespace DevExpress.Maui.CollectionView.iOS.Internal
         }
         public UIView RequestViewByIndex(int index, int viewType) {
             if(viewType == ((int)ItemViewType.Header)) {
-                // Created lazily on first request and then returned on every later request for
-                // this provider.
-                if(headerViewRef == null) {
-                    var container = new DXViewContainer(((ZenbeDorBase)CollectionView).HeaderContentPresenter, true, null, true);
-                    headerViewRef = new WeakReference(container);
+                // Created lazily on request and then returned on every later request for this
+                // provider while it is still alive.
+                var header = headerViewRef?.Target as DXViewContainer;
+                if(header == null) {
+                    header = new DXViewContainer(((ZenbeDorBase)CollectionView).HeaderContentPresenter, true, null, true);
+                    headerViewRef = new WeakReference(header);
                 }
-                return headerViewRef.Target as DXViewContainer;
+                return header;
             }
             if(viewType == ((int)ItemViewType.Footer)) {
-                if(footerViewRef == null) {
-                    var container = new DXViewContainer(((ZenbeDorBase)CollectionView).FooterContentPresenter, true, null, true);
-                    footerViewRef = new WeakReference(container);
+                var footer = footerViewRef?.Target as DXViewContainer;
+                if(footer == null) {
+                    footer = new DXViewContainer(((ZenbeDorBase)CollectionView).FooterContentPresenter, true, null, true);
+                    footerViewRef = new WeakReference(footer);
                 }
-                return footerViewRef.Target as DXViewContainer;
+                return footer;
             }
             var view = Provider.GetView(index);
             var dxContainer = GetContainer(view);
