@@ -120,6 +120,7 @@ namespace DevExpress.Maui.Controls.Internal {
                             // Inserting at or before the selected tab shifts it one place right;
                             // the increment is dispatched so it runs after this change has been
                             // handled. Example: selected 2, insert at 1, selected becomes 3.
+                            int insertedIndex = newIndex;
                             if(TabControl.SelectedItemIndex >= newIndex)
                                 TabControl.Dispatcher.Dispatch(() => {
                                     TabControl.SelectedItemIndex++;
@@ -127,7 +128,7 @@ namespace DevExpress.Maui.Controls.Internal {
                                     // asked to refresh content.
                                     if(DeviceInfo.Current.Platform == DevicePlatform.Android) {
                                         RaiseContentChanged(TabControl.SelectedItemIndex);
-                                        RaiseContentChanged(newIndex);
+                                        RaiseContentChanged(insertedIndex);
                                     }
                                 });
                         }
@@ -160,7 +161,10 @@ namespace DevExpress.Maui.Controls.Internal {
                     }
                     break;
                 case NotifyCollectionChangedAction.Move:
-                    // Moves are ignored, so cached controllers are not reordered here.
+                    // Cached controllers are reordered so they stay index-aligned with Items.
+                    var movedItems = cachedItems.GetRange(e.OldStartingIndex, e.OldItems.Count);
+                    cachedItems.RemoveRange(e.OldStartingIndex, e.OldItems.Count);
+                    cachedItems.InsertRange(e.NewStartingIndex, movedItems);
                     break;
                 case NotifyCollectionChangedAction.Reset: {
                         // Each cached child is reported removed at its former position before the
