@@ -23,7 +23,7 @@ namespace DevExpress.Maui.Controls.Internal {
                     return new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset);
                 default:
                     // The old item is unknown here, so null is passed in its place.
-                    return new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, bindingList[e.NewIndex], null, e.OldIndex);
+                    return new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, bindingList[e.NewIndex], null, e.NewIndex);
             }
         }
     }
