@@ -10,11 +10,13 @@ namespace DevExpress.Maui.Controls.iOS.Internal {
     /// </summary>
     internal class TabViewDataProvider : NSObject, IDXTabBarDataSource, IDXTabControlDataSource {
         readonly WeakReference providerRef;
+        readonly TabsViewDataProvideriOS provider;
         TabsViewDataProvideriOS Provider { get { return providerRef.Target as TabsViewDataProvideriOS; } }
         public TabViewDataProvider(TabView tabView) {
-            // The only strong reference to the new provider is the weak one, so it can be
-            // collected at any time and every access must tolerate null.
-            this.providerRef = new WeakReference(new TabsViewDataProvideriOS(tabView));
+            // The provider is held strongly for the lifetime of this object; accesses still
+            // tolerate null.
+            this.provider = new TabsViewDataProvideriOS(tabView);
+            this.providerRef = new WeakReference(this.provider);
         }
         UIView IDXPagerDataSource.GetPageForIndex(int index) {
             return Provider?.GetView(index);
