@@ -206,7 +206,7 @@ class BindingListWrapperStrategy : ICollectionWrapperStrategy {
             default:
                 // Every other ListChangedType, including property changes, becomes a Replace of
                 // the item at NewIndex.
-                return new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, bindingList[e.NewIndex], null!, e.OldIndex);
+                return new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Replace, bindingList[e.NewIndex], null!, e.NewIndex);
         }
     }
 }
@@ -253,9 +253,10 @@ class BaseAccessor<T> : IListAccessor
     public virtual object? this[int index] {
         get {
             var enumerator = source.GetEnumerator();
-            for(; enumerator.MoveNext() && index > 0; index--)
+            bool hasItem;
+            for(; (hasItem = enumerator.MoveNext()) && index > 0; index--)
                 ;
-            if(index != 0)
+            if(!hasItem || index != 0)
                 return null;
             return enumerator.Current;
         }
