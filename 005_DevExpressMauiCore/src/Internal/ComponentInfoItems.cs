@@ -40,7 +40,7 @@ namespace DevExpress.Maui.Core.Internal {
         /// compiling throws.
         /// </summary>
         Func<object> CompileGetter() {
-            return Expression.Lambda<Func<object>>(Expression.New(ComponentType), null).Compile();
+            return Expression.Lambda<Func<object>>(Expression.Convert(Expression.New(ComponentType), typeof(object)), null).Compile();
         }
         /// <summary>
         /// arg must not be null, because its runtime type selects the constructor.
@@ -255,7 +255,7 @@ namespace DevExpress.Maui.Core.Internal {
                 }
                 catch {
                     if(val is string && ((string)val).Length == 0 && !DevExpress.Data.Helpers.NullableHelpers.CanAcceptNull(PropertyType))
-                        return null;
+                        return ReflectionUtils.GetDefaultValue(PropertyType);
                 }
             }
             if(useCurrentCulture) {
