@@ -109,8 +109,8 @@ namespace DevExpress.Maui.Core.Internal {
 				var newItem = e.NewItems[0];
 				if(this.SelectedItem == oldItem || this.SelectedItem == newItem)
 					this.SetSelectedItem(this.SelectedItem);
-			} else if(e.Action == NotifyCollectionChangedAction.Move && e.NewStartingIndex == this.SelectedIndex)
-				this.SetSelectedIndex(this.SelectedIndex);
+			} else if(e.Action == NotifyCollectionChangedAction.Move && this.SelectedItem != null)
+				this.SetSelectedItem(this.SelectedItem);
 			else if(e.Action == NotifyCollectionChangedAction.Remove) {
 				var startIndex = e.OldStartingIndex;
 				var count = e.OldItems.Count;
