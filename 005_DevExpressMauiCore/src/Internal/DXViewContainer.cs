@@ -257,7 +257,7 @@ namespace DevExpress.Maui.Core.Internal {
                 if(Element != null) {
                     // Unsubscribe so that later measure invalidations no longer reach this
                     // container.
-                    Element.MeasureInvalidated -= measureInvalidatedHandler.Handler;
+                    Element.MeasureInvalidated -= measureInvalidatedHandler?.Handler;
                 }
                 measureInvalidatedHandler = null;
                 if(Element != null) {
