@@ -64,6 +64,8 @@ public class DXVisualStateConnector<TState> {
         var currentTask = new CancellationTokenSource();
         this.currentTask = currentTask;
         await changeState(oldState, CurrentState, true);
+        if(this.currentTask != currentTask)
+            return;
         this.currentTask = null;
         // A cancelled run leaves IsCompleted false, so the next Update is not skipped even when
         // the states already match.
