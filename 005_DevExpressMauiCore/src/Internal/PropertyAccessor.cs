@@ -139,15 +139,15 @@ namespace DevExpress.Maui.Core.Internal {
             return System.Linq.Expressions.Expression.Assign(result, generateExpression);
         }
         /// <summary>
-        /// There is no Convert here, so Expression.Assign needs the member type to be
-        /// reference-assignable to T. An int member read as long or object throws ArgumentException
-        /// when this getter is first built.
+        /// The member value is converted to T, so a value-type member can be read as object or as
+        /// its nullable type.
         /// </summary>
         private System.Linq.Expressions.BinaryExpression GenerateGetPropertyExpressionGeneric<T>(
             System.Linq.Expressions.ParameterExpression result, System.Linq.Expressions.Expression instance,
             string propertyName) {
             var instanceExpression = System.Linq.Expressions.Expression.Convert(instance, this.ObjectType);
-            var generateExpression = this.GetPropertyOrFieldExpression(instanceExpression, propertyName);
+            var generateExpression = System.Linq.Expressions.Expression.Convert(
+                this.GetPropertyOrFieldExpression(instanceExpression, propertyName), typeof(T));
             return System.Linq.Expressions.Expression.Assign(result, generateExpression);
         }
         /// <summary>
