@@ -9,7 +9,7 @@ namespace DevExpress.Maui.Core.Internal {
 				// A lone number such as "12" becomes a 12 by 12 size. Comma lists and unparseable
 				// text go to the base converter.
 				if(!stringValue.Contains(',')) {
-					if(double.TryParse(stringValue, out var singleValue))
+					if(double.TryParse(stringValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var singleValue))
 						return new Size(singleValue);
 				}
 			}
