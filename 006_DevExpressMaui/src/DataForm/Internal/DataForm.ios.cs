@@ -27,13 +27,13 @@ namespace DevExpress.Maui.DataForm.Internal {
         /// check before looking up the group.
         /// </summary>
         void IDXDataFormDelegate.GroupIsCollapsedChanged(nint groupId, bool isCollapsed) {
-            DataFormWrapper.GroupIsCollapsedChanged(groupId, isCollapsed);
+            DataFormWrapper?.GroupIsCollapsedChanged(groupId, isCollapsed);
         }
         void IDXDataFormDelegate.GroupIsCollapsedChanging(nint groupId, bool isCollapsed) {
-            DataFormWrapper.GroupIsCollapsedChanging();
+            DataFormWrapper?.GroupIsCollapsedChanging();
         }
         void IDXDataFormDelegate.FormSizeDidChanged(UIView dataForm) {
-            DataFormWrapper.FormSizeDidChanged();
+            DataFormWrapper?.FormSizeDidChanged();
         }
     }
     /// <summary>
