@@ -279,7 +279,7 @@ namespace DevExpress.Maui.DataForm.Internal
                 dataForm.PropertyChanged -= DataFormOnPropertyChanged;
                 if (dataForm.Items is not null)
                 {
-                    dataForm.Items.CollectionChanged -= DataFormItemsOnCollectionChanged;
+                    dataSource.DataFormItemsChanged -= DataFormItemsOnCollectionChanged;
                     dataForm.ItemsInternal.ItemPropertyChanged -= ItemOnPropertyChanged;
 
                 }
