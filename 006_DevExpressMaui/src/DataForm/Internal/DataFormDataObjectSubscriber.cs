@@ -182,7 +182,7 @@ namespace DevExpress.Maui.DataForm.Internal
             {
                 // When an observable child property is replaced, its tracker is moved to the new
                 // value before the change is reported.
-                if (Parts.TryGetValue(e.PropertyName, out var childObject))//childObject will be null if Primitive and not Observable
+                if (e.PropertyName is not null && Parts.TryGetValue(e.PropertyName, out var childObject))//childObject will be null if Primitive and not Observable
                 {
                     var name = e.PropertyName;
                     childObject?.Update(Root.GetType().GetProperty(name).GetValue(Root) as INotifyPropertyChanged);
