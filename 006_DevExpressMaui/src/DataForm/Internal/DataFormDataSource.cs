@@ -222,7 +222,7 @@ namespace DevExpress.Maui.DataForm.Internal {
 		/// </summary>
 		static readonly Comparer<DataFormItem> itemsComparer = Comparer<DataFormItem>.Create((first, second) => {
 			if(first.RowOrder == -1) {
-				return 1;
+				return second.RowOrder == -1 ? 0 : 1;
 			}
 			if(second.RowOrder == -1) {
 				return -1;
@@ -285,6 +285,8 @@ namespace DevExpress.Maui.DataForm.Internal {
 					break;
 				case nameof(DataFormView.Items):
 					SubscribeItems(dataForm.Items);
+					GenerateGroups();
+					ResetItemsDataProvider();
 					break;
 				case nameof(DataFormView.Groups):
 					SubscribeGroups(dataForm.Groups);
