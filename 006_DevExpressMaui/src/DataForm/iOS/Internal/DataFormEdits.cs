@@ -21,7 +21,7 @@ namespace DevExpress.Maui.DataForm.iOS.Internal {
         where TXFEditor : VisualElement
         where TEditor : UIView {
         protected abstract BindableProperty EditorValueProperty { get; }
-        protected TEditor? NativeView => nativeViewWeakRef.TryGetTarget(out var result) ? result : null;
+        protected TEditor? NativeView => nativeViewWeakRef != null && nativeViewWeakRef.TryGetTarget(out var result) ? result : null;
         public override UIView Editor => NativeView;
         public override bool ResolveLostFocusInside => resolveLostFocusInside;
         readonly WeakReference<TEditor>? nativeViewWeakRef;
