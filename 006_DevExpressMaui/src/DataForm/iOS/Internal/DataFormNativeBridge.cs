@@ -109,14 +109,16 @@ namespace DevExpress.Maui.DataForm.iOS.Internal {
             foreach(DataFormGroup group in dataSource.GetGroups()) {
                 var groupIndex = dataSource.GetGroupIndex(group.GroupName);
                 var groupItems = dataSource.GetGroupItems(group.GroupName);
-                for(int itemIndex = 0; itemIndex < groupItems.Count; itemIndex++) {
+                for(int itemIndex = 0; itemIndex < groupItems?.Count; itemIndex++) {
                     DataFormView?.InvalidateEditor(NSIndexPath.FromRowSection(itemIndex, groupIndex));
                 }
             }
         }
         void INativeDataForm.UpdateBackground(Color color) {
-            // Unlike the other members, this dereferences the native view without a null check.
-            DataFormView.BackgroundColor = color.ToUIColorDX();
+            // Like the other members, this does nothing when the native view is gone.
+            var dataFormView = DataFormView;
+            if(dataFormView != null)
+                dataFormView.BackgroundColor = color.ToUIColorDX();
         }
         void INativeDataForm.UpdateGroup(string groupName) {
             var groupIndex = dataSource.GetGroupIndex(groupName);
