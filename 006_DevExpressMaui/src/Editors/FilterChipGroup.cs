@@ -181,10 +181,16 @@ namespace DevExpress.Maui.Editors {
                 if(SelectedIndexes.Remove(oldIndex)) {
                     SelectedIndexes.Add(newIndex);
                 }
-                if(oldIndex > newIndex) {
-                    selectionRecords.IncreaseIndexesInRange(new RangeI(oldIndex + 1, newIndex));
-                } else {
-                    selectionRecords.DecreaseIndexesInRange(new RangeI(newIndex + 1, oldIndex));
+                var moved = selectionRecords.FirstOrDefault(it => it.Index == oldIndex);
+                foreach(var record in selectionRecords) {
+                    if(oldIndex > newIndex && record.Index >= newIndex && record.Index < oldIndex) {
+                        record.Index++;
+                    } else if(oldIndex < newIndex && record.Index > oldIndex && record.Index <= newIndex) {
+                        record.Index--;
+                    }
+                }
+                if(moved != null) {
+                    moved.Index = newIndex;
                 }
             });
         }
@@ -192,10 +198,10 @@ namespace DevExpress.Maui.Editors {
         protected override void OnChipReplaced(Chip oldChip, Chip newChip) {
             MakeSelectionChanges(() => {
                 if(oldChip.IsSelected) {
-                    selectionRecords.RemoveAndUpdateIndexes(it => it.Chip == oldChip);
+                    selectionRecords.RemoveWithoutUpdatingIndexes(it => it.Chip == oldChip);
                 }
                 if(newChip.IsSelected) {
-                    selectionRecords.AddAndUpdateIndexes(GetSelectionRecord(newChip));
+                    selectionRecords.AddWithoutUpdatingIndexes(GetSelectionRecord(newChip));
                 }
             });
         }
@@ -390,8 +396,10 @@ namespace DevExpress.Maui.Editors {
         /// </summary>
         void OnSelectedIndexRemove() {
             MakeSelectionChanges(() => {
-                selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedIndexes.Contains(it.Index))
-                    .Chip.IsSelected = false;
+                var removed = selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedIndexes.Contains(it.Index));
+                if(removed != null) {
+                    removed.Chip.IsSelected = false;
+                }
             });
         }
         void OnSelectedIndexReplace(int newStartingIndex) {
@@ -427,8 +435,10 @@ namespace DevExpress.Maui.Editors {
         }
         void OnSelectedItemRemove() {
             MakeSelectionChanges(() => {
-                selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedItems.Contains(it.Item))
-                    .Chip.IsSelected = false;
+                var removed = selectionRecords.RemoveWithoutUpdatingIndexes(it => !SelectedItems.Contains(it.Item));
+                if(removed != null) {
+                    removed.Chip.IsSelected = false;
+                }
             });
         }
         /// <summary>
@@ -441,6 +451,9 @@ namespace DevExpress.Maui.Editors {
                 selectionChangedLocker.DoLockedActionIfNotLocked(() => removed.Chip.IsSelected = false);
                 var newItem = SelectedItems[newStartingIndex];
                 var chip = GetChipByItem(newItem);
+                if(chip == null) {
+                    return;
+                }
                 selectionRecords.AddWithoutUpdatingIndexes(GetSelectionRecord(chip));
                 chip.IsSelected = true;
             });
