@@ -40,7 +40,7 @@ namespace DevExpress.Maui.Editors.Internal {
                 return;
             }
             DialogWrapper?.Dispose();
-            Handler.DisconnectHandler();
+            Handler?.DisconnectHandler();
             base.Dispose(disposing);
         }
     }
