@@ -87,7 +87,7 @@ namespace DevExpress.Maui.Editors.Internal {
 		}
 		/// <summary>
 		/// Images and padding are pushed only when explicitly set on the element, so the native
-		/// defaults stay in place otherwise; LabelVerticalAlignment is not applied here.
+		/// defaults stay in place otherwise.
 		/// </summary>
 		protected override void UpdateAll() {
 			if(IsPlatformViewDisposed()) return;
@@ -100,6 +100,7 @@ namespace DevExpress.Maui.Editors.Internal {
 			AssignCheckBoxPosition();
 			AssignCheckBoxAlignment();
 			AssignLabelHorizontalAlignment();
+			AssignLabelVerticalAlignment();
 			AssignCheckBoxIndent();
 			if(element.IsSet(CheckEdit.CheckedCheckBoxImageProperty))
 				AssignCheckedCheckBoxImage();
