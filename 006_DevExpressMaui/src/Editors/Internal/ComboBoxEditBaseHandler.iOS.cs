@@ -69,7 +69,7 @@ namespace DevExpress.Maui.Editors.Internal {
             if(IsPlatformViewDisposed()) {
                 return;
             }
-            Control.AllowFilter = Element.IsFilterEnabled;
+            Control.AllowFilter = Element.ActualIsFilterEnabled;
             // Any content display mode marks the native control as hosted in an external
             // container; a null mode keeps it inline.
             Control.HasExternContainer = Element.ActualContentDisplayMode != null;
