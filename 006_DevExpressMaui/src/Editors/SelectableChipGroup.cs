@@ -221,7 +221,7 @@ public abstract class SelectableChipGroup : ChipGroup {
 			actualSelcted = false;
 		}
 		try {
-			chip.IsSelected = (bool)actualSelcted;
+			chip.IsSelected = (bool?)actualSelcted ?? false;
 		}catch(InvalidCastException) {
 			chip.IsSelected = false;
 		}
