@@ -186,19 +186,15 @@ namespace DevExpress.Maui.Editors {
 			return true;
 		}
 		/// <summary>
-		/// Creates the pending list on first use, then replaces its contents, so the same list
-		/// instance is reused across later parks.
+		/// Parks the values in a new list each time: a re-applied pending list is the property's
+		/// value, so parking it again must neither empty it nor hand the same instance back.
 		/// </summary>
 		static void UpdatePendingWithValues(ref IList oldValues, IEnumerable newValues) {
-			if(oldValues == null) {
-				oldValues = new ObservableCollectionCore<object>();
-			}
+			oldValues = new ObservableCollectionCore<object>();
 			UpdateWithValues(oldValues, newValues);
 		}
 		static void UpdatePendingWithValues(ref IList<int> oldValues, IEnumerable<int> newValues) {
-			if(oldValues == null) {
-				oldValues = new ObservableCollectionCore<int>();
-			}
+			oldValues = new ObservableCollectionCore<int>();
 			UpdateWithValues(oldValues, newValues);
 		}
 		static void UpdateWithValues(IList oldSelected, IEnumerable newSelected) {
