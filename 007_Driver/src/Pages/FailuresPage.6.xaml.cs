@@ -18,11 +18,11 @@ public partial class FailuresPage : ContentPage, IQueryAttributable
 
     public void ApplyQueryAttributes(IDictionary<string, object> query)
     {
-        // Any query parameter is taken to mean a failure was chosen, so "failureId" must then be
-        // present and hold a GUID, or this throws.
-        if (query.Any())
+        // A "failureId" query parameter is taken to mean a failure was chosen, so it must then
+        // hold a GUID, or this throws.
+        if (query.TryGetValue("failureId", out var failureId))
         {
-            ((FailuresPageViewModel)BindingContext).FailureId = Guid.Parse(query!["failureId"].ToString()!);
+            ((FailuresPageViewModel)BindingContext).FailureId = Guid.Parse(failureId.ToString()!);
         }
     }
 }
