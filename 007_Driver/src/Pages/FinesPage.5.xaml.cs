@@ -40,8 +40,8 @@ public partial class FinesPage : ContentPage
 		var button = sender as Button;
 		if (button != null && button.Parent is Grid grid)
 		{
-			// Picks the first hidden Border, so the one hidden here was already not visible.
-			var cardView = grid.Children.OfType<Border>().FirstOrDefault(x => !x.IsVisible);
+			// Picks the first visible Border, which is the one hidden here.
+			var cardView = grid.Children.OfType<Border>().FirstOrDefault(x => x.IsVisible);
 			if (cardView != null)
 			{
 				cardView.IsVisible = false;
@@ -51,11 +51,10 @@ public partial class FinesPage : ContentPage
 	}
 
 	/// <summary>
-	/// Compares each Border with grid.Parent, which here is the VerticalStackLayout itself, not the
-	/// Grid.
+	/// Returns the first hidden Border in the Grid's parent VerticalStackLayout.
 	/// </summary>
 	private Border? GetAnotherView(Grid grid) => grid.Parent is VerticalStackLayout vstack 
-		? vstack.Children.OfType<Border>().FirstOrDefault(x => x != grid.Parent)
+		? vstack.Children.OfType<Border>().FirstOrDefault(x => !x.IsVisible)
 		: null;
 
 	/// <summary>
