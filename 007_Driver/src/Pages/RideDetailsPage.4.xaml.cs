@@ -121,7 +121,7 @@ public partial class RideDetailsPage : ContentPage
         OnlineRideManagement onlineRideManagement,
         IDialogService dialogService,
         OrderRouteViewModel vm,
-        SalaryBack.Client.OrdersClient ordersApiClient)
+        SalaryBack.Client.OrdersClient ordersApiClient) : this()
     {
         this.dialogService = dialogService;
         this.onlineRideManagement = onlineRideManagement;
