@@ -109,7 +109,7 @@ public partial class PollPopupViewModel : CollectionViewPage<PollModel>
         foreach (var question in Questions)
         {
             // One request per question, in order; RatingIndex 0..4 becomes Score 1..5, and the
-            // popup closes only after all requests have been awaited.
+            // popup closes only after all of them have succeeded.
             var feedbackResponse = await _apiService.EmployeeFeedback()
                 .Update(new EmployeeFeedbackDto
                 {
@@ -121,6 +121,12 @@ public partial class PollPopupViewModel : CollectionViewPage<PollModel>
                     Employee = new SimpleDto { Id = employee }
                 })
                 .Safe();
+
+            if (!feedbackResponse.Success)
+            {
+                await Toast.Make("Произошла ошибка", ToastDuration.Short, 14).Show();
+                return;
+            }
         }
 
         await ClosePopup();
