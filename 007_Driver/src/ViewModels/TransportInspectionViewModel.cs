@@ -49,13 +49,15 @@ public partial class TransportInspectionViewModel : INotifyPropertyChanged
                 await _navigationService.Navigation.PopAsync();
             }
 
-            _page.ToggleToolbarEnabled(false);
         }
         catch (Exception ex)
         {
-            // If an exception is thrown, the toolbar stays disabled because the re-enable step is
-            // skipped.
+            // If an exception is thrown, the toolbar is still re-enabled in the finally block.
             _toasts.TrackError(ex);
+        }
+        finally
+        {
+            _page.ToggleToolbarEnabled(false);
         }
     }
 }
