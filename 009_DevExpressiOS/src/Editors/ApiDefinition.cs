@@ -37,8 +37,8 @@ namespace DevExpress.iOS.Editors {
 		UIView ContentView { get; set; }
 
 		// @property (assign, nonatomic, getter = isLoading) BOOL loading;
-		[Export("isLoading")]
-		bool IsLoading { get; set; }
+		[Export("loading")]
+		bool IsLoading { [Bind("isLoading")] get; set; }
 
 		// @property (nonatomic, strong) UIView * _Nonnull loadingView;
 		[NullAllowed]
