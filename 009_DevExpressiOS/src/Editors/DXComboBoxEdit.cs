@@ -282,9 +282,9 @@ namespace DevExpress.iOS.Editors {
 
         static public DevExpress.iOS.Editors.DXComboBoxEdit.DXComboBoxEditAppearance GetAppearance<T>(UITraitCollection traits, params Type [] containers) where T: DevExpress.iOS.Editors.DXComboBoxEdit
         {
-            // This overload passes containers but not traits, unlike the non-generic overload with
+            // This overload passes both traits and containers, like the non-generic overload with
             // the same parameters.
-            return new DevExpress.iOS.Editors.DXComboBoxEdit.DXComboBoxEditAppearance(UIKit.UIAppearance.GetAppearance (Class.GetHandle (typeof (T)), containers));
+            return new DevExpress.iOS.Editors.DXComboBoxEdit.DXComboBoxEditAppearance(UIKit.UIAppearance.GetAppearance (Class.GetHandle (typeof (T)), traits, containers));
         }
 
         [BindingImpl(BindingImplOptions.GeneratedCode | BindingImplOptions.Optimizable)]
