@@ -326,7 +326,7 @@ namespace DevExpress.iOS.Editors {
             return new DXNumericEditAppearance(UIAppearance.GetAppearance(Class.GetHandle(typeof(T)), traits));
         }
         public static DXNumericEditAppearance GetAppearance<T>(UITraitCollection traits, params Type[] containers) where T : DXNumericEdit {
-            return new DXNumericEditAppearance(UIAppearance.GetAppearance(Class.GetHandle(typeof(T)), containers));
+            return new DXNumericEditAppearance(UIAppearance.GetAppearance(Class.GetHandle(typeof(T)), traits, containers));
         }
 
         static DXNumericEdit() {
