@@ -567,6 +567,7 @@ namespace ObjCRuntime {
 			type.Add (typeof (DevExpress.iOS.DataForm.IDataFormEditorCreator).TypeHandle, typeof (DevExpress.iOS.DataForm.DataFormEditorCreatorWrapper).TypeHandle);
 			type.Add (typeof (DevExpress.iOS.DataForm.IDXDataFormDelegate).TypeHandle, typeof (DevExpress.iOS.DataForm.DXDataFormDelegateWrapper).TypeHandle);
 			type.Add (typeof (DevExpress.iOS.DataForm.IDXDataFormEditorDelegate).TypeHandle, typeof (DevExpress.iOS.DataForm.DXDataFormEditorDelegateWrapper).TypeHandle);
+			type.Add (typeof (DevExpress.iOS.DataForm.IDXDataFormEditorItem).TypeHandle, typeof (DevExpress.iOS.DataForm.DXDataFormEditorItemWrapper).TypeHandle);
 			type.Add (typeof (DevExpress.iOS.DataForm.IDXDataFormItemPickerDataProvider).TypeHandle, typeof (DevExpress.iOS.DataForm.DXDataFormItemPickerDataProviderWrapper).TypeHandle);
 			type.Add (typeof (DevExpress.iOS.DataForm.IDXDataFormPickerEdit).TypeHandle, typeof (DevExpress.iOS.DataForm.DXDataFormPickerEditWrapper).TypeHandle);
 			type.Add (typeof (DevExpress.iOS.DataForm.IDXDataFormViewProvider).TypeHandle, typeof (DevExpress.iOS.DataForm.DXDataFormViewProviderWrapper).TypeHandle);
