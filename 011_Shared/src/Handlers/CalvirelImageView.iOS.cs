@@ -15,7 +15,13 @@ public class CalvirelImageView : MauiImageView
         get => base.Image;
         // Every assigned image goes through UpdateImage, so the rendering mode always tracks
         // TintColor.
-        set => UpdateImage(value);
+        set
+        {
+            if (value is null)
+                base.Image = null;
+            else
+                UpdateImage(value);
+        }
     }
 
     public void UpdateImage(UIImage? image = null)
