@@ -82,7 +82,7 @@ public class SalaryApiQuery : ISalaryApiQuery
     {
         // A null header map is treated like an empty one.
         headers ??= new Dictionary<string, string>();
-        var apiRequest = new HttpRequestMessage(method, resource);
+        var apiRequest = new HttpRequestMessage(method, new Uri(_apiOptions.GetApiURL(), resource));
 
         void AddHeader(string name, string value)
         {
@@ -98,6 +98,8 @@ public class SalaryApiQuery : ISalaryApiQuery
         {
             AddHeader(keyValuePair.Key, keyValuePair.Value);
         }
+
+        apiRequest.Headers.Authorization ??= new AuthenticationHeaderValue("Bearer", _apiOptions.GetToken());
 
         return apiRequest;
     }
@@ -156,10 +158,6 @@ public class SalaryApiQuery : ISalaryApiQuery
     private HttpClient GetHttpClient()
     {
         var httpClient = _apiOptions.GetHttpClient();
-        httpClient.BaseAddress = _apiOptions.GetApiURL();
-        // The shared client is mutated on every call, so base address and bearer token always
-        // reflect the current options.
-        httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", _apiOptions.GetToken());
 
         // A timeout of 100 seconds, the HttpClient default, is raised to 5 minutes; any other
         // configured value is kept.
