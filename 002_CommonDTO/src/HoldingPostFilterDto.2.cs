@@ -92,7 +92,7 @@ public partial class HoldingPostFilterDto : IRequestDto
     /// Направление сортировки строки.
     /// </summary>
     [JsonPropertyName(nameof(SortDirection))]
-    public ListSortDirection SortDirection => Sorts == null || Sorts.Length == 0 ? 0 : Sorts[0].Dir == "asc" ? ListSortDirection.Ascending : ListSortDirection.Descending;
+    public ListSortDirection SortDirection => Sorts == null || Sorts.Length == 0 ? 0 : Sorts[0].SortDirection;
 
     #region Сводные фильтры.
     /// <summary>
