@@ -48,13 +48,13 @@ public class ApiClientTests
         return port;
     }
 
-    private sealed class Options(Uri url) : IApiOptions, ISalaryApiOptions
+    private sealed class Options(Uri url, HttpClient? sharedClient = null) : IApiOptions, ISalaryApiOptions
     {
         public Uri GetApiURL() => url;
         public string GetToken() => "TOKEN";
         public string GetUserTimeZone() => "Europe/Moscow";
         public string GetUserId() => "42";
-        public HttpClient GetHttpClient() => new();
+        public HttpClient GetHttpClient() => sharedClient ?? new();
     }
 
     private static ApiService Api(Uri url) => new(new ApiQuery(new Options(url)));
@@ -112,6 +112,29 @@ public class ApiClientTests
 
         var unreachable = await Api(new Uri($"http://127.0.0.1:{FreePort()}/")).Permission().ForEmployee(9);
         Assert.False(unreachable.Success);
+    }
+
+    [Fact]
+    public async Task Both_clients_send_several_requests_through_one_shared_client()
+    {
+        using var client = new HttpClient();
+        for (var i = 0; i < 2; i++)
+        {
+            using var server = new Server(200, "[]");
+            var response = await new ApiService(new ApiQuery(new Options(server.Url, client))).Permission().ForEmployee(9);
+            Assert.True(response.Success);
+            Assert.Equal("Bearer TOKEN", server.Request!.Headers["Authorization"]);
+        }
+
+        using var salaryClient = new HttpClient();
+        for (var i = 0; i < 2; i++)
+        {
+            using var server = new Server(200, """{"Data":[],"Messages":[],"IsOk":true}""");
+            var service = new SalaryApiService(new SalaryApiQuery(new Options(server.Url, salaryClient)));
+            var response = await service.Reconciliation().GetReconciliationForMobile(new ReconciliationFilterDto { Employee = 7, MonthStart = new DateTime(2024, 3, 1) });
+            Assert.True(response.Success);
+            Assert.Equal("Bearer TOKEN", server.Request!.Headers["Authorization"]);
+        }
     }
 
     [Fact]
