@@ -51,7 +51,7 @@ namespace DevExpress.Maui.Editors.Internal {
         protected override void Dispose(bool disposing) {
             // The editor handler is disconnected here because the provider is what connected it.
             if(disposing)
-                EditorHandler.DisconnectHandler();
+                EditorHandler?.DisconnectHandler();
             base.Dispose(disposing);
         }
         void AssignEditorHandler() {
