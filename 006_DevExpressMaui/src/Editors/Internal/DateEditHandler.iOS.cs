@@ -303,14 +303,14 @@ namespace DevExpress.Maui.Editors.Internal {
         #region IDateEditDelegate
         void IDateEditDelegate.DateEditDidChangeDate(DXPickerEditBase dateEdit, int year, int month, int day) {
             // The display text is refreshed before the date is pushed to the element.
-            Handler.SetDisplayTextFromNative();
-            Handler.SetDateFromNative(year, month, day);
+            Handler?.SetDisplayTextFromNative();
+            Handler?.SetDateFromNative(year, month, day);
         }
         void IDateEditDelegate.DateEditDidChangeMinDate(DXPickerEditBase dateEdit, int year, int month, int day) {
-            Handler.SetMinDateFromNative(year, month, day);
+            Handler?.SetMinDateFromNative(year, month, day);
         }
         void IDateEditDelegate.DateEditDidChangeMaxDate(DXPickerEditBase dateEdit, int year, int month, int day) {
-            Handler.SetMaxDateFromNative(year, month, day);
+            Handler?.SetMaxDateFromNative(year, month, day);
         }
         /// <summary>
         /// Time changes are ignored; this editor works only with the date part.
