@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using DevExpress.Maui.CollectionView;
 using DevExpress.Maui.DataForm;
 using DevExpress.Maui.Editors;
@@ -188,5 +189,83 @@ public class EditorsTests {
 		form.CommitMode = CommitMode.Input;
 		number.SetValue("Е789КХ");
 		Assert.Equal("Е789КХ", car.Number);
+	}
+
+	static FilterChipGroup FilterGroupOf(List<Chip> chips) {
+		var group = new FilterChipGroup();
+		foreach(var chip in chips)
+			group.Chips.Add(chip);
+		return group;
+	}
+
+	[Fact]
+	public void FilterChipGroupKeepsEachSelectionOnItsChipWhenChipsAreMovedOrReplaced() {
+		var chips = Enumerable.Range(0, 4).Select(i => new Chip { Text = i.ToString() }).ToList();
+		var group = FilterGroupOf(chips);
+		chips[0].IsSelected = true;
+		chips[3].IsSelected = true;
+		group.Chips.Move(0, 2);
+		Assert.Equal(new[] { 2, 3 }, group.SelectedIndexes);
+		group.Chips.RemoveAt(2);
+		Assert.True(chips[3].IsSelected);
+		Assert.Equal(new[] { 2 }, group.SelectedIndexes);
+
+		chips = Enumerable.Range(0, 3).Select(i => new Chip { Text = i.ToString() }).ToList();
+		group = FilterGroupOf(chips);
+		chips[1].IsSelected = true;
+		chips[2].IsSelected = true;
+		group.Chips[1] = new Chip { Text = "новый" };
+		Assert.Equal(new[] { 2 }, group.SelectedIndexes);
+		group.Chips.RemoveAt(1);
+		Assert.True(chips[2].IsSelected);
+		Assert.Equal(new[] { 1 }, group.SelectedIndexes);
+	}
+
+	[Fact]
+	public void FilterChipGroupTakesBackASelectionThatHasNoChip() {
+		var group = new FilterChipGroup();
+		group.SelectedIndexes.Add(5);
+		group.SelectedIndexes.Remove(5);
+		Assert.Empty(group.SelectedIndexes);
+
+		group = new FilterChipGroup { ItemsSource = new List<string> { "Новый", "Закрыт" } };
+		group.SelectedItems.Add("Новый");
+		group.SelectedItems.Add("Удалён");
+		group.SelectedItems.Remove("Удалён");
+		Assert.Equal(new object[] { "Новый" }, group.SelectedItems.Cast<object>());
+		group.SelectedItems[0] = "Удалён";
+		Assert.Empty(group.SelectedItems);
+		Assert.False(group.Chips[0].IsSelected);
+	}
+
+	public class Answer {
+		public string Text { get; set; }
+		public bool? IsChosen { get; set; }
+	}
+
+	[Fact]
+	public void ChipOfAnItemWhoseSelectionMemberIsNullStaysUnselected() {
+		var group = new ChoiceChipGroup { IsSelectedMember = nameof(Answer.IsChosen), DisplayMember = nameof(Answer.Text),
+			ItemsSource = new List<Answer> { new() { Text = "Да" }, new() { Text = "Нет", IsChosen = true } } };
+		Assert.False(group.Chips[0].IsSelected);
+		Assert.Equal(1, group.SelectedIndex);
+	}
+
+	[Fact]
+	public void TokenEditKeepsASelectionThatIsStillNotInTheListWhenTheListChanges() {
+		var byItem = new TokenEdit { SelectedItems = new List<object> { "Б" } };
+		byItem.ItemsSource = new List<string> { "А", "В" };
+		Assert.Equal(new object[] { "Б" }, byItem.SelectedItems.Cast<object>());
+		byItem.ItemsSource = new List<string> { "А", "Б" };
+		Assert.Equal(new[] { 1 }, byItem.SelectedIndexes);
+
+		var byValue = new TokenEdit { ItemsSource = new List<string> { "А" } };
+		byValue.SelectedValues = new List<object> { "Б" };
+		byValue.ItemsSource = new List<string> { "А", "В" };
+		Assert.Equal(new object[] { "Б" }, byValue.SelectedValues.Cast<object>());
+
+		var byIndex = new TokenEdit { SelectedIndexes = new List<int> { 2 } };
+		byIndex.ItemsSource = new List<string> { "А", "В" };
+		Assert.Equal(new[] { 2 }, byIndex.SelectedIndexes);
 	}
 }
