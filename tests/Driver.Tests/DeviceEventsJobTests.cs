@@ -84,4 +84,36 @@ public class DeviceEventsJobTests(TestApp app)
         Assert.Equal([5, 2, 4], stored.Data.Items.OrderBy(f => f.EmployeeQuestion.Id).Select(f => f.Score));
         Assert.Contains(stored.Data.Items, f => f.Comment == "Шумит двигатель");
     }
+
+    [Fact]
+    public async Task ThePollStaysOpenWithAnErrorWhenItsAnswersCannotBeSent()
+    {
+        // Сидоров (employee 3) drives a bus too, and last month is unanswered for him.
+        await app.LogIn("+7 (999) 555-11-22");
+        var screen = await app.Step("resume");
+        if (DateTime.Now < DateTime.Today.AddDays(1 - DateTime.Today.Day).AddHours(72))
+        {
+            Assert.DoesNotContain("Оцените работу за прошлый месяц", screen);
+            return;
+        }
+
+        Assert.Contains(screen, l => l.Contains("Оцените работу за прошлый месяц"));
+        await app.Step("pick Насколько вы довольны графиком поездок? | 5");
+        await app.Step("pick Оцените состояние закреплённого транспорта | 5");
+        await app.Step("pick Оцените работу диспетчеров | 5");
+        // The network drops while the answers go.
+        var apiUrl = Preferences.Default.Get("ApiUrl", "");
+        Preferences.Default.Set("ApiUrl", "http://127.0.0.1:1/");
+        try
+        {
+            screen = await app.Step("tap Отправить");
+        }
+        finally
+        {
+            Preferences.Default.Set("ApiUrl", apiUrl);
+        }
+
+        Assert.Contains("toast: Произошла ошибка", screen);
+        Assert.IsType<PollPopupViewModel>(app.Host.Screen.Page.BindingContext);
+    }
 }
