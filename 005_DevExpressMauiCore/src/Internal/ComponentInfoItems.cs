@@ -61,8 +61,8 @@ namespace DevExpress.Maui.Core.Internal {
                 throw new ArgumentException("Invalid constructor arguments.");
             var p1 = Expression.Parameter(typeof(object), "p");
             return Expression.Lambda<Func<object, object>>(
-                Expression.New(constructor,
-                    Expression.Convert(p1, arg.GetType())),
+                Expression.Convert(Expression.New(constructor,
+                    Expression.Convert(p1, arg.GetType())), typeof(object)),
                 p1).Compile();
         }
         Func<object, object, object> CompileGetter2(object arg1, object arg2) {
@@ -82,8 +82,8 @@ namespace DevExpress.Maui.Core.Internal {
             var p1 = Expression.Parameter(typeof(object), "arg1");
             var p2 = Expression.Parameter(typeof(object), "arg2");
             return Expression.Lambda<Func<object, object, object>>(
-                Expression.New(constructor,
-                    Expression.Convert(p1, @params[0].ParameterType), Expression.Convert(p2, @params[1].ParameterType)),
+                Expression.Convert(Expression.New(constructor,
+                    Expression.Convert(p1, @params[0].ParameterType), Expression.Convert(p2, @params[1].ParameterType)), typeof(object)),
                 p1, p2).Compile();
         }
     }
