@@ -109,4 +109,25 @@ public class ZenbeDorTests {
 		Assert.Equal(1, runs);
 		Assert.True(view.IsRefreshing);
 	}
+
+	[Fact]
+	public void SelectedItemTakesTheSelectedStateItsTemplateDefines() {
+		var view = Shown(new ZenbeDor { SelectionMode = SelectionMode.Single }, Rides);
+		view.ItemTemplate = new DataTemplate(() => {
+			var label = new Label();
+			var common = new VisualStateGroup { Name = "CommonStates" };
+			common.States.Add(new VisualState { Name = "Selected", Setters = { new Setter { Property = Label.TextColorProperty, Value = Colors.Red } } });
+			VisualStateManager.SetVisualStateGroups(label, new VisualStateGroupList { common });
+			return label;
+		});
+		Color ColorOf(int number) => ((Label)view.ShownItemViews.Single(x => ((Ride)x.BindingContext).Number == number)).TextColor;
+
+		view.SelectedItem = Rides[1];
+		Assert.Equal(Colors.Red, ColorOf(2));
+		Assert.NotEqual(Colors.Red, ColorOf(1));
+
+		view.SelectedItem = Rides[0];
+		Assert.Equal(Colors.Red, ColorOf(1));
+		Assert.NotEqual(Colors.Red, ColorOf(2));
+	}
 }
