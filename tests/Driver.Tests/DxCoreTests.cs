@@ -1,6 +1,10 @@
+using System.Collections.ObjectModel;
+using System.Globalization;
 using DevExpress.Data.Filtering;
 using DevExpress.Maui.Core;
+using DevExpress.Maui.Core.Internal;
 using Microsoft.Maui.Controls;
+using Microsoft.Maui.Controls.Xaml;
 
 namespace Driver.Tests;
 
@@ -37,5 +41,42 @@ public class DxCoreTests {
 		var split = filter.SplitByColumnNames();
 		Assert.Equal(new[] { "Status", "Closed" }, split.Item2.Keys);
 		Assert.Equal("[Sum] > 100 Or Contains([Comment], 'шин')", split.Item1.ToString());
+	}
+
+	[Fact]
+	public void SeparatorMarginFromMarkupReadsALoneDecimalNumberUnderTheRussianCulture() {
+		var culture = CultureInfo.CurrentCulture;
+		CultureInfo.CurrentCulture = new CultureInfo("ru-RU");
+		try {
+			var separator = new DXSeparator().LoadFromXaml("<DXSeparator xmlns=\"http://schemas.devexpress.com/maui\" CapMargin=\"1.5\" />");
+			Assert.Equal(new Size(1.5), separator.CapMargin);
+		} finally {
+			CultureInfo.CurrentCulture = culture;
+		}
+	}
+
+	public class Vehicle {
+		public int Seats { get; set; } = 4;
+	}
+
+	[Fact]
+	public void EmptyTextSetOnANumberPropertyGivesItsDefault() {
+		var vehicle = new Vehicle();
+		ReflectionUtils.SetPropertyValue(vehicle, nameof(Vehicle.Seats), "");
+		Assert.Equal(0, vehicle.Seats);
+	}
+
+	[Fact]
+	public void SelectionFollowsTheSelectedItemWhenItemsMove() {
+		var items = new ObservableCollection<string> { "А", "Б", "В" };
+		var selection = new DXSelectionConnector { ItemsSource = items };
+		selection.ForceLoad();
+		selection.SelectedItem = "В";
+
+		items.Move(2, 0);
+		Assert.Equal(0, selection.SelectedIndex);
+		items.Move(2, 0);
+		Assert.Equal("В", selection.SelectedItem);
+		Assert.Equal(1, selection.SelectedIndex);
 	}
 }
