@@ -4,7 +4,7 @@ public partial class AutoDetailsPage
 {
     /// <summary>
     /// A driver's phone row (the number, which calls it, and the message button) is written in
-    /// AutoDetailsPage.2.xaml as a page of its own: each row is read from that embedded XAML, and
+    /// AutoDetailsPage.PhoneRow.xaml as a page of its own: each row is read from that embedded XAML, and
     /// its commands are the page view model's, found through the row's ancestors.
     /// </summary>
     private static string _phoneRowXaml;
@@ -20,7 +20,7 @@ public partial class AutoDetailsPage
     {
         if (_phoneRowXaml is null)
         {
-            using var stream = typeof(AutoDetailsPage).Assembly.GetManifestResourceStream("Driver.Pages.AutoDetailsPage.2.xaml.embedded")!;
+            using var stream = typeof(AutoDetailsPage).Assembly.GetManifestResourceStream("Driver.Pages.AutoDetailsPage.PhoneRow.xaml.embedded")!;
             _phoneRowXaml = new StreamReader(stream).ReadToEnd();
         }
 
