@@ -1,6 +1,6 @@
 using System.Runtime.CompilerServices;
 
-// The XAML namespaces the app's pages use for this assembly's controls (FailuresPage.2.xaml spells the
+// The XAML namespaces the app's pages use for this assembly's controls (FailuresPage.CarSearch.xaml spells the
 // last one "collectionsview").
 [assembly: XmlnsDefinition("http://schemas.devexpress.com/maui", "DevExpress.Maui.CollectionView")]
 [assembly: XmlnsDefinition("http://schemas.devexpress.com/maui/xaml/collectionview", "DevExpress.Maui.CollectionView")]

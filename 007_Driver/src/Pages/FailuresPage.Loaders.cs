@@ -4,7 +4,7 @@ using Driver.ViewModels;
 namespace Driver.Pages;
 
 /// <summary>
-/// The templates the code-built layout (FailuresPage.2) asks for: the filter sheet (built by
+/// The templates the code-built layout (FailuresPage.Layout.xaml.cs) asks for: the filter sheet (built by
 /// CreateFiltersPage) and one card per failure, which opens the failure when tapped.
 /// </summary>
 public partial class FailuresPage
