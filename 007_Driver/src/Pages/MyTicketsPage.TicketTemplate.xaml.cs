@@ -100,7 +100,7 @@ public partial class MyTicketsPage : ContentPage
         };
     });
 
-#if PIECE_REPEAT // MyTicketsPage.2.xaml.cs holds the FindStyle that is built.
+#if PIECE_REPEAT // MyTicketsPage.FiltersPage.xaml.cs holds the FindStyle that is built.
     /// <summary>
     /// Checks the page's own resources first, then the application's; returns null when neither has
     /// the key or the value is not a Style.
