@@ -223,7 +223,7 @@ public partial class PastRidesPage : ContentPage
         };
     }
 
-#if PIECE_REPEAT // the same FindResource is built from PastRidesPage.2.xaml.cs.
+#if PIECE_REPEAT // the same FindResource is built from PastRidesPage.Layout.xaml.cs.
     /// <summary>
     /// Page resources take precedence over application resources for the same key. A key missing
     /// from both throws from the application dictionary lookup rather than returning null.
