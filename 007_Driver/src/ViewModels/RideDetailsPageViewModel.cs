@@ -19,8 +19,8 @@ public partial class RideDetailsPageViewModel : BasePageViewModel
 
     private RideViewModel _ride;
 
-    // Written out rather than generated: the page's typed bindings (RideDetailsPage.3) name Ride and the
-    // commands, and the binding generator does not see the MVVM toolkit's generated members.
+    // Written out rather than generated: the page's typed bindings (RideDetailsPage.Bindings.xaml.cs) name
+    // Ride and the commands, and the binding generator does not see the MVVM toolkit's generated members.
     public RideViewModel Ride
     {
         get => _ride;
