@@ -3,8 +3,8 @@ using Driver.Components.Lists;
 namespace Driver.Pages;
 
 /// <summary>
-/// The two templates the layout (ProductionVehiclesPage.2) loads: the filter page of
-/// ProductionVehiclesPage.4 and the card of Components/Lists/ProductionVehiclesComponent.
+/// The two templates the layout (ProductionVehiclesPage.Layout.xaml.cs) loads: the filter page of
+/// ProductionVehiclesPage.FiltersPage.xaml.cs and the card of Components/Lists/ProductionVehiclesComponent.
 /// </summary>
 public partial class ProductionVehiclesPage
 {
