@@ -3,7 +3,7 @@ using Common.Enums;
 using CALVIREL.Common;
 
 namespace Common.DTO;
-#if PIECE_REPEAT // TicketShortDto.2.cs holds the TicketShortDto that is built.
+#if PIECE_REPEAT // TicketShortDto.OnSimpleDto.cs holds the TicketShortDto that is built.
 public partial record TicketShortDto
 {
     public required int Id { get; init; }
