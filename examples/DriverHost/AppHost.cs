@@ -39,7 +39,7 @@ public sealed class AppHost
         return await OnMain(dispatcher, () =>
         {
             var app = Driver.MauiProgram.CreateMauiApp();
-            var application = (IApplication)app.Services.GetRequiredService<IApplication>();
+            var application = app.Services.GetRequiredService<IApplication>();
             var context = new MauiContext(app.Services);
             var window = (Window)application.CreateWindow(new ActivationState(context));
             // The window's platform part: it gives the pages under it the app's context (the shell's

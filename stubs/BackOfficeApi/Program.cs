@@ -39,7 +39,7 @@ int Int(JsonNode? node) => int.TryParse(Store.Str(node), out var i) ? i : 0;
 // The user the client names in "u-id" (the logged-in contact), as the employee behind that contact.
 JsonObject? User(HttpContext c) => int.TryParse(P(c, "u-id"), out var id)
     ? db.Find("Employee", Int(db.Find("Contact", id)?["EmployeeId"])) ?? db.Find("Employee", id) : null;
-JsonArray Arr(IEnumerable<JsonObject> items) => new(items.Select(i => (JsonNode)i.DeepClone()).ToArray());
+JsonArray Arr(IEnumerable<JsonObject> items) => new(items.Select(i => i.DeepClone()).ToArray());
 decimal Sum(IEnumerable<JsonObject> items, Func<JsonObject, decimal> of) => items.Sum(of);
 decimal Dec(JsonNode? node) => decimal.TryParse(Store.Str(node), System.Globalization.CultureInfo.InvariantCulture, out var d) ? d : 0;
 bool Is(JsonObject item, string key, object value) => string.Equals(Store.Str(item[key]), value.ToString(), StringComparison.OrdinalIgnoreCase);

@@ -100,7 +100,7 @@ public class UserNotificationCenter : UNUserNotificationCenterDelegate, IMessagi
                     int rideId = int.Parse(isRide ? rideIdNs : rideRequestNs);
                     // The schedule is filtered to the single ride. An empty result or a failed
                     // call simply opens no page.
-                    var response = await apiService.Ride().GetSchedule(new ScheduleForDriverFiltersDto{ RideId = (int?)rideId }).Safe();
+                    var response = await apiService.Ride().GetSchedule(new ScheduleForDriverFiltersDto{ RideId = rideId }).Safe();
                     if (response.Success)
                     {
                         var ride = response.Data.FirstOrDefault();
