@@ -72,8 +72,7 @@ public class SalaryApiQuery : ISalaryApiQuery
             };
         }
 
-        var result = await ProceedResponse<TReturn, TReturnContext>(apiResponse, cancellationToken);
-        return result;
+        return await ProceedResponse<TReturn, TReturnContext>(apiResponse, cancellationToken);
     }
 
 

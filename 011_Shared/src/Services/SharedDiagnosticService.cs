@@ -82,7 +82,7 @@ namespace Shared.Services
             var logOperator = LogOperatorRetriever.Instance;
             // When no compressor is registered, the field stays null. Nothing in this class reads
             // it.
-            var isCompressorDefined = logOperator.TryGetOperator<MetroLog.Operators.ILogCompressor>(out _logCompressor);
+            logOperator.TryGetOperator<MetroLog.Operators.ILogCompressor>(out _logCompressor);
         }
 
 
