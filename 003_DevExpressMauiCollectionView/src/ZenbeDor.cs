@@ -1236,7 +1236,7 @@ namespace DevExpress.Maui.CollectionView {
                     return results;
                 },
                 () => null,
-                (summaries) => summaries.Select(x => (object)DataController.GetSummaryValue(dateInfo.Name, x.SummaryType, ColumnValuesArgumentsHelper.GetColumnValuesArgs(x.Filter, true, true, true), x.IgnoreNulls)).ToArray(),
+                (summaries) => summaries.Select(x => DataController.GetSummaryValue(dateInfo.Name, x.SummaryType, ColumnValuesArgumentsHelper.GetColumnValuesArgs(x.Filter, true, true, true), x.IgnoreNulls)).ToArray(),
                 predefinedFilterCollectionsProvider: () => null
             );
         }

@@ -128,7 +128,7 @@ public class DXSwitch : DXContentPresenterBase, DXCheckGroupConnector.IDXCheckGr
         set { SetValue(CommandProperty, value); }
     }
     public object CommandParameter {
-        get { return (object)GetValue(CommandParameterProperty); }
+        get { return GetValue(CommandParameterProperty); }
         set { SetValue(CommandParameterProperty, value); }
     }
     public Theme Theme {

@@ -104,7 +104,7 @@ namespace DevExpress.Maui.Core.Internal {
                 return;
             }
             var value = GetValue();
-            SetValue((object)target ?? bindingSource, value);
+            SetValue(target ?? bindingSource, value);
         }
     }
 }

@@ -24,12 +24,12 @@ namespace DevExpress.Maui.Core.Internal {
             // A null outer Current means iteration has not started or every source is used up. One
             // advance either starts on the first source or ends iteration.
             if (sourceEnumerator.Current == null)
-                ((IEnumerator)sourceEnumerator).MoveNext();
+                sourceEnumerator.MoveNext();
             if (sourceEnumerator.Current == null)
                 return false;
             // Skips empty sources until one yields an item or no sources remain.
-            while (!((IEnumerator)sourceEnumerator.Current).MoveNext()) {
-                ((IEnumerator)sourceEnumerator).MoveNext();
+            while (!sourceEnumerator.Current.MoveNext()) {
+                sourceEnumerator.MoveNext();
                 if (sourceEnumerator.Current == null)
                     return false;
             }
@@ -40,11 +40,11 @@ namespace DevExpress.Maui.Core.Internal {
         /// again from the first source.
         /// </summary>
         public void Reset() {
-            ((IEnumerator)sourceEnumerator).Reset();
-            while (((IEnumerator)sourceEnumerator).MoveNext()) {
-                ((IEnumerator)sourceEnumerator.Current).Reset();
+            sourceEnumerator.Reset();
+            while (sourceEnumerator.MoveNext()) {
+                sourceEnumerator.Current.Reset();
             }
-            ((IEnumerator)sourceEnumerator).Reset();
+            sourceEnumerator.Reset();
         }
     }
     class MergedEnumerator : IEnumerator {
@@ -63,22 +63,22 @@ namespace DevExpress.Maui.Core.Internal {
         object IEnumerator.Current { get { return Current; } }
         public bool MoveNext() {
             if (sourceEnumerator.Current == null)
-                ((IEnumerator)sourceEnumerator).MoveNext();
+                sourceEnumerator.MoveNext();
             if (sourceEnumerator.Current == null)
                 return false;
             while (!sourceEnumerator.Current.MoveNext()) {
-                ((IEnumerator)sourceEnumerator).MoveNext();
+                sourceEnumerator.MoveNext();
                 if (sourceEnumerator.Current == null)
                     return false;
             }
             return true;
         }
         public void Reset() {
-            ((IEnumerator)sourceEnumerator).Reset();
-            while (((IEnumerator)sourceEnumerator).MoveNext()) {
-                ((IEnumerator)sourceEnumerator.Current).Reset();
+            sourceEnumerator.Reset();
+            while (sourceEnumerator.MoveNext()) {
+                sourceEnumerator.Current.Reset();
             }
-            ((IEnumerator)sourceEnumerator).Reset();
+            sourceEnumerator.Reset();
         }
     }
 }

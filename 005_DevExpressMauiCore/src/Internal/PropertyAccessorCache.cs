@@ -23,7 +23,7 @@ namespace DevExpress.Maui.Core.Internal {
 #pragma warning disable DX0003 // Do not create instances of internal type which constructor doesn't have documentation.
                 // This is created once per type and name, and later calls return the same
                 // instance.
-                accessor = PropertyAccessor.Create(objectType, (string)propertyName, null);
+                accessor = PropertyAccessor.Create(objectType, propertyName, null);
 #pragma warning restore DX0003
                 value[propertyName] = accessor;
             }

@@ -43,7 +43,7 @@ namespace DevExpress.Maui.Core.Internal {
             if (value != null) summaryValue += (long)value;
         }
         public override object End() {
-            return (object)summaryValue;
+            return summaryValue;
         }
         public override object GetFinalResult() {
             return summaryValue;

@@ -61,7 +61,7 @@ namespace DevExpress.Maui.DataForm {
 		public static readonly BindableProperty EditorLabelHorizontalAlignmentProperty = Create(nameof(EditorLabelHorizontalAlignment), typeof(TextAlignment), TextAlignment.Start);
 		public static readonly BindableProperty EditorBoxModeProperty = Create(nameof(EditorBoxMode), typeof(BoxMode), BoxMode.Outlined);
 
-		public object DataObject { get => (object)GetValue(DataObjectProperty); set => SetValue(DataObjectProperty, value); }
+		public object DataObject { get => GetValue(DataObjectProperty); set => SetValue(DataObjectProperty, value); }
 		public bool IsAutoGenerationEnabled { get => (bool)GetValue(IsAutoGenerationEnabledProperty); set => SetValue(IsAutoGenerationEnabledProperty, value); }
 		public bool FontAutoScalingEnabled { get => (bool)GetValue(FontAutoScalingEnabledProperty); set => SetValue(FontAutoScalingEnabledProperty, value); }
 		public bool IsReadOnly { get => (bool)GetValue(IsReadOnlyProperty); set => SetValue(IsReadOnlyProperty, value); }

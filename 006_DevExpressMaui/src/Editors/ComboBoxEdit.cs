@@ -388,12 +388,12 @@ namespace DevExpress.Maui.Editors {
                 if (ActualContentDisplayMode == null) {
                     // Taken from any old parent first, because an element may have only one
                     // logical parent.
-                    if (((Element)this.CollectionView).Parent != this) {
-                        ((Element)this.CollectionView).Parent?.RemoveLogicalChild((Element)this.CollectionView);
-                        AddLogicalChild((Element)this.CollectionView);
+                    if (this.CollectionView.Parent != this) {
+                        this.CollectionView.Parent?.RemoveLogicalChild(this.CollectionView);
+                        AddLogicalChild(this.CollectionView);
                     }
                 } else
-                    RemoveLogicalChild((Element)this.CollectionView);
+                    RemoveLogicalChild(this.CollectionView);
             }
             UpdateCollectionViewItemTemplate(false);
         }
