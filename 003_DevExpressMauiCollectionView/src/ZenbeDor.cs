@@ -1232,8 +1232,7 @@ namespace DevExpress.Maui.CollectionView {
                 () => null,
                 async (filter, forceIsColumnFiltered, countsIncludeMode, throttleMode) => {
                     var roundDateTimeFilter = getRoundDateTimeFilter();
-                    var results = await DataController.GetUniqueColumnValuesWithCounts(dateInfo.Name, ColumnValuesArgumentsHelper.CreateColumnValuesArgs(dateInfo.Name, FilteringContext, filter, forceIsColumnFiltered, roundDateTimeFilter), countsIncludeMode == CountsIncludeMode.Include, throttleMode == FilterValuesThrottleMode.Forbid);
-                    return results;
+                    return await DataController.GetUniqueColumnValuesWithCounts(dateInfo.Name, ColumnValuesArgumentsHelper.CreateColumnValuesArgs(dateInfo.Name, FilteringContext, filter, forceIsColumnFiltered, roundDateTimeFilter), countsIncludeMode == CountsIncludeMode.Include, throttleMode == FilterValuesThrottleMode.Forbid);
                 },
                 () => null,
                 (summaries) => summaries.Select(x => DataController.GetSummaryValue(dateInfo.Name, x.SummaryType, ColumnValuesArgumentsHelper.GetColumnValuesArgs(x.Filter, true, true, true), x.IgnoreNulls)).ToArray(),
