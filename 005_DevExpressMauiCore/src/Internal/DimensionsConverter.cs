@@ -3,10 +3,9 @@ using UIKit;
 namespace DevExpress.Maui.Core.Internal {
 	public static class DimensionsConverter {
 		public static int DipToPx(double dip) {
-			var num = (float)0;
-			num = (float)UIScreen.MainScreen.Scale;
+			var scale = (float)UIScreen.MainScreen.Scale;
 			// Truncates toward zero, e.g. 10.5 at scale 3 gives 31.
-			return (int)(dip * (double)num);
+			return (int)(dip * scale);
 		}
 	}
 }
