@@ -73,17 +73,17 @@ public class BaseTicketDto : PipelineEntityDto, IContextSerializable, IHasName
     public string ObserversToStringForEdit { get; set; } = string.Empty;
 
 
-    protected static string GetDecoration(PipelineStatusSimpleDto e)
+    protected static string GetDecoration(PipelineStatusSimpleDto status)
     {
         // Strikes the status through only when IsEnd is exactly true; a null status or a false or
         // null flag yields no style.
-        return e?.IsEnd == true ? "text-decoration:line-through;" : string.Empty;
+        return status?.IsEnd == true ? "text-decoration:line-through;" : string.Empty;
     }
-    protected static string GetStatusColor(PipelineStatusSimpleDto e)
+    protected static string GetStatusColor(PipelineStatusSimpleDto status)
     {
         // Color is expected without the leading '#', which is prepended here; a status of "ff0000"
         // gives "background-color: #ff0000;". A null status or color adds no style.
-        return e?.Color != null ? "background-color: #" + e.Color + ";" : string.Empty;
+        return status?.Color != null ? "background-color: #" + status.Color + ";" : string.Empty;
     }
 
     public static System.Text.Json.Serialization.JsonSerializerContext GetContext()

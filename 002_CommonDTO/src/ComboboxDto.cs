@@ -82,11 +82,11 @@ internal sealed class ComboboxContext : JsonSerializerContext, IJsonTypeInfoReso
     /// Seven entries, including ones that are always ignored. Only Name, Id and Text carry getters,
     /// so only they are ever serialized.
     /// </summary>
-    private static JsonPropertyInfo[] ComboboxDtoPropInit(JsonSerializerOptions e)
+    private static JsonPropertyInfo[] ComboboxDtoPropInit(JsonSerializerOptions options)
     {
         var properties = new JsonPropertyInfo[7];
         properties[0] = JsonMetadataServices.CreatePropertyInfo<string>(
-                e,
+                options,
                 new JsonPropertyInfoValues<string>
                 {
                     IsProperty = true,
@@ -109,7 +109,7 @@ internal sealed class ComboboxContext : JsonSerializerContext, IJsonTypeInfoReso
         properties[0].IsGetNullable = false;
         properties[0].IsSetNullable = false;
         properties[1] = JsonMetadataServices.CreatePropertyInfo<string>(
-                e,
+                options,
                 new JsonPropertyInfoValues<string>
                 {
                     IsProperty = true,
@@ -130,7 +130,7 @@ internal sealed class ComboboxContext : JsonSerializerContext, IJsonTypeInfoReso
         properties[1].IsGetNullable = false;
         properties[1].IsSetNullable = false;
         properties[2] = JsonMetadataServices.CreatePropertyInfo<string>(
-                e,
+                options,
                 new JsonPropertyInfoValues<string>
                 {
                     IsProperty = true,
@@ -151,7 +151,7 @@ internal sealed class ComboboxContext : JsonSerializerContext, IJsonTypeInfoReso
         properties[2].IsGetNullable = false;
         properties[2].IsSetNullable = false;
         properties[3] = JsonMetadataServices.CreatePropertyInfo<int>(
-                e,
+                options,
                 new JsonPropertyInfoValues<int>
                 {
                     IsProperty = true,
@@ -171,7 +171,7 @@ internal sealed class ComboboxContext : JsonSerializerContext, IJsonTypeInfoReso
                 });
         // Text has a getter but no setter, so deserialization never assigns it.
         properties[4] = JsonMetadataServices.CreatePropertyInfo<string>(
-                e,
+                options,
                 new JsonPropertyInfoValues<string>
                 {
                     IsProperty = true,
@@ -191,7 +191,7 @@ internal sealed class ComboboxContext : JsonSerializerContext, IJsonTypeInfoReso
                 });
         properties[4].IsGetNullable = false;
         properties[5] = JsonMetadataServices.CreatePropertyInfo<string>(
-                e,
+                options,
                 new JsonPropertyInfoValues<string>
                 {
                     IsProperty = true,
@@ -212,7 +212,7 @@ internal sealed class ComboboxContext : JsonSerializerContext, IJsonTypeInfoReso
         properties[5].IsGetNullable = false;
         // IsNew is the only non-virtual property; it is always ignored, like IdToString.
         properties[6] = JsonMetadataServices.CreatePropertyInfo<bool>(
-                e,
+                options,
                 new JsonPropertyInfoValues<bool>
                 {
                     IsProperty = true,

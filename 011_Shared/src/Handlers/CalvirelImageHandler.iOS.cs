@@ -13,17 +13,17 @@ public class CalvirelImageHandler : ImageHandler
 {
     protected override UIImageView CreatePlatformView() => new CalvirelImageView(this);
 
-    protected override void ConnectHandler(UIImageView c)
+    protected override void ConnectHandler(UIImageView platformView)
     {
-        base.ConnectHandler(c);
+        base.ConnectHandler(platformView);
         // Applies the tint on connect as well, not only when TintColor later changes.
         UpdateTintColor();
     }
 
-    public override void UpdateValue(string c)
+    public override void UpdateValue(string property)
     {
-        base.UpdateValue(c);
-        if (c != nameof(CalvirelImage.TintColor))
+        base.UpdateValue(property);
+        if (property != nameof(CalvirelImage.TintColor))
             return;
         UpdateTintColor();
     }

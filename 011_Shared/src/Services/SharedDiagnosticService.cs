@@ -24,35 +24,35 @@ namespace Shared.Services
         [LoggerMessage(
             Level = LogLevel.Information,
             Message = @"-------------------")]
-        private static partial void WriteDelimeter(ILogger c);
+        private static partial void WriteDelimeter(ILogger logger);
 
         [LoggerMessage(
             Level = LogLevel.Information,
             Message = @"App: {PackageName}, Version: {Version}, Build: {Build}")]
-        private static partial void LogAppInfo(ILogger c, string PackageName, string Version, string Build);
+        private static partial void LogAppInfo(ILogger logger, string PackageName, string Version, string Build);
 
         [LoggerMessage(
             Level = LogLevel.Information,
             Message = @"Contact Id: {ContactId}, ClientId {ClientId}, EmployeeId: {EmployeeId}")]
-        private static partial void LogLoginInfo(ILogger c, int ContactId, int ClientId, int EmployeeId);
+        private static partial void LogLoginInfo(ILogger logger, int ContactId, int ClientId, int EmployeeId);
 
         [LoggerMessage(
             Level = LogLevel.Information,
             Message = @"Device does not have network access, Current state: {State}")]
-        private static partial void LogNoInternet(ILogger c,
+        private static partial void LogNoInternet(ILogger logger,
             Microsoft.Maui.Networking.NetworkAccess State);
 
         [LoggerMessage(
             Level = LogLevel.Information,
             Message = "BackOffice request. Method: {Method}, Is successfull: {Status}, Message: {Message})")]
-        protected static partial void LogBackOfficeStatus(ILogger c, string Method,
+        protected static partial void LogBackOfficeStatus(ILogger logger, string Method,
             bool Status, string Message);
 
         [LoggerMessage(
             Level = LogLevel.Information,
             Message = "Permission '{Permission}' status: {Status}"
         )]
-        protected static partial void LogPermissionStatus(ILogger c, string Permission, PermissionStatus Status);
+        protected static partial void LogPermissionStatus(ILogger logger, string Permission, PermissionStatus Status);
   
         /// <summary>
         /// The shared list is handed out by reference, so callers see later changes and the
