@@ -143,9 +143,8 @@ namespace Driver.Services
 				var result = await _fetchService.TransportVehicle().GetForComboboxByClientId(280716).Safe();
 				if (result.Success)
 				{
-					// Vehicles whose TransportModelTransportTypeId is 3 are left out before
-					// sorting by Name.
-					return result.Data.Where(t => t.TransportModelTransportTypeId != 3)
+					// Cars are left out before sorting by Name.
+					return result.Data.Where(t => t.TransportModelTransportTypeId != (int)Common.Enums.TransportTypeEnum.Car)
                         .OrderBy(v => v.Name).Select(i => new SimpleDto { Id = i.Id, Name = i.Name }).ToList();
 				}
 
