@@ -159,10 +159,9 @@ namespace Common.DTO
                 // TimeSpan.Days keeps only whole days and truncates toward zero. A gap of 1 day 23
                 // hours gives 1, and a gap of less than a day gives 0. If dt lies in the future,
                 // the result is zero or negative, never clamped.
-                var days = (timeNow - dt).Days;
                 // The value is a whole number of days, not calendar dates crossed. A change at
                 // 23:00 read at 01:00 the next day still gives 0.
-                return days;
+                return (timeNow - dt).Days;
             }
         }
         #endregion ###################################################### Основные свойства
