@@ -39,9 +39,9 @@ public class AutoViewModel
     /// take the plural, e.g. 12 or 111. Otherwise the last digit decides: 1 → nominative (21), 2–4
     /// → singular (23), anything else → plural.
     /// </summary>
-    private static string Decline(int num, string nominative, string singular, string plural) =>
-        num > 10 && (num % 100 / 10) == 1 ? plural :
-            (num % 10) switch
+    private static string Decline(int count, string nominative, string singular, string plural) =>
+        count > 10 && (count % 100 / 10) == 1 ? plural :
+            (count % 10) switch
             {
                 1 => nominative,
                 2 or 3 or 4 => singular,
