@@ -109,8 +109,8 @@ namespace DevExpress.Maui.Core.Internal {
 		static void ThrowArgumentException(string propName, object val, Exception innerException = null) {
 			// The empty string is shown as String.Empty so the message does not end up with blank
 			// quotes.
-			string val1 = val == string.Empty ? "String.Empty" : val == null ? "null" : val.ToString();
-			throw new ArgumentException(string.Format("'{0}' is not a valid value for '{1}'", val1, propName), innerException);
+			string valueText = val == string.Empty ? "String.Empty" : val == null ? "null" : val.ToString();
+			throw new ArgumentException(string.Format("'{0}' is not a valid value for '{1}'", valueText, propName), innerException);
 		}
 		[DebuggerHidden]
 		static void ThrowArgumentNullException(string propName) {

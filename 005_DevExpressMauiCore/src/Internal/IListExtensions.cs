@@ -41,9 +41,9 @@ namespace DevExpress.Maui.Core.Internal {
         /// advancing positions, so the order of the items is kept.
         /// </summary>
         public static void InsertRange<T>(this System.Collections.Generic.IList<T> list, int index, IEnumerable<T> items) {
-            var list1 = list as System.Collections.Generic.List<T>;
-            if (list1 != null) {
-                list1.InsertRange(index, items);
+            var concreteList = list as System.Collections.Generic.List<T>;
+            if (concreteList != null) {
+                concreteList.InsertRange(index, items);
                 return;
             }
             foreach (T item in items) {
@@ -52,9 +52,9 @@ namespace DevExpress.Maui.Core.Internal {
         }
         [EditorBrowsable(EditorBrowsableState.Never)]
         public static void RemoveRange<T>(this System.Collections.Generic.IList<T> list, int index, int count) {
-            var list1 = list as System.Collections.Generic.List<T>;
-            if(list1 != null) {
-                list1.RemoveRange(index, count);
+            var concreteList = list as System.Collections.Generic.List<T>;
+            if(concreteList != null) {
+                concreteList.RemoveRange(index, count);
                 return;
             }
             // Removal always happens at the same index, because each removal shifts the following
