@@ -160,8 +160,8 @@ namespace Shared.Services
             var path = Path.Combine(LogFolder, $"Log - {DateTime.Today:yyyyMMdd}.log");
             // When today's file does not exist yet, ReadAllLinesAsync throws, and this method does
             // not catch it.
-            var Diagnosicstring = await File.ReadAllLinesAsync(path, System.Threading.CancellationToken.None);
-            return (Diagnosicstring, Recomendations);
+            var logLines = await File.ReadAllLinesAsync(path, System.Threading.CancellationToken.None);
+            return (logLines, Recomendations);
         }
     }
     
