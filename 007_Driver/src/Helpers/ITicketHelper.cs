@@ -8,7 +8,7 @@ namespace Driver.Helpers;
 /// </summary>
 public interface ITicketHelper
 {
-    TicketFilterDto SetFilters(TicketsFiltersPageFilters ticketilter);
+    TicketFilterDto SetFilters(TicketsFiltersPageFilters pageFilters);
 
     Task EditTicket(TicketViewModel model);
 

@@ -16,7 +16,7 @@ public class TicketHelper(IApiService apiService) : ITicketHelper
     /// Builds a transport-ticket query from the page filters; every optional filter narrows the
     /// defaults set here.
     /// </summary>
-    public TicketFilterDto SetFilters(TicketsFiltersPageFilters ticketilter)
+    public TicketFilterDto SetFilters(TicketsFiltersPageFilters pageFilters)
     {
         // PageSize of int.MaxValue on page 1 asks for all matching tickets in one response, sorted
         // by priority from highest down.
@@ -43,37 +43,37 @@ public class TicketHelper(IApiService apiService) : ITicketHelper
 
         // Setting either date bound switches the period to creation date; PeriodType is set in
         // both branches so a single bound is enough.
-        if (ticketilter.DateFrom.HasValue)
+        if (pageFilters.DateFrom.HasValue)
         {
-            filter.DateFrom = ticketilter.DateFrom.Value;
+            filter.DateFrom = pageFilters.DateFrom.Value;
             filter.PeriodType = DateFilter.CreatedOn;
         }
 
-        if (ticketilter.DateTo.HasValue)
+        if (pageFilters.DateTo.HasValue)
         {
             // The end date is widened to the end of that day so tickets created on it are
             // included.
-            filter.DateTo = ticketilter.DateTo.Value.EndOfTheDay();
+            filter.DateTo = pageFilters.DateTo.Value.EndOfTheDay();
             filter.PeriodType = DateFilter.CreatedOn;
         }
 
-        if (!string.IsNullOrEmpty(ticketilter.SearchText))
-            filter.NameDescriptionCommentCont = ticketilter.SearchText;
+        if (!string.IsNullOrEmpty(pageFilters.SearchText))
+            filter.NameDescriptionCommentCont = pageFilters.SearchText;
 
         // Id -1 is the "show all" entry from the lookup lists, so it leaves the default group set
         // in place.
-        if (ticketilter.Group != null && ticketilter.Group.Id != -1)
-            filter.PipelineStatusGroups = [ticketilter.Group.Id];
+        if (pageFilters.Group != null && pageFilters.Group.Id != -1)
+            filter.PipelineStatusGroups = [pageFilters.Group.Id];
 
-        if (ticketilter.Initiator != null && ticketilter.Initiator.Id != -1)
-            filter.Initiator = [ticketilter.Initiator.Id];
+        if (pageFilters.Initiator != null && pageFilters.Initiator.Id != -1)
+            filter.Initiator = [pageFilters.Initiator.Id];
 
-        if (ticketilter.Responsible != null && ticketilter.Responsible.Id != -1)
-            filter.Contractor = [ticketilter.Responsible.Id];
+        if (pageFilters.Responsible != null && pageFilters.Responsible.Id != -1)
+            filter.Contractor = [pageFilters.Responsible.Id];
 
         // Appending group 5 works on whichever group list is in force, so it must come after the
         // group choice above; with a chosen group the result holds that group plus 5.
-        if (ticketilter.IncludeFinalTickets != null && ticketilter.IncludeFinalTickets.Id == (int)YesNo.Yes)
+        if (pageFilters.IncludeFinalTickets != null && pageFilters.IncludeFinalTickets.Id == (int)YesNo.Yes)
             filter.PipelineStatusGroups.Add(5);
 
         return filter;
