@@ -138,7 +138,7 @@ public partial class TicketsPage : ContentPage
         collectionView.Behaviors.Add(loadFiltersBehavior);
 
         var filteringUITemplate = new DataTemplate();
-        var filteringUITemplateLoader = new nb
+        var filteringUITemplateLoader = new FilterFormLoader
         {
             _scope0 = nameScope, _scope1 = nameScope, _scope2 = nameScope, _scope3 = nameScope, _scope4 = nameScope, _scope5 = nameScope, _scope6 = nameScope, _scope7 = nameScope, _scope8 = nameScope, _scope9 = nameScope,
             _scope10 = nameScope, _scope11 = nameScope, _scope12 = nameScope, _scope13 = nameScope, _scope14 = nameScope, _scope15 = nameScope, _scope16 = nameScope, _scope17 = nameScope, _scope18 = nameScope, _scope19 = nameScope,
@@ -161,7 +161,7 @@ public partial class TicketsPage : ContentPage
         collectionView.FilteringUITemplate = filteringUITemplate;
 
         var itemTemplate = new DataTemplate();
-        var itemTemplateLoader = new nc
+        var itemTemplateLoader = new TicketCardLoader
         {
             _scope0 = nameScope, _scope1 = nameScope, _scope2 = nameScope, _scope3 = nameScope, _scope4 = nameScope, _scope5 = nameScope, _scope6 = nameScope, _scope7 = nameScope, _scope8 = nameScope, _scope9 = nameScope,
             _scope10 = nameScope, _scope11 = nameScope, _scope12 = nameScope, _scope13 = nameScope, _scope14 = nameScope, _scope15 = nameScope, _scope16 = nameScope, _scope17 = nameScope, _scope18 = nameScope, _scope19 = nameScope,

@@ -25,7 +25,7 @@ public partial class TicketsPage
     /// The filter form: TicketsPage.xaml, read from the assembly; it finds the list by the name
     /// "ZenbeDor" in the page's name scope.
     /// </summary>
-    private sealed class nb : TemplateLoader
+    private sealed class FilterFormLoader : TemplateLoader
     {
         public object LoadDataTemplate()
         {
@@ -40,7 +40,7 @@ public partial class TicketsPage
     /// <summary>
     /// The task card (CreateTicketTemplate).
     /// </summary>
-    private sealed class nc : TemplateLoader
+    private sealed class TicketCardLoader : TemplateLoader
     {
         public object LoadDataTemplate() => root.CreateTicketTemplate().CreateContent();
     }
