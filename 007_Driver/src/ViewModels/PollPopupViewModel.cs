@@ -102,7 +102,7 @@ public partial class PollPopupViewModel : CollectionViewPage<PollModel>
 
 
         // Feedback is filed against the first day of the previous month, taken in UTC.
-        var monts = DateTime.UtcNow.StartOfMonth().AddMonths(-1);
+        var month = DateTime.UtcNow.StartOfMonth().AddMonths(-1);
         // Read once so every answer in this send carries the same creation time.
         var date = DateTime.UtcNow;
 
@@ -113,7 +113,7 @@ public partial class PollPopupViewModel : CollectionViewPage<PollModel>
             var feedbackResponse = await _apiService.EmployeeFeedback()
                 .Update(new EmployeeFeedbackDto
                 {
-                    Month = monts,
+                    Month = month,
                     Score = question.RatingIndex + 1,
                     CreatedOn = date,
                     Comment = question.Comment.ReplaceLineEndings("<br/>"),
