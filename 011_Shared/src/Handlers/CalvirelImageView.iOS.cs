@@ -14,7 +14,7 @@ public class CalvirelImageView : MauiImageView
     {
         get => base.Image;
         // Every assigned image goes through UpdateImage, so the rendering mode always tracks
-        // TintColor.
+        // TintColor; a null clears the view.
         set
         {
             if (value is null)
