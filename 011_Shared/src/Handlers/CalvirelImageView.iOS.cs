@@ -6,7 +6,7 @@ namespace Shared.Handlers;
 
 public class CalvirelImageView : MauiImageView
 {
-    public CalvirelImageView(IImageHandler imageHelper) : base(imageHelper)
+    public CalvirelImageView(IImageHandler handler) : base(handler)
     {
     }
 
