@@ -252,7 +252,7 @@ namespace DevExpress.Maui.Controls.Internal {
             if(TabControl.GetTab(index).HeaderContent != null) {
                 TabItem tabItem = TabControl.GetTab(index);
                 var headerContent = WrapInContainer(tabItem.HeaderContent);
-                header = GetItemHeaderModel((TNativeContentView)headerContent);
+                header = GetItemHeaderModel(headerContent);
             }
             else {
                 header = GetItemHeaderModel(TabControl.GetTab(index).GetHeaderText(), TabControl.GetTab(index).GetHeaderIcon());
