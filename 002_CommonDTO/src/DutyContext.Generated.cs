@@ -8,9 +8,7 @@ namespace Common.DTO {
     using System.Text.Json.Serialization.Metadata;
     
     /// <summary>
-    /// These options skip only null references. The serialize handlers below also drop DateTime,
-    /// int and DutyType members that hold their default value, so both rules apply whenever those
-    /// handlers write.
+    /// These options skip only null references, and the serialize handlers below follow them.
     /// </summary>
     [JsonSourceGenerationOptions(DefaultIgnoreCondition = JsonIgnoreCondition.WhenWritingNull)]
     [JsonSerializable(typeof(System.Collections.Generic.List<DutyDto>))]
@@ -678,30 +676,17 @@ namespace Common.DTO {
             }
 
             var valueCreatedOn = value.CreatedOn;
-            // Value-type members are dropped when they equal their default, not only when null.
-            // DateTime equality compares ticks alone, so a CreatedOn of DateTime.MinValue is left
-            // out whatever its Kind. Reading that JSON leaves CreatedOn at whatever the
-            // parameterless constructor set.
-            if (!global::System.Collections.Generic.EqualityComparer<global::System.DateTime>.Default.Equals(default, valueCreatedOn))
-            {
-                // The DateTime is written as an ISO 8601 string. It carries Z or an offset only
-                // when Kind is Utc or Local.
-                writer.WriteString(PropName_CreatedOn, valueCreatedOn);
-            }
+            // The options ignore nulls alone, so value-type members are always written, even
+            // when they equal their default.
+            // The DateTime is written as an ISO 8601 string. It carries Z or an offset only
+            // when Kind is Utc or Local.
+            writer.WriteString(PropName_CreatedOn, valueCreatedOn);
 
             var valueStartDuty = value.StartDuty;
-            // StartDuty and EndDuty are each dropped independently when default, so the JSON may
-            // hold one without the other.
-            if (!global::System.Collections.Generic.EqualityComparer<global::System.DateTime>.Default.Equals(default, valueStartDuty))
-            {
-                writer.WriteString(PropName_StartDuty, valueStartDuty);
-            }
+            writer.WriteString(PropName_StartDuty, valueStartDuty);
 
             var valueEndDuty = value.EndDuty;
-            if (!global::System.Collections.Generic.EqualityComparer<global::System.DateTime>.Default.Equals(default, valueEndDuty))
-            {
-                writer.WriteString(PropName_EndDuty, valueEndDuty);
-            }
+            writer.WriteString(PropName_EndDuty, valueEndDuty);
 
             // Nested SimpleDto values go directly to SimpleDtoSerializeHandler, and the whole
             // property is omitted when the value is null.
@@ -738,17 +723,11 @@ namespace Common.DTO {
             }
 
             var valueDutyType = value.DutyType;
-            // The enum member whose underlying value is zero counts as default and is never
-            // written. Reading JSON without DutyType leaves the property as the constructor set
-            // it.
-            if (!global::System.Collections.Generic.EqualityComparer<global::Common.Enums.DutyType>.Default.Equals((global::Common.Enums.DutyType)default, valueDutyType))
-            {
-                writer.WritePropertyName(PropName_DutyType);
-                // DutyType is written through its type info, not inline. A converter registered
-                // for DutyType in options therefore applies here, unlike for the nested SimpleDto
-                // members.
-                JsonSerializer.Serialize(writer, valueDutyType, DutyType);
-            }
+            writer.WritePropertyName(PropName_DutyType);
+            // DutyType is written through its type info, not inline. A converter registered
+            // for DutyType in options therefore applies here, unlike for the nested SimpleDto
+            // members.
+            JsonSerializer.Serialize(writer, valueDutyType, DutyType);
 
             var valueDutyTypeToString = value.DutyTypeToString;
             if (valueDutyTypeToString != null)
@@ -757,11 +736,7 @@ namespace Common.DTO {
             }
 
             var valueId = value.Id;
-            // Only an Id of exactly zero is left out; negative ids are written.
-            if (!global::System.Collections.Generic.EqualityComparer<int>.Default.Equals(default, valueId))
-            {
-                writer.WriteNumber(PropName_Id, valueId);
-            }
+            writer.WriteNumber(PropName_Id, valueId);
 
             // Text is written even though it is never read back.
             var valueText = value.Text;
@@ -964,7 +939,7 @@ namespace Common.DTO {
         
         /// <summary>
         /// Writes Name first, then the BaseDto members. The omission rules match DutyDto: null
-        /// strings and an Id of zero are dropped, and a null SimpleDto becomes JSON null.
+        /// strings are dropped, and a null SimpleDto becomes JSON null.
         /// </summary>
         private void SimpleDtoSerializeHandler(Utf8JsonWriter writer, global::Common.DTO.SimpleDto? value)
         {
@@ -983,10 +958,7 @@ namespace Common.DTO {
             }
 
             var valueId = value.Id;
-            if (!global::System.Collections.Generic.EqualityComparer<int>.Default.Equals(default, valueId))
-            {
-                writer.WriteNumber(PropName_Id, valueId);
-            }
+            writer.WriteNumber(PropName_Id, valueId);
 
             var valueText = value.Text;
             if (valueText != null)
