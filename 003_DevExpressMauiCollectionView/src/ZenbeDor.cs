@@ -1448,8 +1448,9 @@ namespace DevExpress.Maui.CollectionView {
 
             var nodeIndex = 0;
             foreach(var group in DataController.GroupInfo) {
-                // A collapsed group takes exactly one node, its header, whatever its child count.
-                if(!group.Expanded) {
+                // A collapsed group takes exactly one node, its header, whatever its child count;
+                // the header asked for is found below like any other.
+                if(!group.Expanded && group.Handle != parentHandle) {
                     nodeIndex++;
                     continue;
                 }

@@ -84,6 +84,15 @@ public class ZenbeDorTests {
 	}
 
 	[Fact]
+	public void ACollapsedGroupsHeaderKeepsItsRowInAGrid() {
+		var view = Shown(new ZenbeDor { ItemSpanCount = 2, GroupDescription = new GroupDescription { FieldName = nameof(Ride.Driver), DisplayFormat = "0" } }, Rides);
+		view.CollapseGroup(view.GetItemHandleByVisibleIndex(2));
+
+		IZenbeDor layout = view;
+		Assert.Equal(new[] { 0, 1, 2, 3, 4 }, Enumerable.Range(0, 5).Select(layout.CalculateNodePosition));
+	}
+
+	[Fact]
 	public void FilteringFormShowingCanBeCancelled() {
 		var view = Shown(new ZenbeDor(), Rides);
 		var form = new ContentPage();
