@@ -39,9 +39,9 @@ namespace DevExpress.Maui.Controls.Internal {
 			}
 			base.ConnectHandler(nativeView);
 			TabViewDataProvider dataProvider = new TabViewDataProvider(Element);
-			// The tab bar and its nested settings objects must exist before UpdateAll, because the
-			// update methods return false when the tab bar settings are null.
-			DXTabsSettings settings = Control.Settings ?? new DXTabsSettings();
+			// The tab bar and its nested settings objects must exist on the control before UpdateAll,
+			// because the update methods return false when the tab bar settings are null.
+			DXTabsSettings settings = Control.Settings ??= new DXTabsSettings();
 			if(settings.TabBar == null){
 				settings.TabBar = new DXTabBarSettings(){
 					ItemsDisplaySettings = new DXTabItemDisplaySettings(),
