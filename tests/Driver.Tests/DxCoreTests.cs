@@ -67,6 +67,11 @@ public class DxCoreTests {
 	}
 
 	[Fact]
+	public void ADottedPathThroughAnUnknownMemberGivesNoAccessor() {
+		Assert.Null(PropertyAccessor.Create(typeof(Vehicle), "Seats.Digits", null));
+	}
+
+	[Fact]
 	public void SelectionFollowsTheSelectedItemWhenItemsMove() {
 		var items = new ObservableCollection<string> { "А", "Б", "В" };
 		var selection = new DXSelectionConnector { ItemsSource = items };

@@ -80,13 +80,14 @@ namespace DevExpress.Maui.Core.Internal {
         }
         /// <summary>
         /// "A.B.C" gives three segments. A single segment returns null, so Create returns null for
-        /// an unknown plain name.
+        /// an unknown plain name, and so does a path with a segment that names no member.
         /// </summary>
         static ComplexPropertyAccessor CreateComplex(Type objectType, string propertyName, IPropertyTypeProvider typeProvider) {
             string[] properties = propertyName.Split('.');
             if (properties.Length <= 1)
                 return null;
-            return new ComplexPropertyAccessor(objectType, properties, typeProvider);
+            ComplexPropertyAccessor result = new ComplexPropertyAccessor(objectType, properties, typeProvider);
+            return result.PropertyType != null ? result : null;
         }
         public string PropertyName { get { return propertyName; } }
         public abstract Type PropertyType { get; }
@@ -291,8 +292,8 @@ namespace DevExpress.Maui.Core.Internal {
         public override Type PropertyType { get { return propertyType; } }
         /// <summary>
         /// Each segment is resolved against the declared type of the previous segment, not against
-        /// the runtime type of the value. Building stops at the first unresolved segment, so
-        /// "A.Missing.B" keeps only A. PropertyType and IsReadOnly then describe A.
+        /// the runtime type of the value. An unresolved segment leaves no accessors at all, so
+        /// "A.Missing.B" has no PropertyType.
         /// </summary>
         PropertyAccessor[] CreateAccessors() {
             List<PropertyAccessor> accessors = new List<PropertyAccessor>();
@@ -300,7 +301,7 @@ namespace DevExpress.Maui.Core.Internal {
             for (int i = 0, count = this.propertyNames.Length; i < count; i++) {
                 PropertyAccessor accessor = PropertyAccessor.CreateSimple(type, this.propertyNames[i], this.propertyTypeProvider);
                 if (accessor == null)
-                    break;
+                    return new PropertyAccessor[0];
                 type = accessor.PropertyType;
                 accessors.Add(accessor);
             }
