@@ -1,4 +1,3 @@
-using CommunityToolkit.Maui.Behaviors;
 using Driver.ViewModels;
 using Microsoft.Maui.Graphics;
 
@@ -25,17 +24,15 @@ public partial class ProductionVehicleDetailsPage : ContentPage
         busyIndicator.SetBinding(ActivityIndicator.IsRunningProperty, "IsBusy");
         busyIndicator.SetBinding(VisualElement.IsVisibleProperty, "IsBusy");
 
-        var releasedSwitch = new Switch();
-        // EventToCommandBehavior turns the switch's Toggled event into the view model command,
-        // because Switch has no command property of its own.
-        var toggleBehavior = new EventToCommandBehavior { EventName = nameof(Switch.Toggled) };
-        toggleBehavior.SetBinding(EventToCommandBehavior.CommandProperty, "ToggleIsReleasedSwitchCommand");
-        releasedSwitch.Behaviors.Add(toggleBehavior);
-        // The switch is two-way, so the Toggled event also fires when the bound Released value
-        // changes, not only when the driver flips it; the command cannot tell the two apart.
+        // The switch only shows Released: its Toggled event also fires when the bound value
+        // changes, so the driver's tap on the row runs the view model command instead.
+        var releasedSwitch = new Switch { InputTransparent = true };
         releasedSwitch.SetBinding(Switch.IsToggledProperty, "ProductionVehicle.Released");
 
         var switchRow = new HorizontalStackLayout { Children = { releasedSwitch } };
+        var toggleTap = new TapGestureRecognizer();
+        toggleTap.SetBinding(TapGestureRecognizer.CommandProperty, "ToggleIsReleasedSwitchCommand");
+        switchRow.GestureRecognizers.Add(toggleTap);
         switchRow.SetBinding(VisualElement.IsVisibleProperty, "ShowProductionVehicles");
 
         var vehicleLabel = new Label();
