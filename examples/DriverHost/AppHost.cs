@@ -199,7 +199,9 @@ public sealed class AppHost
         for (var i = 0; i < 100; i++)
         {
             await Task.Delay(50);
-            var busy = await OnMain(() => Task.FromResult(Screen.Page.BindingContext is Shared.ViewModels.Base.SharedBasePageViewModel { IsBusy: true }));
+            var busy = await OnMain(() => Task.FromResult(Screen.Page.BindingContext is Shared.ViewModels.Base.SharedBasePageViewModel viewModel
+                && (viewModel.IsBusy || viewModel.GetType().GetProperties().Any(p => p.PropertyType == typeof(CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)
+                    && p.GetValue(viewModel) is CommunityToolkit.Mvvm.Input.IAsyncRelayCommand { IsRunning: true }))));
             if (!busy && i >= 2) return;
         }
     }
